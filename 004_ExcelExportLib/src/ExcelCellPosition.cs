@@ -1,0 +1,79 @@
+namespace ExcelExportLib
+{
+    /// <summary>
+    /// Class representing cell position references
+    /// </summary>
+    public class ExcelCellPosition
+    {
+        #region Variables
+
+        /// <summary>
+        /// Reference to the table name that the cell resides in
+        /// </summary>
+        public readonly string tableName;
+
+        /// <summary>
+        /// Reference to the row that the cell resides in
+        /// </summary>
+        public readonly int row;
+
+        /// <summary>
+        /// Reference to the column that the cell resides in
+        /// </summary>
+        public readonly int column;
+
+        #endregion Variables
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor, creates a null/empty object
+        /// </summary>
+        public ExcelCellPosition()
+        { }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="row">Row index reference</param>
+        /// <param name="column">Column index reference</param>
+        public ExcelCellPosition(int row, int column)
+        {
+            this.row = row;
+            this.column = column;
+            this.tableName = null;
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="tableName">Table Name reference</param>
+        /// <param name="row">Row index reference</param>
+        /// <param name="column">Column index reference</param>
+        public ExcelCellPosition(string tableName, int row, int column)
+        {
+            this.row = row;
+            this.column = column;
+            this.tableName = tableName;
+        }
+
+        #endregion Constructors
+
+        #region Functions
+
+        /// <summary>
+        /// Operator override ToString
+        /// <returns>Returns a string representation of the object</returns>
+        /// </summary>
+        public override string ToString()
+        {
+            // The returned text has no closing parenthesis; ExcelCell.ToString adds the ") : "
+            // after it.
+            if (string.IsNullOrEmpty(tableName))
+                return "(" + row + "," + column;
+            else
+                return "(" + tableName + ":" + row + "," + column;
+        }
+        #endregion Functions
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace ElvaRio.Core.Models
+{
+    public delegate void ClauseCreatedEventHandler(Object sender, ClauseCreatedEventArgs e);
+}

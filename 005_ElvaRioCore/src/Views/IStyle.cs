@@ -1,0 +1,7 @@
+namespace ElvaRio.Core.Views
+{
+    public interface IStyle
+    {
+        void SetStyle();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Attendance
+{
+    public enum message_type
+    {
+        sms,
+        email,
+        sms_custom,
+        email_custom
+    }
+}

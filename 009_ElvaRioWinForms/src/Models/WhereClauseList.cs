@@ -1,0 +1,9 @@
+using ElvaRio.Core.Models;
+
+namespace ElvaRio.WinForms.Models
+{
+    public class WhereClauseList : WhereClauseListBase<WhereClause>
+    {
+        public WhereClauseList(){}
+    }
+}
