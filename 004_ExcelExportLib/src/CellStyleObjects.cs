@@ -293,40 +293,4 @@ namespace ExcelExportLib
 	}
 
 	#endregion enums
-
-	/// <summary>
-	/// Position of your cell within an Excel sheet
-	/// </summary>
-	public class ExcelCellPosition
-	{
-		/// <summary>
-		/// row in table
-		/// </summary>
-		public readonly int row;
-		/// <summary>
-		/// column in table
-		/// </summary>
-		public readonly int column; // column number in table (1 based number)
-
-		/// <summary>
-		/// constructor
-		/// </summary>
-		/// <param name="irow"></param>
-		/// <param name="icol"></param>
-		public ExcelCellPosition(int irow, int icol)
-		{
-			// Numbers are not range-checked; row and column are expected to start at 1.
-			row = irow;
-			column = icol;
-		}
-		/// <summary>
-		/// tostring in R1C1 format
-		/// </summary>
-		/// <returns></returns>
-		public override string ToString()
-		{
-			// R1C1 text, e.g. row 3 column 2 gives "R3C2".
-			return "R" + row + "C" + column;
-		}
-	}
 }

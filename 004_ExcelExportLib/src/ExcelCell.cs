@@ -103,6 +103,7 @@ namespace ExcelExportLib
         /// GetPosition, so ToString also throws on a detached cell.
         /// </summary>
         internal ExcelRow rowParent = null;
+        internal ExcelRow parent { get { return rowParent; } set { rowParent = value; } }
 
         #region Constructors
         /// <summary>

@@ -67,12 +67,8 @@ namespace ExcelExportLib
         /// </summary>
         public override string ToString()
         {
-            // The returned text has no closing parenthesis; ExcelCell.ToString adds the ") : "
-            // after it.
-            if (string.IsNullOrEmpty(tableName))
-                return "(" + row + "," + column;
-            else
-                return "(" + tableName + ":" + row + "," + column;
+            // R1C1 text, e.g. row 3 column 2 gives "R3C2"; named ranges and hyperlinks build on it.
+            return "R" + row + "C" + column;
         }
         #endregion Functions
     }

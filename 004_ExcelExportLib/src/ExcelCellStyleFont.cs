@@ -79,13 +79,14 @@ namespace ExcelExportLib
 
 		public void WriteXml(System.Xml.XmlWriter writer)
 		{
-			writer.WriteExcelAttribute("ss:FontName", Name);
+			writer.WriteExcelAttribute("FontName", Name);
 			// CharSet goes under the x prefix; the rest use ss.
-			writer.WriteExcelAttribute("x:CharSet", Charset);
-			writer.WriteExcelAttribute("ss:Bold", Bold);
-			writer.WriteExcelAttribute("ss:Italic", Italic);
-			writer.WriteExcelAttribute("ss:Underline", Underline);
-			writer.WriteExcelAttribute("ss:Color", Color);
+			if (Charset != null)
+				writer.WriteAttributeString("x", "CharSet", null, Charset.ToString());
+			writer.WriteExcelAttribute("Bold", Bold);
+			writer.WriteExcelAttribute("Italic", Italic);
+			writer.WriteExcelAttribute("Underline", Underline);
+			writer.WriteExcelAttribute("Color", Color);
 			writer.WriteExcelAttribute("Size", Size);
 		}
 

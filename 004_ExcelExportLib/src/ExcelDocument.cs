@@ -413,10 +413,10 @@ namespace ExcelExportLib
 					foreach (var kvPair in hyperlinksTable)
 					{
 						txt.WriteStartElement("NamedRange");
-						txt.WriteAttributeString("ss", "ss:Name", null, kvPair.Value);
+						txt.WriteAttributeString("ss", "Name", null, kvPair.Value);
 						// The range runs from R1C1 to the named cell, e.g. "=R1C1:R4C2"; it holds
 						// no sheet name.
-						txt.WriteAttributeString("ss", "ss:RefersTo", null, "=R1C1:" + kvPair.Key.ToString());
+						txt.WriteAttributeString("ss", "RefersTo", null, "=R1C1:" + kvPair.Key.ToString());
 						txt.WriteEndElement();
 					}                  
 					txt.WriteEndElement();

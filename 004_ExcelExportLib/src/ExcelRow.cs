@@ -22,6 +22,7 @@ namespace ExcelExportLib
 		private int lastCellIndex = 0;
 		public List<ExcelCell> cells = new List<ExcelCell>();
 		internal ExcelTable m_parent = null;
+		internal ExcelTable tableParent { get { return m_parent; } }
 		
 		public ExcelRow()
 		{

@@ -195,7 +195,7 @@ namespace ExcelExportLib
 		public void WriteXml(System.Xml.XmlWriter writer)
 		{
 
-			writer.WriteExcelAttribute("ss:Name", tableName);
+			writer.WriteExcelAttribute("Name", tableName);
 
 			writer.WriteStartElement("Table");
 
