@@ -22,7 +22,7 @@ namespace ElvaRio.NepaliDate
             this.txtDate.Dock = DockStyle.Fill;
             this.txtDate.Validating += new CancelEventHandler(this.txtDate_Validating);
             this.btnPick.Dock = DockStyle.Right;
-            this.btnPick.Width = 24;
+            this.btnPick.Width = 20;
             this.btnPick.Text = "...";
             this.btnPick.Click += new EventHandler(this.btnPick_Click);
             this.Controls.Add(this.txtDate);

@@ -105,8 +105,21 @@ namespace Attendance.Tests.NepaliDate
             picker.IsEmpty_Date = true;
             Assert.Equal("", picker.Controls.OfType<TextBox>().Single().Text);
             string today = BsDate.Today.ToString();
-            Assert.Equal(today.Substring(0, 8) + "01", PickOnForm2(open, "1", form => Invoke(DayButton(form, "1"), "OnDoubleClick"), null));
+            Assert.Equal(today.Substring(0, 8) + "01", PickOnForm2(open, "1", form => Invoke(DayButton(form, "1"), "OnDoubleClick", EventArgs.Empty), null));
             Assert.Equal(today.Substring(0, 8) + "01", picker.Value.ToString());
+        }
+
+        [Fact]
+        public void Picker_takes_a_typed_date_and_puts_back_one_outside_the_table()
+        {
+            NepaliDatePicker picker = new NepaliDatePicker();
+            TextBox box = picker.Controls.OfType<TextBox>().Single();
+            box.Text = "2081/4/32";
+            Invoke(box, "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Assert.Equal("2081/04/32", picker.Value.ToString());
+            box.Text = "2081/09/30";
+            Invoke(box, "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Assert.Equal("2081/04/32", box.Text);
         }
 
         // Clicks the picker's button; while Form2 is up, optionally moves on a month, clicks the day
@@ -158,9 +171,9 @@ namespace Attendance.Tests.NepaliDate
             return form.nepaliCalendar1.Controls.OfType<Button>().Single(b => b.Visible && b.Text == day);
         }
 
-        private static void Invoke(Control control, string method)
+        private static void Invoke(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { e });
         }
     }
 }
