@@ -182,7 +182,7 @@ namespace LorriNo
             {
                 // Compares against the effective state, not the stored field.
                 if (value == CustomWindowState) return;
-                if (value != FormWindowState.Minimized)
+                if (value != FormWindowState.Minimized && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
                     // Border styles change before the bounds do, so a maximized window has no
                     // sizing frame or static edge. Going back to Normal restores them only when
@@ -408,7 +408,7 @@ namespace LorriNo
         protected void CaptionControl_MouseMove(object sender, MouseEventArgs e)
         {
             if (WindowState == FormWindowState.Maximized) return;
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // Releasing capture and then sending a non-client button-down on HTCAPTION hands
                 // the drag to Windows' own move loop, as if the caption bar were pressed. lParam
@@ -460,6 +460,8 @@ namespace LorriNo
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Window styles are Win32 calls; off Windows (Mono) there is no user32 to take them.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // These bits are added to whatever style the form was created with, including
             // FormBorderStyle None, so the window gets a system menu and a minimize box.
             const int WS_SYSMENU = 0x00080000;

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
-using LorriNo.UserControls;
+using UserControls;
 
 namespace LorriNo
 {

@@ -66,7 +66,7 @@ namespace UserControls
         }
         protected void CaptionControl_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.WindowState == FormWindowState.Maximized || e.Button != System.Windows.Forms.MouseButtons.Left) return;
+            if (this.WindowState == FormWindowState.Maximized || e.Button != System.Windows.Forms.MouseButtons.Left || Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             //这两句可以实现窗体拖动
             ReleaseCapture();
             // After capture is released, a caption-hit button-down makes Windows run its own move

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevComponents.DotNetBar.Controls;
-using Newtonsoft.Json.Linq;
 
 namespace Utils
 {

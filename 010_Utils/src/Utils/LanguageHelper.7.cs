@@ -5,17 +5,12 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Navigation;
 using System.Drawing;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.NavigatorButtons;
 using System.Data;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Globalization;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTab;
 
 namespace Utils

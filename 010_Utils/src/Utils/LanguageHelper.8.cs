@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using LorriNo;
 

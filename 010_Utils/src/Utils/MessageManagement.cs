@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Data.SqlClient;
 using SDKDevice;
-using SDKStandAlone;
-using SDKDev;
 
 namespace Utils
 {
