@@ -10,5 +10,11 @@ namespace ElvaRio.Core.Models
         UniqueRequired = 2,
         Primary = 3,
         Required = 4,
+        Foreign = 8,
+
+        // Other names callers give the same roles.
+        NotAKey = None,
+        PrimaryKey = Primary,
+        PK = Primary,
     }
 }

@@ -14,5 +14,22 @@ namespace ElvaRio.Core.Models
         NotEquals = 9,
         NotExists = 10,
         CheckBox_Between = 11,
+        NOT_BETWEEN = 12,
+
+        // Other names callers give the same comparisons.
+        Equal = Equals,
+        Eual = Equals,
+        EQUAL = Equals,
+        DOES_NOT_EQUAL = NotEquals,
+        GREATERTHAN = GreaterThan,
+        GREATERTHAN_OR_EQUAL = GreaterOrEquals,
+        LESSTHAN = LessThan,
+        LESSTHAN_OR_EQUAL = LessOrEquals,
+        BETWEEN = Between,
+        STARTS_WITH = StartsWith,
+        ENDS_WITH = EndsWith,
+        CONTAINS = Exists,
+        Like = Exists,
+        DOES_NOT_CONTAIN = NotExists,
     }
 }

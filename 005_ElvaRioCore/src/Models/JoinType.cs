@@ -5,6 +5,7 @@ namespace ElvaRio.Core.Models
         InnerJoin = 0,
         OuterJoin = 1,
         LeftJoin = 2,
-        RightJoin = 3
+        RightJoin = 3,
+        Left = LeftJoin
     }
 }

@@ -4,5 +4,7 @@ namespace ElvaRio.Core.Models
     {
         And = 0,
         Or = 1,
+        // No operator given: the where list joins such a clause with AND.
+        NULL = 2,
     }
 }

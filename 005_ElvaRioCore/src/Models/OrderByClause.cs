@@ -53,7 +53,7 @@ namespace ElvaRio.Core.Models
 
         public string GetOrderClause(TableDictionary tableList)
         {
-            return string.Format("{0} {1}", ColumnBase.GetTableAliasedColumn(tableList, _columnName, false), _sortType.ToString());
+            return string.Format("{0} {1}", ColumnBase.GetTableAliasedColumn(tableList, _columnName, false), (_sortType == SortTypes.Ascending ? SortTypes.Asc : _sortType).ToString());
         }
 
         public string ColumnAlias

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 
 using ElvaRio.Common;
-using ElvaRio.Common.Utility;
 
 namespace ElvaRio.Core.Models
 {

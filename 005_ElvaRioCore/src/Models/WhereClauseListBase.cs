@@ -51,7 +51,7 @@ namespace ElvaRio.Core.Models
                 if (columnConclause.Trim().Length > 0)
                 {
                     if (whereClause.Length > 0)
-                        whereClause.AppendFormat("\n\t{0} {1}", whereClauseBase.LogicalOperator.ToString().ToUpper(), columnConclause);
+                        whereClause.AppendFormat("\n\t{0} {1}", (whereClauseBase.LogicalOperator == LogicOperator.NULL ? LogicOperator.And : whereClauseBase.LogicalOperator).ToString().ToUpper(), columnConclause);
                     else
                         whereClause.AppendFormat("\n\t{0}", columnConclause);
                 }
