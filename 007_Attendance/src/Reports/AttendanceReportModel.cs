@@ -24,6 +24,7 @@ namespace Attendance.Reports
         public int? holiday_ID { get; set; }
         public int? Leave_ID { get; set; }
         public int? Weekend_ID { get; set; }
+        public int? office_visit_type_id { get; set; }
 
         /// <summary>
         /// Defaults to "Absent", so a row nothing updates reads as absent.
@@ -33,13 +34,18 @@ namespace Attendance.Reports
         public string DayName { get; set; } = "";
         public string Holiday_Name { get; set; } = "";
         public string Leave_Name { get; set; } = "";
+        public string Leave_Symbol { get; set; } = "";
         public string Weekend_Name { get; set; } = "";
+        public string office_visit_type_name { get; set; } = "";
+        public string office_visit_remarks { get; set; } = "";
+        public string office_visit_location { get; set; } = "";
         public bool Adjusted { get; set; } = false;
 
         /// <summary>
         /// Minute counts start at zero until computed.
         /// </summary>
         public double WorkedHours_minutes { get; set; } = 0;
+        public double duty_Hours_minutes { get; set; } = 0;
         public double early_in_minutes { get; set; } = 0;
         public double early_out_minutes { get; set; } = 0;
         public double late_in_minutes { get; set; } = 0;
