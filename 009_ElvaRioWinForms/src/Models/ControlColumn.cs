@@ -29,6 +29,11 @@ namespace ElvaRio.WinForms.Models
         {
         }
 
+        public ControlColumn(string columnName, DataTypes dataType, ICrudeControl control, ColumnKeyTypes columnKeyType)
+            : this(columnName, dataType, control, columnKeyType, NewIDSources.UserProvided)
+        {
+        }
+
         public ControlColumn(string columnName, DataTypes dataType, ICrudeControl control, ColumnKeyTypes columnKeyType, string displayFieldName)
             : this(columnName, dataType, control, columnKeyType, NewIDSources.UserProvided, displayFieldName, string.Empty)
         {

@@ -28,6 +28,16 @@ namespace ElvaRio.WinForms.Models
         {
         }
 
+        public GridColumn(string headerText, short width, string columnName)
+            : this(headerText, width, columnName, DataTypes.String)
+        {
+        }
+
+        public GridColumn(string headerText, short width, string columnName, DataTypes dataType)
+            : this(headerText, width, columnName, dataType, false)
+        {
+        }
+
         /// <summary>
         /// A plain column is visible, unwrapped, not a key and has no editing control.
         /// </summary>

@@ -172,11 +172,6 @@ namespace ElvaRio.WinForms.Models
                         _flexGrid.Column(col).Mask = MaskEnum.Number;
                         _flexGrid.Column(col).Alignment = AlignmentEnum.VerticalAndHorizontalCenter;
                         break;
-                    case DataTypes.BOOLEAN:
-                        _flexGrid.Column(col).Mask = MaskEnum.Date;
-                        _flexGrid.Column(col).CellType = CellTypeEnum.DropDownCalendar;
-                        _flexGrid.Column(col).Alignment = AlignmentEnum.General;
-                        break;
                     case DataTypes.HIDDEN_REFERENCE:
                         _flexGrid.Column(col).Mask = MaskEnum.Date;
                         _flexGrid.Column(col).CellType = CellTypeEnum.DropDownCalendar;

@@ -6,7 +6,6 @@ using ElvaRio.Common.Log;
 using ElvaRio.Core.Models;
 using ElvaRio.WinForms.Models;
 using ElvaRio.WinForms.Views;
-using ElvaRio.WinForms.Views.Controls;
 using FlexCell;
 using ElvaRio.Core.Collections;
 
@@ -173,9 +172,9 @@ namespace ElvaRio.WinForms.Presenters
 
             Cell newCell = _flexGrid.Cell(e.NewRow, e.NewCol);
 
-            // Editor swap only happens for columns that have an entry in _selectedColumns; either
-            // way the mouse flag is reset.
-            if (e.NewCol < _selectedColumns.Count)
+            // Editor swap only happens for columns that have an entry in _selectedColumns (grid
+            // column n is _selectedColumns[n - 1]); either way the mouse flag is reset.
+            if (e.NewCol <= _selectedColumns.Count)
             {
                 LeaveCell(e);
                 EnterCell(e);

@@ -9,7 +9,6 @@ using ElvaRio.WinForms.Presenters;
 using ElvaRio.WinForms.Views;
 using ElvaRio.WinForms.Models;
 using FlexCell;
-using ElvaRio.Common.Data;
 using ElvaRio.Core.Models;
 using ElvaRio.Common.Log;
 

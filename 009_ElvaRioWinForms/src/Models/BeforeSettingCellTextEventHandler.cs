@@ -1,0 +1,4 @@
+namespace ElvaRio.WinForms.Models
+{
+    public delegate void BeforeSettingCellTextEventHandler(object sender, BeforeSettingCellTextEventArgs e);
+}
