@@ -214,7 +214,13 @@ namespace ElvaRio.WinForms.Views
                 _grid.Visible = false;
                 return;
             }
+            int width = Math.Min(Math.Max(_grid.Width, GridWidth), MaxListControlWidth > 0 ? MaxListControlWidth : int.MaxValue);
+            Point at = form.PointToClient(PointToScreen(new Point(RightAlignGrid ? Width - width : 0, Height)));
             _grid.Parent = form;
+            _grid.SetBounds(at.X, at.Y, width, GridHeight);
+            _grid.Visible = true;
+            _grid.BringToFront();
+            // The columns exist once the shown grid is bound.
             _grid.ColumnHeadersVisible = ColumnHeadersVisible;
             foreach (DataGridViewColumn column in _grid.Columns)
             {
@@ -230,11 +236,6 @@ namespace ElvaRio.WinForms.Views
                 if (FontName.ContainsKey(number) && !string.IsNullOrEmpty(FontName[number]))
                     column.DefaultCellStyle.Font = new Font(FontName[number], Font.Size);
             }
-            int width = Math.Min(Math.Max(_grid.Width, GridWidth), MaxListControlWidth > 0 ? MaxListControlWidth : int.MaxValue);
-            Point at = form.PointToClient(PointToScreen(new Point(RightAlignGrid ? Width - width : 0, Height)));
-            _grid.SetBounds(at.X, at.Y, width, GridHeight);
-            _grid.Visible = true;
-            _grid.BringToFront();
             if (_selectedIndex >= 0 && _selectedIndex < _grid.Rows.Count)
                 _grid.CurrentCell = _grid.Rows[_selectedIndex].Cells[FirstShownColumn()];
             _grid.Focus();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace ElvaRio.WinForms.Views
@@ -17,9 +18,12 @@ namespace ElvaRio.WinForms.Views
         private Button _closeButton = new Button();
         private double _value = 0;
         private int _max = 100;
+        private readonly Thread _uiThread = Thread.CurrentThread;
+        private readonly SynchronizationContext _ui;
 
         public CrudeProgressBar()
         {
+            _ui = SynchronizationContext.Current;
             _mainTaskLabel.SetBounds(10, 10, 300, 20);
             progressBar1.SetBounds(10, 40, 300, 25);
             _subTaskLabel.SetBounds(10, 75, 300, 20);
@@ -76,12 +80,16 @@ namespace ElvaRio.WinForms.Views
             }
         }
 
+        /// <summary>
+        /// Runs on the thread that made the panel. Mono answers InvokeRequired from the control's
+        /// own window only, so the thread's synchronization context carries the call.
+        /// </summary>
         private void OnThread(MethodInvoker action)
         {
-            if (InvokeRequired)
-                Invoke(action);
-            else
+            if (Thread.CurrentThread == _uiThread || _ui == null)
                 action();
+            else
+                _ui.Send(delegate { action(); }, null);
         }
 
         /// <summary>Starts a task: clears Close and the bar and shows the panel.</summary>

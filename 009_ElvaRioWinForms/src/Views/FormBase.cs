@@ -22,15 +22,16 @@ namespace ElvaRio.WinForms.Views
         public FormBase()
         {
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
             TitleBarSize = new SizeF(0, 32);
             TitleColor = Color.DimGray;
             TitleForeColor = Color.White;
             TitleFont = new Font("Arial", 10F, FontStyle.Bold);
             TitleFontAlignment = HorizontalAlignment.Left;
-            SetTitleButton(_closeButton, "X", Resources.buttonClose, 30, delegate { Close(); });
-            SetTitleButton(_minimizeButton, "_", Resources.btnBlack_hover, 60, delegate { WindowState = FormWindowState.Minimized; });
+            SetTitleButton(_closeButton, "X", Resources.buttonClose, 19, delegate { Close(); });
+            SetTitleButton(_minimizeButton, "_", Resources.btnBlack_hover, 38, delegate { WindowState = FormWindowState.Minimized; });
             // Not on the form unless a derived form adds it.
-            SetTitleButton(_maximizeButton, "[]", Resources.restore, 90, delegate
+            SetTitleButton(_maximizeButton, "[]", Resources.restore, 57, delegate
             {
                 WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
             });
@@ -44,10 +45,13 @@ namespace ElvaRio.WinForms.Views
             button.BackgroundImage = image;
             button.BackgroundImageLayout = ImageLayout.Stretch;
             button.ForeColor = Color.White;
+            button.Font = new Font("Arial", 7F, FontStyle.Bold);
+            button.Padding = Padding.Empty;
             button.Text = text;
             button.TabStop = false;
-            button.Size = new Size(25, 25);
-            button.Location = new Point(ClientSize.Width - fromRight, 4);
+            button.Size = new Size(15, 15);
+            button.Location = new Point(ClientSize.Width - fromRight, 6);
+            button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             button.Click += click;
             Controls.Add(button);
         }
@@ -84,10 +88,21 @@ namespace ElvaRio.WinForms.Views
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            _closeButton.Anchor = _minimizeButton.Anchor = _maximizeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             _minimizeButton.Visible = MinimizeBox && !Modal;
             _closeButton.BringToFront();
             base.OnLoad(e);
+        }
+
+        /// <summary>Keeps the size within MinimumSize and MaximumSize, which Mono leaves to the form.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            width = Math.Max(width, MinimumSize.Width);
+            height = Math.Max(height, MinimumSize.Height);
+            if (MaximumSize.Width > 0)
+                width = Math.Min(width, MaximumSize.Width);
+            if (MaximumSize.Height > 0)
+                height = Math.Min(height, MaximumSize.Height);
+            base.SetBoundsCore(x, y, width, height, specified);
         }
 
         protected override void OnPaint(PaintEventArgs e)

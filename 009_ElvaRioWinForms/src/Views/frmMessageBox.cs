@@ -26,6 +26,8 @@ namespace ElvaRio.WinForms.Views
         public frmMessageBox()
         {
             InitializeComponent();
+            // Mono wraps an AutoSize label at its minimum width; only the minimum height is used.
+            lblMessage.MinimumSize = new Size(0, lblMessage.MinimumSize.Height);
             // Keeps the OK row level with the Yes/No row.
             pnlOk.Top = pnlYesNo.Top;
         }

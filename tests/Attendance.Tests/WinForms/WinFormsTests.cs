@@ -287,6 +287,38 @@ namespace Attendance.Tests.WinForms
         }
 
         [Fact]
+        public void Entry_saves_the_key_chosen_in_a_multi_column_combo_under_the_next_id_and_loads_it_back()
+        {
+            Sql("CREATE TABLE tblAttendanceLog ( ID AUTOINCREMENT PRIMARY KEY NOT NULL, EnrollNo int, Remarks VARCHAR(255) )");
+            OnUi(() =>
+            {
+                FormBase form = new FormBase();
+                CrudeTextBox id = new CrudeTextBox(), remarks = new CrudeTextBox();
+                CrudeMultiColumnCombo member = new CrudeMultiColumnCombo();
+                form.Controls.AddRange(new Control[] { id, member, remarks });
+                member.DataSource = Select("SELECT EnrollNo, member_name & ' [' & EnrollNo & ']' as member_name FROM member");
+                member.DisplayMember = "member_name";
+                member.ValueMember = "EnrollNo";
+                EntryPresenter entry = new EntryPresenter(form, null);
+                entry.AddTable(new Table("tblAttendanceLog", true));
+                entry.AddColumn(new ControlColumn("ID", DataTypes.Number, id, ColumnKeyTypes.Primary, NewIDSources.IDTable));
+                entry.AddColumn(new ControlColumn("EnrollNo", DataTypes.String, member, ColumnKeyTypes.Foreign));
+                entry.AddColumn(new ControlColumn("Remarks", DataTypes.String, remarks));
+                member.SelectedIndex = 1;
+                remarks.Text = "late";
+                Assert.True(entry.Save(false, false));
+                Assert.Equal(1, entry.AutoNumber);
+                Assert.Equal("102 late", Select("SELECT EnrollNo & ' ' & Remarks FROM tblAttendanceLog WHERE ID = 1").Rows[0][0]);
+
+                member.SelectedIndex = -1;
+                entry.PrimaryKeyValue = 1;
+                Assert.True(entry.LoadData());
+                Assert.Equal("Sita [102]", member.Text);
+                Assert.Equal("102", member.SelectedKey.ToString());
+            });
+        }
+
+        [Fact]
         public void Delete_asks_then_deletes_the_active_row_from_table_and_grid()
         {
             OnUi(() =>
