@@ -1,5 +1,3 @@
-using Attendance.Controllers;
-using Attendance.ElvaRioConfigurator.Configuration.Classes;
 using ElvaRio.Core;
 using ElvaRio.Data;
 using ElvaRio.Data.OleDb;
@@ -18,6 +16,8 @@ namespace Attendance.BLL
     public class ChangeDBStructure
     {
         DBStructureBase _dbStruct = null;
+        // The default Device row's address: App.config "DefaultDeviceIp", else the code's own.
+        static readonly string DefaultDeviceIp = System.Configuration.ConfigurationManager.AppSettings["DefaultDeviceIp"] ?? "192.168.1.201";
         public static string _IptServerDate = string.Empty;
 
         System.Text.StringBuilder Sql = new System.Text.StringBuilder();
@@ -298,7 +298,7 @@ namespace Attendance.BLL
                 // The default device row is written with Port given as the text '4370' for an Int
                 // column. The same values are used again below when an existing Device table is
                 // found empty.
-                Sb.AppendFormat(" \r\n                    insert into Device (name, ipAddress, Port,  status, Device_type)\r\n                    values ('Attendance','192.168.1.201', '4370',True, 'ZK ATTENDANCE DEVICE');\r\n                        ");
+                Sb.AppendFormat(" \r\n                    insert into Device (name, ipAddress, Port,  status, Device_type)\r\n                    values ('Attendance','{0}', '4370',True, 'ZK ATTENDANCE DEVICE');\r\n                        ", DefaultDeviceIp);
 
                 int UpdateAffectedRows = Globals.Connection.ExecuteNonQuery(Sb.ToString());
             }
@@ -318,7 +318,7 @@ namespace Attendance.BLL
                 if (dt != null && dt.Rows.Count == 0)
                 {
                     Sb.Length = 0;
-                    Sb.AppendFormat(" \r\n                    insert into Device (name, ipAddress, Port,  status, Device_type)\r\n                    values ('Attendance','192.168.1.201', '4370',True, 'ZK ATTENDANCE DEVICE') ");
+                    Sb.AppendFormat(" \r\n                    insert into Device (name, ipAddress, Port,  status, Device_type)\r\n                    values ('Attendance','{0}', '4370',True, 'ZK ATTENDANCE DEVICE') ", DefaultDeviceIp);
                     int UpdateAffectedRows = Globals.Connection.ExecuteNonQuery(Sb.ToString());
                 }
             }

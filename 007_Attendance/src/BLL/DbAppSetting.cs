@@ -5,7 +5,6 @@ using System.Text;
 using ElvaRio.CommonControls;
 using ElvaRio.Common.Log;
 using ElvaRio.Date;
-using ElvaRio.WinForms.Operations;
 using ElvaRio.WinForms.Views;
 using ElvaRio.Common;
 

@@ -1,6 +1,6 @@
 using System.Text;
 using System.Windows.Forms;
-using Data.SQL;
+using ElvaRio.Date;
 using System;
 using System.Data;
 using ElvaRio.Core;

@@ -1,7 +1,5 @@
-using ElvaRio.Core.Security.Utilities;
 using ElvaRio.WinForms;
 using ElvaRio.WinForms.Presenters;
-using ElvaRio.Extensions;
 using ElvaRio.NepaliDate;
 using ElvaRio.Common;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Attendance.Daos;
-using ElvaRio.Core.Security.Utilities;
 using System.Configuration;
 using ElvaRio.WinForms.Views;
 using ElvaRio.Data;

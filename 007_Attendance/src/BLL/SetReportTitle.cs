@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using clsReportTitles = ElvaRio.WinForms.Presenters.ReportPresenter;
 
 namespace Attendance.BLL
 {

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Management;
 namespace Attendance.BLL
 {
-    public enum SoftwareType { Evaluation, Licensed }
     public static class globalFunctioinCollection
     {
 

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using ElvaRio.Common;
 using ElvaRio.WinForms.Views;
+using ElvaRio.Date;
 
 namespace BusinessLayer.BLL
 {
@@ -230,10 +231,10 @@ namespace BusinessLayer.BLL
     public static class UserSecurityRights
     {
         /// <summary>
-        /// Always returns true. The answer is in the out flags, which start false and stay false
+        /// Always returns true. The answer is in the ref flags, which start false and stay false
         /// when no row matches. role_name and rights_name must not be null.
         /// </summary>
-        public static bool GetUserSecurity(string role_name, string rights_name, out bool isControl, out bool isView, out bool isNew, out bool isEdit, out bool isDelete)
+        public static bool GetUserSecurity(string role_name, string rights_name, ref bool isControl, ref bool isView, ref bool isNew, ref bool isEdit, ref bool isDelete)
         {
             isControl = false;
             isView = false;

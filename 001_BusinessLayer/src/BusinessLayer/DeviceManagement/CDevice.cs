@@ -12,8 +12,6 @@ using ElvaRio.Data;
 using ElvaRio.Common.Log;
 using ElvaRio.WinForms.Views;
 using ElvaRio.Common;
-using ElvaRio.Data.SQL;
-using BusinessLayer.device;
 
 namespace BusinessLayer.DeviceManagement
 {
@@ -217,6 +215,33 @@ namespace BusinessLayer.DeviceManagement
             return false;
         }
 
+        public bool ConnectDevice(string deviceIpAddress, int portNo, int commonkey, bool State, string key)
+        {
+            if (commonkey > 0)
+                CtrlBioComm.SetCommPassword(commonkey);
+            if (CtrlBioComm.Connect_Net(deviceIpAddress, portNo))
+            {
+                string serialNumber = "";
+                string fpVersion = "";
+                IPAddress = deviceIpAddress;
+                MachineNo = 1;
+                CtrlBioComm.GetSerialNumber(MachineNo, out serialNumber);
+                Device_serial_number = serialNumber;
+                CtrlBioComm.GetSysOption(MachineNo, "~ZKFPVersion", out fpVersion);
+                ZKFinger_Version = fpVersion;
+                if (CtrlBioComm.RegEvent(MachineNo, 65535))
+                {
+                    CtrlBioComm.OnAttTransactionEx -= CtrlBioComm_OnAttTransactionEx;
+                    CtrlBioComm.OnAttTransactionEx += CtrlBioComm_OnAttTransactionEx;
+                }
+                SetConnectState(true);
+                return true;
+            }
+            SetConnectState(false);
+            CtrlBioComm.GetLastError(ref _errorCode);
+            return false;
+        }
+
         public bool Disconnect_Device()
         {
             if (CtrlBioComm != null)
@@ -379,7 +404,7 @@ namespace BusinessLayer.DeviceManagement
             bIsConnected = state;
         }
 
-        public int sta_GetCapacityInfo(out int adminCnt, out int userCount, out int fpCnt, out int recordCnt, out int pwdCnt, out int oplogCnt, out int faceCnt)
+        public int sta_GetCapacityInfo(ref int adminCnt, ref int userCount, ref int fpCnt, ref int recordCnt, ref int pwdCnt, ref int oplogCnt, ref int faceCnt)
         {
             adminCnt = 0;
             userCount = 0;
@@ -978,7 +1003,7 @@ SELECT  e.member_id, e.enrollno, e.time_zone_group_id as group_id
                         CtrlBioComm.SetStrCardNumber(trimCard ? cardNo.Trim() : cardNo);
                 }
             }
-            else if (cardNo == null || cardNo.Trim().Length == 0)
+            else if (cardNo != null && cardNo.Trim().Length > 0)
             {
                 CtrlBioComm.SetStrCardNumber(cardNo);
             }

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BusinessLayer.BLL;
 using ElvaRio.WinForms.Views;
-using ElvaRio.Core.Globals;
 
 namespace BusinessLayer.DeviceManagement
 {

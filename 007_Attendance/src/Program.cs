@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+using Attendance.BLL;
+using ElvaRio.Data.OleDb;
+
+namespace Attendance
+{
+    static class Program
+    {
+        /// <summary>
+        /// The start in the order the code implies: the Access database named by msAccess_db, its
+        /// structure, the server clock and the settings. The login and the main window follow
+        /// when they come into the build.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            GlobalResources.Connection = new OleDbDBConnection(GlobalResources.ConnectionString);
+            ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), GlobalResources.ConnectionString);
+            new ChangeDBStructure().UpdateStructure();
+            GlobalResources.GetServerDateTime = new GetServerDateTime();
+            GlobalResources.GetServerDateTime.GetDateTime();
+            GlobalResources.DbAppSetting = new DbAppSetting();
+            GlobalResources.DbAppSetting.loadData();
+        }
+    }
+}
