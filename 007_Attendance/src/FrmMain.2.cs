@@ -9,20 +9,12 @@ using Microsoft.Win32;
 using System.Security.Principal;
 using System.Globalization;
 
-using DataObj;
-using Data;
-using Common;
 
 using ElvaRio.Core;
-using ElvaRio.Core.Database.Postgres;
-using ElvaRio.Core.Database.Sqlite;
-using ElvaRio.WinForms.Controls.Grid;
 using ElvaRio.Common.Log;
 using ElvaRio.Common;
 using ElvaRio.NepaliDate;
 using ElvaRio.WinForms.Views;
-using ElvaRio.WinForms.Forms;
-using Attendance.Forms.Lookup;
 using Attendance.BLL;
 using Attendance.Properties;
 
@@ -205,6 +197,14 @@ namespace Attendance
                             case Clear_Type.DownloadEmployee_Selected:
                                 _device.DeviceDataRestore("1", _IpAddress, _networkSecurity, _deviceNumber, Clear_Type.DownloadEmployee_Selected, null, _member_ids);
                                 break;                            
+                            // Upload Users menus: the members picked, as the Clear_Type names (all, name, card, password, finger).
+                            case Clear_Type.ClearAllbyFinger:
+                            case Clear_Type.ClearnormalbyName:
+                            case Clear_Type.ClearNormalbyCard:
+                            case Clear_Type.ClearNormalbyPassword:
+                            case Clear_Type.ClearNormalbyFinger:
+                                _device.DeviceDataRestore("1", _IpAddress, _networkSecurity, _deviceNumber, ct.Value, null, _member_ids);
+                                break;
                             case Clear_Type.PowerOff:
                                 _device.PowerOFF();
                                 break;
@@ -214,6 +214,7 @@ namespace Attendance
                             case Clear_Type.PowerReStart:
                                 _device.Power_ReStart();
                                 break;
+                            case Clear_Type.AllLogDataDelete:
                             case Clear_Type.DownloadInLogTable:
                                 // autoSync_start suppresses the message box, so an unattended sync
                                 // does not stop on a dialog.

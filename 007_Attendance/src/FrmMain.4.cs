@@ -9,6 +9,7 @@ using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.Net;
+using System.Configuration;
 
 namespace Attendance
 {
@@ -242,7 +243,7 @@ namespace Attendance
         }
 
         /// <summary>
-        /// Administrators only. After confirmation, PowerOff is sent to the device row under the
+        /// Administrators only. After confirmation, PowerReStart is sent to the device row under the
         /// active cell.
         /// </summary>
         private void reStartPowerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -258,7 +259,7 @@ namespace Attendance
             if (result == DialogResult.No)
                 return;
 
-            Connect_DisconnectDeviceMethod(true, gridDevice.ActiveCell.Row, Clear_Type.PowerOff);
+            Connect_DisconnectDeviceMethod(true, gridDevice.ActiveCell.Row, Clear_Type.PowerReStart);
         }
 
         /// <summary>
@@ -702,13 +703,13 @@ namespace Attendance
                 // rendered.
                 message.IsBodyHtml = true;
 
-                // The host given here is replaced by the Host assignment below. The effective
-                // server is smtp.gmail.com on port 587 with SSL enabled.
+                // The host given here is replaced by the Host assignment below: the App.config
+                // settings SmtpHost, SmtpPort, SmtpEnableSsl, by default smtp.gmail.com:587 with SSL.
                 SmtpClient client = new SmtpClient("127.0.0.1");
-                client.Port = 587;
+                client.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
                 client.Credentials = new NetworkCredential("service.notify@mailer.example", "<smtp-app-password>");
-                client.Host = "smtp.gmail.com";
-                client.EnableSsl = true;
+                client.Host = ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
+                client.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["SmtpEnableSsl"] ?? "true");
 
                 client.SendCompleted += new SendCompletedEventHandler(client_SendCompleted);
 

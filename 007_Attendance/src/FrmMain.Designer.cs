@@ -46,6 +46,7 @@ namespace Attendance
             this.MnuDevice = new System.Windows.Forms.ToolStripMenuItem();
             this.addEditDeviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshDeviceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deviceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.MnuDownloadUserM = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuUploadUserM = new System.Windows.Forms.ToolStripMenuItem();
@@ -383,6 +384,7 @@ namespace Attendance
             this.MnuDevice.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addEditDeviceToolStripMenuItem,
             this.refreshDeviceListToolStripMenuItem,
+            this.deviceListToolStripMenuItem,
             this.toolStripMenuItem4,
             this.MnuDownloadUserM,
             this.MnuUploadUserM,
@@ -406,6 +408,12 @@ namespace Attendance
             this.refreshDeviceListToolStripMenuItem.Name = "refreshDeviceListToolStripMenuItem";
             this.refreshDeviceListToolStripMenuItem.Text = "Refresh Device List";
             this.refreshDeviceListToolStripMenuItem.Click += new System.EventHandler(this.refreshDeviceListToolStripMenuItem_Click);
+            // 
+            // deviceListToolStripMenuItem
+            // 
+            this.deviceListToolStripMenuItem.Name = "deviceListToolStripMenuItem";
+            this.deviceListToolStripMenuItem.Text = "Device List";
+            this.deviceListToolStripMenuItem.Click += new System.EventHandler(this.deviceListToolStripMenuItem_Click);
             // 
             // toolStripMenuItem4
             // 
@@ -1404,6 +1412,8 @@ namespace Attendance
             this.Text = "Attendance";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Activated += new System.EventHandler(this.FrmMain_Activated);
+            // Shown as well: under Mono without a window manager a form is never Activated.
+            this.Shown += new System.EventHandler(this.FrmMain_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
             this.Load += new System.EventHandler(this.FrmMain_Load);
             this.menuStrip1.ResumeLayout(false);
@@ -1425,5 +1435,7 @@ namespace Attendance
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStripMenuItem deviceListToolStripMenuItem;
     }
 }

@@ -11,63 +11,31 @@ using System.Management;
 using Microsoft.Reporting.WinForms;
 
 using ElvaRio.WinForms.Views;
-using ElvaRio.Core.Extensions;
 
 using System.Data.SqlClient;
 
 using Attendance.BLL;
 using BusinessLayer.BLL;
-using BusinessLayer.Master;
-using BusinessLayer.DAC;
+using DbAppSetting = Attendance.BLL.DbAppSetting;
 using BusinessLayer.DeviceManagement;
-using DataAccessLayer.Device_Management;
 
 using BusinessLayer;
 using FlexCell;
-using ElvaRio.Core.Common;
 using ElvaRio.Core.Models;
 using ElvaRio.WinForms.Models;
 using ElvaRio.WinForms.Presenters;
 using Attendance.Forms.Master;
-using BusinessLayer.Admin;
-using Attendance.Forms.Device_Management;
 using BusinessLayer.Device_Management;
-using ElvaRio.Core.Flags;
-using Attendance.Forms.Master.transection;
-using Attendance.Forms.Transaction.Slip;
-using Attendance.Forms.Advance_Member_Management;
-using DataAccessLayer;
-using Attendance.ApiJson;
-using Attendance.ApiJson.ApiData.Arms_SMS;
-using ElvaRio.Core.Models.Tasks;
 using System.Threading;
 using System.Timers;
 using Timer = System.Timers.Timer;
-using static Attendance.Forms.Common_Preference.frmCommon;
-using BusinessLayer.Calculation;
-using Attendance.Forms.Menu;
-using BusinessLayer.Admin.Competents;
-using Attendance.Forms.Admin;
-using Attendance.Forms.Report;
-using Attendance.Forms.Report.Device;
-using Attendance.Forms.Report.New_Report;
 
 using Microsoft.Win32;
 
-using ElvaRio.Core.Models.Messages;
-using CommonControls;
 using Attendance.Forms.Settings;
-using Attendance.Forms.Report.New_Report.Main;
-using Attendance.Forms.Report.New_Report.Summary;
-using Attendance.Forms.Report.New_Report.Leave;
-using Attendance.Forms.Report.New_Report.Movement;
 using System.CodeDom;
 using Control = System.Windows.Forms.Control;
 using System.Security.Cryptography;
-using Attendance.Forms.Common_Preference;
-using ExcelExportLib.OpenXML;
-using ExcelExportLib.Buider;
-using ExcelExportLib.Buider.Models;
 using System.Data.OleDb;
 namespace Attendance
 {

@@ -4,7 +4,6 @@ using ElvaRio.Core;
 using ElvaRio.WinForms.Models;
 using ElvaRio.WinForms.Presenters;
 using ElvaRio.WinForms.Views;
-using ElvaRio.WinForms.Views.AdvControls;
 using ExcelExportLib;
 using FlexCell;
 using Microsoft.Win32;
@@ -16,6 +15,7 @@ using System.Net.Mail;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Configuration;
 namespace Attendance
 {
     public partial class FrmMain : Form
@@ -158,7 +158,7 @@ namespace Attendance
                 }
                 catch (Exception ex)
                 {
-                    Log.LogTrace.WriteErrorLog("formActivate Data load and status load => " + ex.Message);
+                    ElvaRio.Common.Log.LogTrace.WriteErrorLog("formActivate Data load and status load => " + ex.Message);
                 }
 
                 btnBar.Visible = false;
@@ -307,13 +307,13 @@ namespace Attendance
                             msg.IsBodyHtml = true;
 
                             // The Host assignment below replaces the host given to the
-                            // constructor, so mail goes out through smtp.gmail.com on port 587
-                            // with SSL.
+                            // constructor, so mail goes out through the SmtpHost, SmtpPort and
+                            // SmtpEnableSsl settings (by default smtp.gmail.com:587 with SSL).
                             System.Net.Mail.SmtpClient Client = new System.Net.Mail.SmtpClient("127.0.0.1");
-                            Client.Port = 587;
+                            Client.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
                             Client.Credentials = new System.Net.NetworkCredential("license.sender@vendor.example", "<SMTP_PASSWORD>");
-                            Client.Host = "smtp.gmail.com";
-                            Client.EnableSsl = true;
+                            Client.Host = ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
+                            Client.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["SmtpEnableSsl"] ?? "true");
                             Client.SendCompleted += new System.Net.Mail.SendCompletedEventHandler(client_SendCompleted);
 
                             // The message itself is the user state, so client_SendCompleted can
@@ -464,10 +464,10 @@ namespace Attendance
                                     msg.IsBodyHtml = true;
 
                                     System.Net.Mail.SmtpClient Client = new System.Net.Mail.SmtpClient("127.0.0.1");
-                                    Client.Port = 587;
+                                    Client.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
                                     Client.Credentials = new System.Net.NetworkCredential("license.sender@vendor.example", "<SMTP_PASSWORD>");
-                                    Client.Host = "smtp.gmail.com";
-                                    Client.EnableSsl = true;
+                                    Client.Host = ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
+                                    Client.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["SmtpEnableSsl"] ?? "true");
                                     Client.SendCompleted += new System.Net.Mail.SendCompletedEventHandler(client_SendCompleted);
 
                                     object UT = msg;
@@ -638,10 +638,10 @@ namespace Attendance
                         // A new client is built for each mail, because one SmtpClient allows only
                         // one pending SendAsync at a time.
                         System.Net.Mail.SmtpClient Client = new System.Net.Mail.SmtpClient("127.0.0.1");
-                        Client.Port = 587;
+                        Client.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
                         Client.Credentials = new System.Net.NetworkCredential("license.sender@vendor.example", "<SMTP_PASSWORD>");
-                        Client.Host = "smtp.gmail.com";
-                        Client.EnableSsl = true;
+                        Client.Host = ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
+                        Client.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["SmtpEnableSsl"] ?? "true");
                         Client.SendCompleted += new System.Net.Mail.SendCompletedEventHandler(client_SendCompleted);
 
                         object UT = msg;

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Attendance.BLL;
+using ElvaRio.Data.OleDb;
+using ElvaRio.Language;
+using FlexCell;
+using Xunit;
+
+namespace Attendance.Tests.Main
+{
+    /// <summary>
+    /// The start (Program.Main) and the main window on the database, terminal and message stand-ins.
+    /// Forms run on the runner's thread; modal dialogs are answered by a timer on it. Tests other than
+    /// the start chain open FrmMain behind the licence check: its first activation is taken as done.
+    /// </summary>
+    public class MainTests : IDisposable
+    {
+        const int SmsPort = 18025;
+
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "attendance-main-" + Guid.NewGuid().ToString("N"));
+        readonly string _terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["TerminalFile"]);
+
+        public MainTests()
+        {
+            Directory.CreateDirectory(_dir);
+            File.WriteAllLines(_terminal, new[] { "option\t~SerialNumber\tSN-1", "option\t~ZKFPVersion\t10",
+                "user\t1\tAnn\t\t111\t0\t1", "log\t1\t1\t0\t2024-01-05 08:00:00\t0", "log\t1\t1\t1\t2024-01-05 17:00:00\t0" });
+            GlobalResources.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(_dir, "myDB.mdb");
+            // The language files the program ships (Lang.Setting names language/EN.ini), read from the
+            // current directory as at the start.
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            ElvaRio.Core.Globals.Initialize();
+            Directory.SetCurrentDirectory(cwd);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        static void Sql(string sql)
+        {
+            Assert.True(GlobalResources.Connection.ExecuteNonQuery(sql) > 0, sql);
+        }
+
+        static object Call(FrmMain main, string handler, params object[] args)
+        {
+            MethodInfo method = typeof(FrmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            return method.Invoke(main, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+        }
+
+        static T Field<T>(FrmMain main, string name)
+        {
+            return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+        }
+
+        /// <summary>Runs action while a timer hands each modal form that opens to answer (which closes it); gives the forms seen.</summary>
+        static List<Form> Answering(Action action, Action<Form> answer)
+        {
+            List<Form> seen = new List<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToArray())
+                {
+                    seen.Add(form);
+                    answer(form);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>The start's database, clock and settings, an administrator logged in, and FrmMain shown with its device list loaded.</summary>
+        static FrmMain Opened()
+        {
+            GlobalResources.Connection = new OleDbDBConnection(GlobalResources.ConnectionString);
+            ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), GlobalResources.ConnectionString);
+            new ChangeDBStructure().UpdateStructure();
+            GlobalResources.GetServerDateTime = new GetServerDateTime();
+            GlobalResources.GetServerDateTime.GetDateTime();
+            GlobalResources.DbAppSetting = new DbAppSetting();
+            GlobalResources.DbAppSetting.loadData();
+            GlobalResources.IsAdministrator = true;
+            GlobalResources.Role_Name = "Administrator";
+            FrmMain main = new FrmMain();
+            typeof(FrmMain).GetField("isFirst", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+            main.Show();
+            Call(main, "refreshDeviceListToolStripMenuItem_Click");
+            return main;
+        }
+
+        [Fact]
+        public void Start_on_a_fresh_database_logs_Admin_in_and_opens_the_main_window_with_its_devices_then_the_licence_check()
+        {
+            FrmMain main = null;
+            string deviceRow = null;
+            List<Form> seen = Answering(() =>
+                typeof(FrmMain).Assembly.GetType("Attendance.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null),
+                form =>
+                {
+                    if (form is frmLogin)
+                    {
+                        // Admin has no password on a fresh database.
+                        form.Controls.Find("txtUserName", true)[0].Text = "Admin";
+                        form.AcceptButton.PerformClick();
+                        return;
+                    }
+                    main = Application.OpenForms.OfType<FrmMain>().Single();
+                    Grid grid = Field<Grid>(main, "gridDevice");
+                    for (int i = 0; i < 50 && grid.Rows < 2; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                    deviceRow = grid.Rows < 2 ? null : grid.Cell(1, 2).Text + "|" + grid.Cell(1, 3).Text + "|" + grid.Cell(1, 7).Text;
+                    // No organisation yet, so the licence check asks for the company details; cancelled, it ends the program.
+                    form.Close();
+                });
+            Assert.Equal("Attendance|127.0.0.1|Disconnected", deviceRow);
+            Assert.Equal("Admin", GlobalResources.LoginUserName);
+            Assert.True(main.IsDisposed || !main.Visible);
+            Assert.Contains(seen, f => f is Forms.Settings.frmCompanyInfo);
+        }
+
+        [Theory]
+        [InlineData("departmentToolStripMenuItem_Click", typeof(Forms.Master.frmEducationList))]
+        [InlineData("weekendToolStripMenuItem_Click", typeof(Forms.Master.frmCategoryList))]
+        [InlineData("employeeToolStripMenuItem_Click", typeof(Forms.Employee.frmEmployeeList))]
+        [InlineData("memberRenewToolStripMenuItem_Click", typeof(Forms.Employee.frmEmployeeRenewList))]
+        [InlineData("addEditDeviceToolStripMenuItem_Click", typeof(Forms.Master.frmDeviceList))]
+        [InlineData("deviceListToolStripMenuItem_Click", typeof(frmTest))]
+        [InlineData("MnuTimezoneCreate_Click", typeof(DoorManager.frmTimezoneDetails))]
+        [InlineData("machineAttendanceLogToolStripMenuItem_Click", typeof(Reports.forms.frmRawLogReport))]
+        [InlineData("monthlyReportToolStripMenuItem_Click", typeof(Reports.forms.frmMonthlySummeryReport))]
+        [InlineData("sMSLogReportToolStripMenuItem_Click", typeof(Forms.Employee.sms.frmSmsLogReport))]
+        [InlineData("userListToolStripMenuItem_Click", typeof(Forms.Security.frmUserList))]
+        [InlineData("MnuFiscalYearList_Click", typeof(Forms.Security.frmFiscalYearListing))]
+        [InlineData("backupRestoreToolStripMenuItem_Click", typeof(FrmBackup))]
+        public void A_menu_opens_its_form(string handler, Type form)
+        {
+            FrmMain main = Opened();
+            List<Form> seen = Answering(() => Call(main, handler), f => f.Close());
+            main.Dispose();
+            Assert.IsType(form, seen.First());
+        }
+
+        [Fact]
+        public void Connect_download_logs_and_upload_a_member_from_the_device_menus()
+        {
+            FrmMain main = Opened();
+            Grid grid = Field<Grid>(main, "gridDevice");
+            Answering(() => Call(main, "MnuConnect_Click"), f => f.Close());
+            Assert.Equal("Connected|SN-1|1|2", string.Join("|", grid.Cell(1, 7).Text, grid.Cell(1, 8).Text, grid.Cell(1, 11).Text, grid.Cell(1, 13).Text));
+
+            // Each device job connects anew (a row already connected runs none).
+            Call(main, "MnuDisconnect_Click");
+            Assert.Single(Answering(() => Call(main, "btnDownLoad_Click"), f => f.Close()));
+            Assert.Equal(2, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM tblAttendanceLog WHERE EnrollNo = 1").Rows.Count);
+
+            Sql("INSERT INTO member (member_name, EnrollNo, pwd, CardNo, Privilege_id, Enabled, status) VALUES ('Bob', 2, '42', '222', 0, true, true)");
+            Call(main, "MnuDisconnect_Click");
+            List<Form> seen = Answering(() => Call(main, "MnuUserName_Click"), f =>
+            {
+                if (f is Forms.Employee.Search.frmEmployeeListSelectFilter)
+                {
+                    ((Forms.Employee.Search.frmEmployeeListSelectFilter)f)._member_ids = "1";
+                    f.DialogResult = DialogResult.OK;
+                }
+                else
+                    f.Close();
+            });
+            main.Dispose();
+            Assert.Equal(2, seen.Count);
+            Assert.Contains("user\t2\tBob\t42\t222\t0\t1", File.ReadAllLines(_terminal));
+        }
+
+        [Fact]
+        public void The_expiry_reminder_sends_one_SMS_and_one_email_to_the_stand_ins_and_not_twice()
+        {
+            FrmMain main = Opened();
+            Sql("INSERT INTO acc_organization_setup (organization_name, sms_url, sms_token_key, sms_client_code, sms_days_parms) VALUES ('Gym', 'http://127.0.0.1:" + SmsPort + "/', 'tok', 'Gym', '3,7')");
+            Sql("INSERT INTO member (member_name, EnrollNo, mobile_no, email, status) VALUES ('Ram', 12, '9800000001', 'ram@example.com', true)");
+            Sql("INSERT INTO member_renew_details (member_id, category_id, date_from_ad, date_to_ad) VALUES (1, 1, #2024-01-01#, #" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd") + "#)");
+            GlobalResources.DbAppSetting.loadData();
+            // The stand-in runs as its own process, as at the start (System.Web in this one would take over its configuration).
+            string log = Path.Combine(_dir, "messages.log");
+            Process server = Process.Start("mono", string.Join(" ", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MessageServer.exe"),
+                SmsPort, ConfigurationManager.AppSettings["SmtpPort"], log));
+            Func<string[]> received = () => File.Exists(log)
+                ? File.ReadAllText(log).Split(new[] { "=== " }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+            try
+            {
+                Thread.Sleep(1000);
+                foreach (message_type type in new[] { message_type.sms, message_type.email, message_type.sms, message_type.email })
+                    Call(main, "smsAutoSend", new sms_email_type { Message_type = type, is_Auto_Message = true });
+                for (int i = 0; i < 50 && received().Length < 2; i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(500);
+            }
+            finally
+            {
+                server.Kill();
+                main.Dispose();
+            }
+            Assert.Equal(2, received().Length);
+            Assert.Contains(received(), m => m.StartsWith("SMS POST") && m.Contains("to=9800000001") && m.Contains("text=Dear Ram[12] Your Fitness Service within 3"));
+            Assert.Contains(received(), m => m.StartsWith("MAIL") && m.Contains("RCPT TO:<ram@example.com>"));
+            Assert.Equal(2, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count);
+        }
+    }
+}
