@@ -37,8 +37,13 @@ namespace Attendance.Tests.Device
         {
             Directory.CreateDirectory(_dir);
             File.WriteAllLines(_terminal, Terminal);
+            OpenDatabase(_dir);
+        }
 
-            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(_dir, "myDB.mdb");
+        /// <summary>A new database in dir, opened and built as the program's start does.</summary>
+        internal static void OpenDatabase(string dir)
+        {
+            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(dir, "myDB.mdb");
             GlobalResources.ConnectionString = cs;
             GlobalResources.Connection = new OleDbDBConnection(cs);
             ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), cs);

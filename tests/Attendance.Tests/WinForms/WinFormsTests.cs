@@ -69,7 +69,7 @@ namespace Attendance.Tests.WinForms
             return invoker;
         }
 
-        static void OnUi(Action test)
+        internal static void OnUi(Action test)
         {
             Exception error = null;
             Ui.Invoke((MethodInvoker)delegate
@@ -110,7 +110,7 @@ namespace Attendance.Tests.WinForms
         /// Runs action; while it runs, offers each shown form to answer until one is answered.
         /// A dialog still up after five seconds is closed, so the test fails instead of hanging.
         /// </summary>
-        static void WhileShown(Action action, Func<Form, bool> answer)
+        internal static void WhileShown(Action action, Func<Form, bool> answer)
         {
             bool answered = false;
             int ticks = 0;
@@ -133,7 +133,7 @@ namespace Attendance.Tests.WinForms
         }
 
         /// <summary>Presses a button of the message box and gives back its message.</summary>
-        static string Answer(Action action, Func<frmMessageBox, Button> button)
+        internal static string Answer(Action action, Func<frmMessageBox, Button> button)
         {
             string message = null;
             WhileShown(action, form =>
