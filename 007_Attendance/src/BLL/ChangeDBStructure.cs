@@ -815,6 +815,21 @@ namespace Attendance.BLL
 
                 int UpdateAffectedRows = Globals.Connection.ExecuteNonQuery(Sb.ToString());
             }
+
+            // Employee: the active staff whose manual punches frmAttendanceJustMentNew inserts.
+            if (!_dbStruct.DoesTableExists("Employee"))
+            {
+                Sb.Length = 0;
+                Sb.AppendLine(" CREATE TABLE Employee ");
+                Sb.AppendLine(" ( ");
+                Sb.AppendLine(" employeeId AUTOINCREMENT PRIMARY KEY NOT NULL ");
+                Sb.AppendLine(" ,EnrollNo int ");
+                Sb.AppendLine(" ,Employee_Name varchar(100) ");
+                Sb.AppendLine(" ,status Bit DEFAULT 1 ");
+                Sb.AppendLine(" ) ");
+
+                int UpdateAffectedRows = Globals.Connection.ExecuteNonQuery(Sb.ToString());
+            }
         }
     }
 

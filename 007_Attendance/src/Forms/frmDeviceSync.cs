@@ -11,7 +11,6 @@ using Attendance.Forms.Master;
 using ElvaRio.Core.Models;
 using BusinessLayer;
 using ElvaRio.WinForms.Models;
-using CAP = Common;
 using Attendance.Properties;
 
 namespace Attendance.Forms
