@@ -29,7 +29,7 @@ namespace Attendance.Tests.Master
         public MasterTests()
         {
             Directory.CreateDirectory(_dir);
-            DeviceTests.OpenDatabase(_dir);
+            DeviceTests.NewDatabase(_dir);
         }
 
         public void Dispose()
