@@ -9,10 +9,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Attendance.BLL;
-using ElvaRio.Data.OleDb;
-using ElvaRio.Language;
+using Attendance.Tests.Device;
 using FlexCell;
 using Xunit;
+using App = Attendance;
 
 namespace Attendance.Tests.Main
 {
@@ -83,11 +83,9 @@ namespace Attendance.Tests.Main
         }
 
         /// <summary>The start's database, clock and settings, an administrator logged in, and FrmMain shown with its device list loaded.</summary>
-        static FrmMain Opened()
+        FrmMain Opened()
         {
-            GlobalResources.Connection = new OleDbDBConnection(GlobalResources.ConnectionString);
-            ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), GlobalResources.ConnectionString);
-            new ChangeDBStructure().UpdateStructure();
+            DeviceTests.NewDatabase(_dir);
             GlobalResources.GetServerDateTime = new GetServerDateTime();
             GlobalResources.GetServerDateTime.GetDateTime();
             GlobalResources.DbAppSetting = new DbAppSetting();
@@ -127,22 +125,22 @@ namespace Attendance.Tests.Main
             Assert.Equal("Attendance|127.0.0.1|Disconnected", deviceRow);
             Assert.Equal("Admin", GlobalResources.LoginUserName);
             Assert.True(main.IsDisposed || !main.Visible);
-            Assert.Contains(seen, f => f is Forms.Settings.frmCompanyInfo);
+            Assert.Contains(seen, f => f is App.Forms.Settings.frmCompanyInfo);
         }
 
         [Theory]
-        [InlineData("departmentToolStripMenuItem_Click", typeof(Forms.Master.frmEducationList))]
-        [InlineData("weekendToolStripMenuItem_Click", typeof(Forms.Master.frmCategoryList))]
-        [InlineData("employeeToolStripMenuItem_Click", typeof(Forms.Employee.frmEmployeeList))]
-        [InlineData("memberRenewToolStripMenuItem_Click", typeof(Forms.Employee.frmEmployeeRenewList))]
-        [InlineData("addEditDeviceToolStripMenuItem_Click", typeof(Forms.Master.frmDeviceList))]
+        [InlineData("departmentToolStripMenuItem_Click", typeof(App.Forms.Master.frmEducationList))]
+        [InlineData("weekendToolStripMenuItem_Click", typeof(App.Forms.Master.frmCategoryList))]
+        [InlineData("employeeToolStripMenuItem_Click", typeof(App.Forms.Employee.frmEmployeeList))]
+        [InlineData("memberRenewToolStripMenuItem_Click", typeof(App.Forms.Employee.frmEmployeeRenewList))]
+        [InlineData("addEditDeviceToolStripMenuItem_Click", typeof(App.Forms.Master.frmDeviceList))]
         [InlineData("deviceListToolStripMenuItem_Click", typeof(frmTest))]
-        [InlineData("MnuTimezoneCreate_Click", typeof(DoorManager.frmTimezoneDetails))]
-        [InlineData("machineAttendanceLogToolStripMenuItem_Click", typeof(Reports.forms.frmRawLogReport))]
-        [InlineData("monthlyReportToolStripMenuItem_Click", typeof(Reports.forms.frmMonthlySummeryReport))]
-        [InlineData("sMSLogReportToolStripMenuItem_Click", typeof(Forms.Employee.sms.frmSmsLogReport))]
-        [InlineData("userListToolStripMenuItem_Click", typeof(Forms.Security.frmUserList))]
-        [InlineData("MnuFiscalYearList_Click", typeof(Forms.Security.frmFiscalYearListing))]
+        [InlineData("MnuTimezoneCreate_Click", typeof(App.DoorManager.frmTimezoneDetails))]
+        [InlineData("machineAttendanceLogToolStripMenuItem_Click", typeof(App.Reports.forms.frmRawLogReport))]
+        [InlineData("monthlyReportToolStripMenuItem_Click", typeof(App.Reports.forms.frmMonthlySummeryReport))]
+        [InlineData("sMSLogReportToolStripMenuItem_Click", typeof(App.Forms.Employee.sms.frmSmsLogReport))]
+        [InlineData("userListToolStripMenuItem_Click", typeof(App.Forms.Security.frmUserList))]
+        [InlineData("MnuFiscalYearList_Click", typeof(App.Forms.Security.frmFiscalYearListing))]
         [InlineData("backupRestoreToolStripMenuItem_Click", typeof(FrmBackup))]
         public void A_menu_opens_its_form(string handler, Type form)
         {
@@ -169,9 +167,9 @@ namespace Attendance.Tests.Main
             Call(main, "MnuDisconnect_Click");
             List<Form> seen = Answering(() => Call(main, "MnuUserName_Click"), f =>
             {
-                if (f is Forms.Employee.Search.frmEmployeeListSelectFilter)
+                if (f is App.Forms.Employee.Search.frmEmployeeListSelectFilter)
                 {
-                    ((Forms.Employee.Search.frmEmployeeListSelectFilter)f)._member_ids = "1";
+                    ((App.Forms.Employee.Search.frmEmployeeListSelectFilter)f)._member_ids = "1";
                     f.DialogResult = DialogResult.OK;
                 }
                 else
