@@ -92,8 +92,9 @@ namespace Attendance.DoorManager
         private void getAuto_Width(DataGridViewComboBoxColumn c)
         {
             // Sets the column width to the widest item text, measured in the column's inherited
-            // font.
-            c.Width = c.Items.Cast<Object>().Select(x => x.ToString()).Max(x => TextRenderer.MeasureText(x, c.InheritedStyle.Font).Width);
+            // font (Mono leaves it unset: the grid's font then). The items are the rows of the
+            // column's DataSource (its Items list stays empty).
+            c.Width = ((DataTable)c.DataSource).Rows.Cast<DataRow>().Select(x => x[c.DisplayMember].ToString()).Max(x => TextRenderer.MeasureText(x, c.InheritedStyle.Font ?? c.DataGridView.Font).Width);
         }
 
         private void Load_Data()

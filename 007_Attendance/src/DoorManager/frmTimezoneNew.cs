@@ -152,20 +152,22 @@ namespace Attendance.DoorManager
             {
                 cboTimeZoneId.Text = Dt.Rows[0]["Id"].ToString(); ;
                 txtDescription.Text = Dt.Rows[0]["remarks"].ToString();
-                dt1.Text = Dt.Rows[0]["dt1"].ToString();
-                dt2.Text = Dt.Rows[0]["dt2"].ToString();
-                dt3.Text = Dt.Rows[0]["dt3"].ToString();
-                dt4.Text = Dt.Rows[0]["dt4"].ToString();
-                dt5.Text = Dt.Rows[0]["dt5"].ToString();
-                dt6.Text = Dt.Rows[0]["dt6"].ToString();
-                dt7.Text = Dt.Rows[0]["dt7"].ToString();
-                dt8.Text = Dt.Rows[0]["dt8"].ToString();
-                dt9.Text = Dt.Rows[0]["dt9"].ToString();
-                dt10.Text = Dt.Rows[0]["dt10"].ToString();
-                dt11.Text = Dt.Rows[0]["dt11"].ToString();
-                dt12.Text = Dt.Rows[0]["dt12"].ToString();
-                dt13.Text = Dt.Rows[0]["dt13"].ToString();
-                dt14.Text = Dt.Rows[0]["dt14"].ToString();
+                // The times come back as date-times; the pickers take them as Value (Mono parses a
+                // picker's Text only in the picker's own HH:mm format).
+                dt1.Value = Convert.ToDateTime(Dt.Rows[0]["dt1"]);
+                dt2.Value = Convert.ToDateTime(Dt.Rows[0]["dt2"]);
+                dt3.Value = Convert.ToDateTime(Dt.Rows[0]["dt3"]);
+                dt4.Value = Convert.ToDateTime(Dt.Rows[0]["dt4"]);
+                dt5.Value = Convert.ToDateTime(Dt.Rows[0]["dt5"]);
+                dt6.Value = Convert.ToDateTime(Dt.Rows[0]["dt6"]);
+                dt7.Value = Convert.ToDateTime(Dt.Rows[0]["dt7"]);
+                dt8.Value = Convert.ToDateTime(Dt.Rows[0]["dt8"]);
+                dt9.Value = Convert.ToDateTime(Dt.Rows[0]["dt9"]);
+                dt10.Value = Convert.ToDateTime(Dt.Rows[0]["dt10"]);
+                dt11.Value = Convert.ToDateTime(Dt.Rows[0]["dt11"]);
+                dt12.Value = Convert.ToDateTime(Dt.Rows[0]["dt12"]);
+                dt13.Value = Convert.ToDateTime(Dt.Rows[0]["dt13"]);
+                dt14.Value = Convert.ToDateTime(Dt.Rows[0]["dt14"]);
             }
         }
 

@@ -206,5 +206,59 @@ namespace Attendance.Tests.Forms
                 Rows("SELECT EnrollNo, member_name, Gender, join_date_bs, cardno, pwd, Enabled, home_address, mobile_no, birth_date_bs, education_name, designation, status, " +
                     "(SELECT count(*) FROM employee_category c WHERE c.member_id = m.member_id) FROM member m LEFT JOIN education e ON e.education_id = m.education_id WHERE EnrollNo = 7"));
         }
+
+        [Fact]
+        public void Role_is_saved_with_its_rights_and_reloaded_for_edit()
+        {
+            var role = Shown(new Attendance.Forms.Security.frmRoleNew { QueryType = ElvaRio.Core.Models.QueryTypes.Insert });
+            DataGridView grid = Get<DataGridView>(role, "Grid");
+            Assert.Equal(5, grid.Rows.Count);
+            role.txtRoleName.Text = "Clerk";
+            DataGridViewRow members = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colRights"].Value == "Member Management");
+            members.Cells["colView"].Value = true;
+            members.Cells["colNew"].Value = true;
+            List<string> shown = Answering(() => Click(role, "cmdSave"), "Yes", "No");
+            Assert.Equal(new[] { "Do you want to save the record?" }, shown.ToArray());
+            Assert.Equal(new[] { "2|Clerk" }, Rows("SELECT role_id, role_name FROM role_master WHERE role_id > 1"));
+            Assert.Equal(new[] { "2|4|1|1|0|0" }, Rows("SELECT role_id, rights_id, isView, isNew, isEdit, isDelete FROM role_rights"));
+            bool control = false, view = false, add = false, edit = false, delete = false;
+            BusinessLayer.BLL.UserSecurityRights.GetUserSecurity("Clerk", "member_management", ref control, ref view, ref add, ref edit, ref delete);
+            Assert.Equal(new[] { false, true, true, false, false }, new[] { control, view, add, edit, delete });
+
+            role = Shown(new Attendance.Forms.Security.frmRoleNew { PrimaryKeyValue = 2, QueryType = ElvaRio.Core.Models.QueryTypes.Update });
+            grid = Get<DataGridView>(role, "Grid");
+            Assert.Equal("Clerk", role.txtRoleName.Text);
+            Assert.Equal(new[] { "Member Management" }, grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["colView"].Value)).Select(r => r.Cells["colRights"].Value).ToArray());
+        }
+
+        [Fact]
+        public void Time_zone_and_groups_are_saved_and_reloaded()
+        {
+            var zone = Shown(new Attendance.DoorManager.frmTimezoneNew());
+            Assert.Equal(new[] { "Duplicate timezone id not allowed" }, Answering(() => Click(zone, "btnSave")));
+            zone.cboTimeZoneId.Text = "2";
+            Get<TextBox>(zone, "txtDescription").Text = "Day's shift";
+            Get<DateTimePicker>(zone, "dt1").Value = DateTime.Today.AddHours(6.5);
+            Get<DateTimePicker>(zone, "dt2").Value = DateTime.Today.AddHours(18);
+            Assert.Equal(new[] { "Save successfully !" }, Answering(() => Click(zone, "btnSave")));
+            Assert.Equal(DialogResult.OK, zone.DialogResult);
+            zone = Shown(new Attendance.DoorManager.frmTimezoneNew { _Edit_Id = 2 });
+            Assert.Equal(new[] { "2", "Day's shift", "06:30", "18:00", "00:00", "23:59" },
+                new[] { zone.cboTimeZoneId.Text, Get<TextBox>(zone, "txtDescription").Text, Get<DateTimePicker>(zone, "dt1").Text,
+                    Get<DateTimePicker>(zone, "dt2").Text, Get<DateTimePicker>(zone, "dt3").Text, Get<DateTimePicker>(zone, "dt14").Text });
+
+            var groups = Shown(new Attendance.DoorManager.frmGroups());
+            DataGridViewRowCollection rows = groups.dataGridView1.Rows;
+            Assert.Equal("– Group 1", rows[0].Cells["colDescription"].Value);
+            groups.btnAddrow.PerformClick();
+            rows[1].Cells["colDescription"].Value = "Night";
+            rows[1].Cells["colTime1"].Value = 2;
+            rows[1].Cells["colTime2"].Value = 1;
+            Assert.Equal(new[] { "Save successfully !" }, Answering(() => groups.btnSave.PerformClick()));
+            Assert.Equal(new[] { "1|– Group 1|1|||1|0", "2|Night|2|1||1|0" }, Rows("SELECT * FROM tbl_Group ORDER BY ID"));
+            rows = Shown(new Attendance.DoorManager.frmGroups()).dataGridView1.Rows;
+            Assert.Equal(new[] { "1 – Group 1 1", "2 Night 2" }, rows.Cast<DataGridViewRow>().Select(r =>
+                string.Join(" ", r.Cells["colGroupID"].Value, r.Cells["colDescription"].Value, r.Cells["colTime1"].Value)).ToArray());
+        }
     }
 }

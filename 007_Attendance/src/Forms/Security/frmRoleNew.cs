@@ -58,8 +58,9 @@ namespace Attendance.Forms.Security
 		{
             if (_Entry.QueryType != ElvaRio.Core.Models.QueryTypes.Edit)
             {
-                // After a non-edit save completes, the grid is emptied.
-                if (_Entry.SaveCompleated)
+                // After a non-edit save that keeps the form open for another record, the grid is
+                // emptied (cmdSave_Click still reads the rights from it after any other save).
+                if (_Entry.SaveCompleated && _Entry.Add_More_Record == DialogResult.Yes)
                 {
                     Grid.Rows.Clear();
                 }
