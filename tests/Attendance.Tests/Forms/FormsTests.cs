@@ -43,7 +43,8 @@ namespace Attendance.Tests.Forms
 
         static string[] Rows(string sql)
         {
-            return GlobalResources.Connection.ExecuteDataTable(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            return GlobalResources.Connection.ExecuteDataTable(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v =>
+                v is DateTime ? ((DateTime)v).ToString(((DateTime)v).TimeOfDay.Ticks == 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm") : v))).ToArray();
         }
 
         T Shown<T>(T form) where T : Form
@@ -259,6 +260,131 @@ namespace Attendance.Tests.Forms
             rows = Shown(new Attendance.DoorManager.frmGroups()).dataGridView1.Rows;
             Assert.Equal(new[] { "1 – Group 1 1", "2 Night 2" }, rows.Cast<DataGridViewRow>().Select(r =>
                 string.Join(" ", r.Cells["colGroupID"].Value, r.Cells["colDescription"].Value, r.Cells["colTime1"].Value)).ToArray());
+        }
+
+        [Fact]
+        public void Adjustment_adds_manual_punches_for_each_day_of_the_range()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (1, 'Ram', 1)");
+            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (2, 'Sita', 1)");
+            var adjust = Shown(new Attendance.Reports.forms.frmAttendanceJustMentNew());
+            var member = Get<ElvaRio.WinForms.Views.CrudeMultiColumnCombo>(adjust, "cboEmpName");
+            Assert.Equal(new[] { "Please choose the employe.." }, Answering(() => Click(adjust, "cmdSave")));
+            member.selectedKeyItem = "2";
+            Get<DateTimePicker>(adjust, "dtFrom").Value = new DateTime(2024, 3, 30);
+            Get<DateTimePicker>(adjust, "dtTo").Value = new DateTime(2024, 4, 1);
+            Get<DateTimePicker>(adjust, "dtTime").Value = new DateTime(2024, 1, 1, 9, 15, 0);
+            Get<TextBox>(adjust, "txtRemarks").Text = "Card left home";
+            Click(adjust, "cmdSave");
+            Assert.Equal(DialogResult.OK, adjust.DialogResult);
+            Assert.Equal(new[] { "2|2024-03-30 09:15|2024-03-30|2080/12/17|Card left home|True|0", "2|2024-03-31 09:15|2024-03-31|2080/12/18|Card left home|True|0",
+                "2|2024-04-01 09:15|2024-04-01|2080/12/19|Card left home|True|0" },
+                Rows("SELECT EnrollNo, EnrollTime, EnrollDate, EnrollDate_bs, Remarks, isAdjust, InoutMode FROM tblAttendanceLog ORDER BY ID"));
+
+        }
+
+        static void Renewal(int member, string date, params int[] amountPerCategory)
+        {
+            Sql(string.Format("INSERT INTO member_renew (member_id, renew_date_ad, amount) VALUES ({0}, #{1}#, {2})", member, date, amountPerCategory.Sum()));
+            for (int c = 0; c < amountPerCategory.Length; c++)
+                Sql(string.Format("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount) VALUES ((SELECT max(ID) FROM member_renew), {0}, {1}, {2})",
+                    member, c + 1, amountPerCategory[c]));
+        }
+
+        static string[] Cells(FlexCell.Grid grid)
+        {
+            return Enumerable.Range(0, grid.Rows).Where(r => grid.Row(r).Visible)
+                .Select(r => string.Join("|", Enumerable.Range(1, grid.Cols - 1).Select(c => grid.Cell(r, c).Text))).ToArray();
+        }
+
+        [Fact]
+        public void Monthly_collection_sums_renewals_per_month_and_category()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("INSERT INTO gyam_category (category_name, fee_amount) VALUES ('Yoga', 300)");
+            Renewal(1, "2024-01-05", 1000, 300);
+            Renewal(2, "2024-01-20", 1000, 0);
+            Renewal(2, "2024-03-02", 0, 300);
+            Renewal(1, "2024-04-02", 700, 0);
+            var report = Shown(new Attendance.Reports.forms.frmMonthlySummeryReport(false));
+            FlexCell.Grid grid = Get<FlexCell.Grid>(report, "grid1");
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 10);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 3, 10);
+            Click(report, "btnShow");
+            Assert.Equal(new[] { "Month|Total Collection|Fitness|Yoga", "Jan-2024|2300.00|2000.00|300.00", "Mar-2024|300.00|0.00|300.00", "Total|2600.00|2000.00|600.00" },
+                Cells(grid));
+
+            Get<CheckBox>(report, "chkeShowNewReport").Checked = true;
+            Click(report, "btnShow");
+            // One block per month with a row per active member (zero rows hidden), spare rows
+            // reserved per month, then the totals.
+            Assert.Equal(new[] { "Month|Name|Fitness|Yoga|Total Collection|Collection Month", "Jan-2024|Ram [1]|1000.00|300.00|1300.00|2300.00",
+                "|Sita [2]|1000.00|0.00|1000.00|", "|Sita [2]|0.00|300.00|300.00|", "|||||", "|||||", "Total||2000.00|600.00|2600.00|2600.00" }, Cells(grid));
+        }
+
+        static void Punch(int enrollNo, string time, int inOut)
+        {
+            Sql(string.Format("INSERT INTO tblAttendanceLog (DeviceId, EnrollNo, EnrollTime, EnrollDate, InoutMode) VALUES (1, {0}, #{1}#, #{2}#, {3})",
+                enrollNo, time, time.Substring(0, 10), inOut));
+        }
+
+        [Fact]
+        public void In_out_summary_pairs_the_days_punches()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Punch(1, "2024-01-05 09:00:00", 0);
+            Punch(1, "2024-01-05 12:00:00", 1);
+            Punch(1, "2024-01-05 13:00:00", 0);
+            Punch(1, "2024-01-05 17:30:00", 1);
+            Punch(2, "2024-01-06 08:00:00", 0);
+            Punch(2, "2024-01-06 16:15:00", 1);
+            Punch(2, "2024-01-08 08:00:00", 0);
+            // Default: each member's punches of a day paired in time order, grouped per member.
+            var report = Shown(new Attendance.Reports.forms.frmInOutSummaryReport(false, false));
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(report, "btnShow");
+            FlexCell.Grid grid = Get<FlexCell.Grid>(report, "grid1");
+            Func<int[], string[]> columns = cols => Enumerable.Range(2, grid.Rows - 2).Select(r => string.Join("|", cols.Select(c => grid.Cell(r, c).Text))).ToArray();
+            Assert.Equal(new[] { "Ram[1]|07:30|01:00", "Ram[1]||", "|07:30|01:00", "||", "Sita[2] (Trainer)|Sita[2] (Trainer)|Sita[2] (Trainer)",
+                "Sita[2]||", "Sita[2]|08:15|", "|08:15|0" }, columns(new[] { 1, 8, 9 }));
+            Assert.Equal(new[] { "15:45", "01:00" }, new[] { Get<TextBox>(report, "textBox1").Text, Get<TextBox>(report, "textBox2").Text });
+
+            // In/out mode: the day's first sign-in and first sign-out after it.
+            report = Shown(new Attendance.Reports.forms.frmInOutSummaryReport(true, false));
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(report, "btnShow");
+            grid = Get<FlexCell.Grid>(report, "grid1");
+            Assert.Equal(new[] { "1|Ram[1]|03:00", "1|Ram[1]|", "||03:00", "||", "Sita[2] (Trainer)->2|Sita[2] (Trainer)->2|Sita[2] (Trainer)->2",
+                "2|Sita[2]|", "2|Sita[2]|08:15", "||08:15" }, columns(new[] { 1, 2, 7 }));
+        }
+
+        [Fact]
+        public void Device_sync_sends_the_members_to_the_terminal()
+        {
+            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["TerminalFile"]);
+            File.WriteAllLines(terminal, new[] { "option\t~ZKFPVersion\t10", "user\t9\tOld\t\t\t0\t1" });
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("UPDATE member SET cardno = '4455', pwd = '12', time_zone_group_id = 1 WHERE EnrollNo = 2");
+            var sync = Shown(new Attendance.Forms.frmDeviceSync("2", true));
+            FlexCell.Grid grid = Get<FlexCell.Grid>(sync, "gridDevice");
+            for (int i = 0; i < 200 && (grid.Rows < 2 || grid.Cell(1, 7).Text != "Connected"); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal("Connected", grid.Cell(1, 7).Text);
+            Assert.Contains("Data Sync complete successfully! 127.0.0.1", Get<RichTextBox>(sync, "txtResult").Text);
+            // The chosen member with card, password and group; the time zones and group table too.
+            Assert.Equal(new[] { "user\t9\tOld\t\t\t0\t1", "user\t2\tSita\t12\t4455\t0\t1\t1\t0:0:0:0",
+                "tz\t1\t00002359000023590000235900002359000023590000235900002359", "grouptz\t1\t1\t0\t0\t0\t0" },
+                File.ReadAllLines(terminal).Skip(1).Select(l => l.TrimEnd('\t')).ToArray());
         }
     }
 }
