@@ -169,6 +169,12 @@ namespace Attendance.Tests.Forms
             Click(list, "btnShow");
             Assert.Equal(new[] { "Sita" }, names());
 
+            DbAppSetting.Org_name = "Gym";
+            DbAppSetting.Address = "Lalitpur";
+            Assert.Single(Answering(() => Click(list, "printToolStripButton")));
+            Assert.Equal(new[] { "Gym", "Lalitpur", list.Text }, grid.ReportTitles.Select(t => t.Text).ToArray());
+            Assert.True(grid.PageSetup.Landscape);
+
             grid.Cell(1, 1).Text = "1";
             Assert.Equal(new[] { "Do you want to delete selected Member records ?", "Selected Member All the Data Delete successfully !" },
                 Answering(() => Click(list, "DeleteToolStripButto"), "Yes", "OK"));
