@@ -129,16 +129,13 @@ namespace Attendance.Tests.Forms
             string schema = Schema();
             foreach (string table in tables)
                 Assert.Contains("\n" + table + "|CREATE TABLE", "\n" + schema, StringComparison.OrdinalIgnoreCase);
-            string[] seeds = Rows("SELECT (SELECT count(*) FROM rights), (SELECT count(*) FROM role_master), (SELECT count(*) FROM UserMaster), " +
-                "(SELECT count(*) FROM Device), (SELECT count(*) FROM gyam_category), (SELECT count(*) FROM tbl_timezone), (SELECT count(*) FROM tbl_Group), " +
-                "(SELECT count(*) FROM acc_fiscal_year)");
-            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, seeds);
+            string counts = "SELECT " + string.Join(", ", new[] { "rights", "role_master", "UserMaster", "Device", "gyam_category", "tbl_timezone",
+                "tbl_Group", "acc_fiscal_year" }.Select(t => "(SELECT count(*) FROM " + t + ")"));
+            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, Rows(counts));
 
             new ChangeDBStructure().UpdateStructure();
             Assert.Equal(schema, Schema());
-            Assert.Equal(seeds, Rows("SELECT (SELECT count(*) FROM rights), (SELECT count(*) FROM role_master), (SELECT count(*) FROM UserMaster), " +
-                "(SELECT count(*) FROM Device), (SELECT count(*) FROM gyam_category), (SELECT count(*) FROM tbl_timezone), (SELECT count(*) FROM tbl_Group), " +
-                "(SELECT count(*) FROM acc_fiscal_year)"));
+            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, Rows(counts));
         }
 
         static void Member(int enrollNo, string name, string gender, bool active)
@@ -224,7 +221,7 @@ namespace Attendance.Tests.Forms
             DataGridViewRow members = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colRights"].Value == "Member Management");
             members.Cells["colView"].Value = true;
             members.Cells["colNew"].Value = true;
-            List<string> shown = Answering(() => Click(role, "cmdSave"), "Yes", "No");
+            List<string> shown = Answering(() => Click(role, "cmdSave"), "Yes");
             Assert.Equal(new[] { "Do you want to save the record?" }, shown.ToArray());
             Assert.Equal(new[] { "2|Clerk" }, Rows("SELECT role_id, role_name FROM role_master WHERE role_id > 1"));
             Assert.Equal(new[] { "2|4|1|1|0|0" }, Rows("SELECT role_id, rights_id, isView, isNew, isEdit, isDelete FROM role_rights"));
