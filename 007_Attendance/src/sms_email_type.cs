@@ -1,8 +1,8 @@
 namespace Attendance
 {
     /// <summary>
-    /// What an expiry-reminder pass (FrmMain.smsAutoSend) sends, SMS or e-mail, and whether it runs
-    /// on its own at the start (no prompts, nothing sent twice a day) or from the menu.
+    /// What an expiry-reminder pass sends (SMS or e-mail) and whether it runs on its own, with no
+    /// prompts.
     /// </summary>
     public class sms_email_type
     {
