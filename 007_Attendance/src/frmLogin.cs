@@ -55,8 +55,8 @@ namespace Attendance
             GlobalResources.Role_Name = user.role_name ?? "";
             // The roles UserSecurityRights grants every right (Admin, Super Admin, Administrator)
             // are the administrators; it gives no other role the control right.
-            bool isControl, isView, isNew, isEdit, isDelete;
-            UserSecurityRights.GetUserSecurity(GlobalResources.Role_Name, "system_manager", out isControl, out isView, out isNew, out isEdit, out isDelete);
+            bool isControl = false, isView = false, isNew = false, isEdit = false, isDelete = false;
+            UserSecurityRights.GetUserSecurity(GlobalResources.Role_Name, "system_manager", ref isControl, ref isView, ref isNew, ref isEdit, ref isDelete);
             GlobalResources.IsAdministrator = isControl;
             DialogResult = DialogResult.OK;
         }

@@ -72,7 +72,7 @@ namespace Attendance.Forms.Security
             this.Controls.Add(this.cmdClose);
             this.Name = "frmFiscalYearListing";
             this.Text = "Fiscal Year List";
-            this.Load += new System.EventHandler(this.frmFiscalYearListing_Load);
+            this.Shown += new System.EventHandler(this.frmFiscalYearListing_Shown);
             this.ResumeLayout(false);
         }
 

@@ -29,7 +29,7 @@ namespace Attendance.Forms.Security
             _Present.AddColumn(new GridColumn("From (AD)", 100, "f.date_from", DataTypes.Date, true));
             _Present.AddColumn(new GridColumn("To (AD)", 100, "f.date_to", DataTypes.Date, true));
             _Present.AddColumn(new GridColumn("Current", 70, "f.is_current", DataTypes.None, true));
-            _Present.AddOrderBy(new OrderByClause("f.date_from_np", SortTypes.Descending, tf));
+            _Present.AddOrderBy(new OrderByClause("f.date_from_np", SortTypes.Desc, tf));
         }
 
         private void _Present_BeforeOpeningChildForm(object sender, BeforeOpeningChildFormEventArg e)
@@ -37,7 +37,7 @@ namespace Attendance.Forms.Security
             e.ChildForm = new frmFiscalYearNew();
         }
 
-        private void frmFiscalYearListing_Load(object sender, EventArgs e)
+        private void frmFiscalYearListing_Shown(object sender, EventArgs e)
         {
             _Present.LoadData();
         }

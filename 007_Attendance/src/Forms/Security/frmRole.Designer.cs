@@ -72,7 +72,7 @@ namespace Attendance.Forms.Security
             this.Controls.Add(this.cmdClose);
             this.Name = "frmRole";
             this.Text = "Role List";
-            this.Load += new System.EventHandler(this.frmRole_Load);
+            this.Shown += new System.EventHandler(this.frmRole_Shown);
             this.ResumeLayout(false);
         }
 

@@ -31,7 +31,7 @@ namespace Attendance.Forms.Security
             e.ChildForm = new frmRoleNew();
         }
 
-        private void frmRole_Load(object sender, EventArgs e)
+        private void frmRole_Shown(object sender, EventArgs e)
         {
             _Present.LoadData();
         }

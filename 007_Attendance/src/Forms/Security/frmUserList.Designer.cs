@@ -84,7 +84,7 @@ namespace Attendance.Forms.Security
             this.Controls.Add(this.cmdClose);
             this.Name = "frmUserList";
             this.Text = "User List";
-            this.Load += new System.EventHandler(this.frmUserList_Load);
+            this.Shown += new System.EventHandler(this.frmUserList_Shown);
             this.ResumeLayout(false);
         }
 

@@ -37,7 +37,7 @@ namespace Attendance.Forms.Security
             e.ChildForm = new frmUserNew();
         }
 
-        private void frmUserList_Load(object sender, EventArgs e)
+        private void frmUserList_Shown(object sender, EventArgs e)
         {
             _Present.LoadData();
         }
