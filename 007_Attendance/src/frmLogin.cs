@@ -53,8 +53,8 @@ namespace Attendance
             GlobalResources.UserFullName = user.FullName;
             GlobalResources.User_Group = user.UserGroup;
             GlobalResources.Role_Name = user.role_name ?? "";
-            // The roles UserSecurityRights grants every right (Admin, Super Admin, Administrator)
-            // are the administrators; it gives no other role the control right.
+            // The administrators are the roles UserSecurityRights grants every right (Admin, Super
+            // Admin, Administrator): only they get its control right, which frmRoleNew never sets.
             bool isControl = false, isView = false, isNew = false, isEdit = false, isDelete = false;
             UserSecurityRights.GetUserSecurity(GlobalResources.Role_Name, "system_manager", ref isControl, ref isView, ref isNew, ref isEdit, ref isDelete);
             GlobalResources.IsAdministrator = isControl;

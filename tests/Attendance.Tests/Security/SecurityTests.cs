@@ -8,7 +8,7 @@ using Attendance.BLL;
 using Attendance.Forms.Security;
 using Attendance.Forms.Settings;
 using BusinessLayer.BLL;
-using ElvaRio.Data.OleDb;
+using Attendance.Tests.Device;
 using ElvaRio.WinForms.Views;
 using FlexCell;
 using Xunit;
@@ -28,11 +28,7 @@ namespace Attendance.Tests.Security
         public SecurityTests()
         {
             Directory.CreateDirectory(_dir);
-            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(_dir, "myDB.mdb");
-            GlobalResources.ConnectionString = cs;
-            GlobalResources.Connection = new OleDbDBConnection(cs);
-            ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), cs);
-            new ChangeDBStructure().UpdateStructure();
+            DeviceTests.NewDatabase(_dir);
         }
 
         public void Dispose()
@@ -130,11 +126,22 @@ namespace Attendance.Tests.Security
         }
 
         [Fact]
-        public void A_user_added_in_the_user_list_logs_in_with_the_rights_of_its_role()
+        public void A_role_added_in_the_role_list_and_a_user_added_in_the_user_list_log_in_with_the_role_rights()
         {
-            GlobalResources.Connection.ExecuteNonQuery("INSERT INTO role_master (role_name, Status) VALUES ('Clerk', True)");
-            GlobalResources.Connection.ExecuteNonQuery("INSERT INTO role_rights (role_id, rights_id, isView, isNew, isEdit, isDelete) " +
-                "SELECT 2, rights_id, 1, 0, 0, 0 FROM rights WHERE rights_code = 'reports'");
+            using (frmRole roles = new frmRole())
+            {
+                roles.Show();
+                Run(() => Click(roles, "cmdNew"), form =>
+                {
+                    ((frmRoleNew)form).txtRoleName.Text = "Clerk";
+                    DataGridView rights = Find<DataGridView>(form, "Grid");
+                    rights.Rows.Cast<DataGridViewRow>().Single(r => "Reports".Equals(r.Cells["colRights"].Value)).Cells["colView"].Value = true;
+                    form.BeginInvoke((MethodInvoker)(() => Click(form, "cmdSave")));
+                });
+                Grid grid = Find<Grid>(roles, "grid1");
+                Assert.Equal(3, grid.Rows);
+                Assert.Equal("Clerk", Row(grid, "Clerk", 2));
+            }
             using (frmUserList list = new frmUserList())
             {
                 list.Show();
