@@ -43,7 +43,8 @@ namespace Attendance.Tests.Forms
 
         static string[] Rows(string sql)
         {
-            return GlobalResources.Connection.ExecuteDataTable(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            return GlobalResources.Connection.ExecuteDataTable(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v =>
+                v is DateTime ? ((DateTime)v).ToString(((DateTime)v).TimeOfDay.Ticks == 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm") : v))).ToArray();
         }
 
         T Shown<T>(T form) where T : Form
@@ -128,16 +129,13 @@ namespace Attendance.Tests.Forms
             string schema = Schema();
             foreach (string table in tables)
                 Assert.Contains("\n" + table + "|CREATE TABLE", "\n" + schema, StringComparison.OrdinalIgnoreCase);
-            string[] seeds = Rows("SELECT (SELECT count(*) FROM rights), (SELECT count(*) FROM role_master), (SELECT count(*) FROM UserMaster), " +
-                "(SELECT count(*) FROM Device), (SELECT count(*) FROM gyam_category), (SELECT count(*) FROM tbl_timezone), (SELECT count(*) FROM tbl_Group), " +
-                "(SELECT count(*) FROM acc_fiscal_year)");
-            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, seeds);
+            string counts = "SELECT " + string.Join(", ", new[] { "rights", "role_master", "UserMaster", "Device", "gyam_category", "tbl_timezone",
+                "tbl_Group", "acc_fiscal_year" }.Select(t => "(SELECT count(*) FROM " + t + ")"));
+            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, Rows(counts));
 
             new ChangeDBStructure().UpdateStructure();
             Assert.Equal(schema, Schema());
-            Assert.Equal(seeds, Rows("SELECT (SELECT count(*) FROM rights), (SELECT count(*) FROM role_master), (SELECT count(*) FROM UserMaster), " +
-                "(SELECT count(*) FROM Device), (SELECT count(*) FROM gyam_category), (SELECT count(*) FROM tbl_timezone), (SELECT count(*) FROM tbl_Group), " +
-                "(SELECT count(*) FROM acc_fiscal_year)"));
+            Assert.Equal(new[] { "5|1|1|1|1|1|1|1" }, Rows(counts));
         }
 
         static void Member(int enrollNo, string name, string gender, bool active)
@@ -167,6 +165,12 @@ namespace Attendance.Tests.Forms
             Get<TextBox>(list, "txtMemberName").Text = "ita";
             Click(list, "btnShow");
             Assert.Equal(new[] { "Sita" }, names());
+
+            DbAppSetting.Org_name = "Gym";
+            DbAppSetting.Address = "Lalitpur";
+            Assert.Single(Answering(() => Click(list, "printToolStripButton")));
+            Assert.Equal(new[] { "Gym", "Lalitpur", list.Text }, grid.ReportTitles.Select(t => t.Text).ToArray());
+            Assert.True(grid.PageSetup.Landscape);
 
             grid.Cell(1, 1).Text = "1";
             Assert.Equal(new[] { "Do you want to delete selected Member records ?", "Selected Member All the Data Delete successfully !" },
@@ -205,6 +209,185 @@ namespace Attendance.Tests.Forms
             Assert.Equal(new[] { "7|Gita|Female|2080/01/01|777|12|True|Patan|9841|2050/02/02|Bachelor|Coach|True|1" },
                 Rows("SELECT EnrollNo, member_name, Gender, join_date_bs, cardno, pwd, Enabled, home_address, mobile_no, birth_date_bs, education_name, designation, status, " +
                     "(SELECT count(*) FROM employee_category c WHERE c.member_id = m.member_id) FROM member m LEFT JOIN education e ON e.education_id = m.education_id WHERE EnrollNo = 7"));
+        }
+
+        [Fact]
+        public void Role_is_saved_with_its_rights_and_reloaded_for_edit()
+        {
+            var role = Shown(new Attendance.Forms.Security.frmRoleNew { QueryType = ElvaRio.Core.Models.QueryTypes.Insert });
+            DataGridView grid = Get<DataGridView>(role, "Grid");
+            Assert.Equal(5, grid.Rows.Count);
+            role.txtRoleName.Text = "Clerk";
+            DataGridViewRow members = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colRights"].Value == "Member Management");
+            members.Cells["colView"].Value = true;
+            members.Cells["colNew"].Value = true;
+            List<string> shown = Answering(() => Click(role, "cmdSave"), "Yes");
+            Assert.Equal(new[] { "Do you want to save the record?" }, shown.ToArray());
+            Assert.Equal(new[] { "2|Clerk" }, Rows("SELECT role_id, role_name FROM role_master WHERE role_id > 1"));
+            Assert.Equal(new[] { "2|4|1|1|0|0" }, Rows("SELECT role_id, rights_id, isView, isNew, isEdit, isDelete FROM role_rights"));
+            bool control = false, view = false, add = false, edit = false, delete = false;
+            BusinessLayer.BLL.UserSecurityRights.GetUserSecurity("Clerk", "member_management", ref control, ref view, ref add, ref edit, ref delete);
+            Assert.Equal(new[] { false, true, true, false, false }, new[] { control, view, add, edit, delete });
+
+            role = Shown(new Attendance.Forms.Security.frmRoleNew { PrimaryKeyValue = 2, QueryType = ElvaRio.Core.Models.QueryTypes.Update });
+            grid = Get<DataGridView>(role, "Grid");
+            Assert.Equal("Clerk", role.txtRoleName.Text);
+            Assert.Equal(new[] { "Member Management" }, grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["colView"].Value)).Select(r => r.Cells["colRights"].Value).ToArray());
+        }
+
+        [Fact]
+        public void Time_zone_and_groups_are_saved_and_reloaded()
+        {
+            var zone = Shown(new Attendance.DoorManager.frmTimezoneNew());
+            Assert.Equal(new[] { "Duplicate timezone id not allowed" }, Answering(() => Click(zone, "btnSave")));
+            zone.cboTimeZoneId.Text = "2";
+            Get<TextBox>(zone, "txtDescription").Text = "Day's shift";
+            Get<DateTimePicker>(zone, "dt1").Value = DateTime.Today.AddHours(6.5);
+            Get<DateTimePicker>(zone, "dt2").Value = DateTime.Today.AddHours(18);
+            Assert.Equal(new[] { "Save successfully !" }, Answering(() => Click(zone, "btnSave")));
+            Assert.Equal(DialogResult.OK, zone.DialogResult);
+            zone = Shown(new Attendance.DoorManager.frmTimezoneNew { _Edit_Id = 2 });
+            Assert.Equal(new[] { "2", "Day's shift", "06:30", "18:00", "00:00", "23:59" },
+                new[] { zone.cboTimeZoneId.Text, Get<TextBox>(zone, "txtDescription").Text, Get<DateTimePicker>(zone, "dt1").Text,
+                    Get<DateTimePicker>(zone, "dt2").Text, Get<DateTimePicker>(zone, "dt3").Text, Get<DateTimePicker>(zone, "dt14").Text });
+
+            var groups = Shown(new Attendance.DoorManager.frmGroups());
+            DataGridViewRowCollection rows = groups.dataGridView1.Rows;
+            Assert.Equal("– Group 1", rows[0].Cells["colDescription"].Value);
+            groups.btnAddrow.PerformClick();
+            rows[1].Cells["colDescription"].Value = "Night";
+            rows[1].Cells["colTime1"].Value = 2;
+            rows[1].Cells["colTime2"].Value = 1;
+            Assert.Equal(new[] { "Save successfully !" }, Answering(() => groups.btnSave.PerformClick()));
+            Assert.Equal(new[] { "1|– Group 1|1|||1|0", "2|Night|2|1||1|0" }, Rows("SELECT * FROM tbl_Group ORDER BY ID"));
+            rows = Shown(new Attendance.DoorManager.frmGroups()).dataGridView1.Rows;
+            Assert.Equal(new[] { "1 – Group 1 1", "2 Night 2" }, rows.Cast<DataGridViewRow>().Select(r =>
+                string.Join(" ", r.Cells["colGroupID"].Value, r.Cells["colDescription"].Value, r.Cells["colTime1"].Value)).ToArray());
+        }
+
+        [Fact]
+        public void Adjustment_adds_manual_punches_for_each_day_of_the_range()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (1, 'Ram', 1)");
+            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (2, 'Sita', 1)");
+            var adjust = Shown(new Attendance.Reports.forms.frmAttendanceJustMentNew());
+            var member = Get<ElvaRio.WinForms.Views.CrudeMultiColumnCombo>(adjust, "cboEmpName");
+            Assert.Equal(new[] { "Please choose the employe.." }, Answering(() => Click(adjust, "cmdSave")));
+            member.selectedKeyItem = "2";
+            Get<DateTimePicker>(adjust, "dtFrom").Value = new DateTime(2024, 3, 30);
+            Get<DateTimePicker>(adjust, "dtTo").Value = new DateTime(2024, 4, 1);
+            Get<DateTimePicker>(adjust, "dtTime").Value = new DateTime(2024, 1, 1, 9, 15, 0);
+            Get<TextBox>(adjust, "txtRemarks").Text = "Card left home";
+            Click(adjust, "cmdSave");
+            Assert.Equal(DialogResult.OK, adjust.DialogResult);
+            Assert.Equal(new[] { "2|2024-03-30 09:15|2024-03-30|2080/12/17|Card left home|True|0", "2|2024-03-31 09:15|2024-03-31|2080/12/18|Card left home|True|0",
+                "2|2024-04-01 09:15|2024-04-01|2080/12/19|Card left home|True|0" },
+                Rows("SELECT EnrollNo, EnrollTime, EnrollDate, EnrollDate_bs, Remarks, isAdjust, InoutMode FROM tblAttendanceLog ORDER BY ID"));
+
+        }
+
+        static void Renewal(int member, string date, params int[] amountPerCategory)
+        {
+            Sql(string.Format("INSERT INTO member_renew (member_id, renew_date_ad, amount) VALUES ({0}, #{1}#, {2})", member, date, amountPerCategory.Sum()));
+            for (int c = 0; c < amountPerCategory.Length; c++)
+                Sql(string.Format("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount) VALUES ((SELECT max(ID) FROM member_renew), {0}, {1}, {2})",
+                    member, c + 1, amountPerCategory[c]));
+        }
+
+        static string[] Cells(FlexCell.Grid grid)
+        {
+            return Enumerable.Range(0, grid.Rows).Where(r => grid.Row(r).Visible)
+                .Select(r => string.Join("|", Enumerable.Range(1, grid.Cols - 1).Select(c => grid.Cell(r, c).Text))).ToArray();
+        }
+
+        [Fact]
+        public void Monthly_collection_sums_renewals_per_month_and_category()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("INSERT INTO gyam_category (category_name, fee_amount) VALUES ('Yoga', 300)");
+            Renewal(1, "2024-01-05", 1000, 300);
+            Renewal(2, "2024-01-20", 1000, 0);
+            Renewal(2, "2024-03-02", 0, 300);
+            Renewal(1, "2024-04-02", 700, 0);
+            var report = Shown(new Attendance.Reports.forms.frmMonthlySummeryReport(false));
+            FlexCell.Grid grid = Get<FlexCell.Grid>(report, "grid1");
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 10);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 3, 10);
+            Click(report, "btnShow");
+            Assert.Equal(new[] { "Month|Total Collection|Fitness|Yoga", "Jan-2024|2300.00|2000.00|300.00", "Mar-2024|300.00|0.00|300.00", "Total|2600.00|2000.00|600.00" },
+                Cells(grid));
+
+            Get<CheckBox>(report, "chkeShowNewReport").Checked = true;
+            Click(report, "btnShow");
+            // One block per month with a row per active member (zero rows hidden), spare rows
+            // reserved per month, then the totals.
+            Assert.Equal(new[] { "Month|Name|Fitness|Yoga|Total Collection|Collection Month", "Jan-2024|Ram [1]|1000.00|300.00|1300.00|2300.00",
+                "|Sita [2]|1000.00|0.00|1000.00|", "|Sita [2]|0.00|300.00|300.00|", "|||||", "|||||", "Total||2000.00|600.00|2600.00|2600.00" }, Cells(grid));
+        }
+
+        static void Punch(int enrollNo, string time, int inOut)
+        {
+            Sql(string.Format("INSERT INTO tblAttendanceLog (DeviceId, EnrollNo, EnrollTime, EnrollDate, InoutMode) VALUES (1, {0}, #{1}#, #{2}#, {3})",
+                enrollNo, time, time.Substring(0, 10), inOut));
+        }
+
+        [Fact]
+        public void In_out_summary_pairs_the_days_punches()
+        {
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Punch(1, "2024-01-05 09:00:00", 0);
+            Punch(1, "2024-01-05 12:00:00", 1);
+            Punch(1, "2024-01-05 13:00:00", 0);
+            Punch(1, "2024-01-05 17:30:00", 1);
+            Punch(2, "2024-01-06 08:00:00", 0);
+            Punch(2, "2024-01-06 16:15:00", 1);
+            Punch(2, "2024-01-08 08:00:00", 0);
+            // Default: each member's punches of a day paired in time order, grouped per member.
+            var report = Shown(new Attendance.Reports.forms.frmInOutSummaryReport(false, false));
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(report, "btnShow");
+            FlexCell.Grid grid = Get<FlexCell.Grid>(report, "grid1");
+            Func<int[], string[]> columns = cols => Enumerable.Range(2, grid.Rows - 2).Select(r => string.Join("|", cols.Select(c => grid.Cell(r, c).Text))).ToArray();
+            Assert.Equal(new[] { "Ram[1]|07:30|01:00", "Ram[1]||", "|07:30|01:00", "||", "Sita[2] (Trainer)|Sita[2] (Trainer)|Sita[2] (Trainer)",
+                "Sita[2]||", "Sita[2]|08:15|", "|08:15|0" }, columns(new[] { 1, 8, 9 }));
+            Assert.Equal(new[] { "15:45", "01:00" }, new[] { Get<TextBox>(report, "textBox1").Text, Get<TextBox>(report, "textBox2").Text });
+
+            // In/out mode: the day's first sign-in and first sign-out after it.
+            report = Shown(new Attendance.Reports.forms.frmInOutSummaryReport(true, false));
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(report, "btnShow");
+            grid = Get<FlexCell.Grid>(report, "grid1");
+            Assert.Equal(new[] { "1|Ram[1]|03:00", "1|Ram[1]|", "||03:00", "||", "Sita[2] (Trainer)->2|Sita[2] (Trainer)->2|Sita[2] (Trainer)->2",
+                "2|Sita[2]|", "2|Sita[2]|08:15", "||08:15" }, columns(new[] { 1, 2, 7 }));
+        }
+
+        [Fact]
+        public void Device_sync_sends_the_members_to_the_terminal()
+        {
+            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["TerminalFile"]);
+            File.WriteAllLines(terminal, new[] { "option\t~ZKFPVersion\t10", "user\t9\tOld\t\t\t0\t1" });
+            Member(1, "Ram", "Male", true);
+            Member(2, "Sita", "Female", true);
+            Sql("UPDATE member SET cardno = '4455', pwd = '12', time_zone_group_id = 1 WHERE EnrollNo = 2");
+            var sync = Shown(new Attendance.Forms.frmDeviceSync("2", true));
+            FlexCell.Grid grid = Get<FlexCell.Grid>(sync, "gridDevice");
+            for (int i = 0; i < 200 && (grid.Rows < 2 || grid.Cell(1, 7).Text != "Connected"); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal("Connected", grid.Cell(1, 7).Text);
+            Assert.Contains("Data Sync complete successfully! 127.0.0.1", Get<RichTextBox>(sync, "txtResult").Text);
+            // The chosen member with card, password and group; the time zones and group table too.
+            Assert.Equal(new[] { "user\t9\tOld\t\t\t0\t1", "user\t2\tSita\t12\t4455\t0\t1\t1\t0:0:0:0",
+                "tz\t1\t00002359000023590000235900002359000023590000235900002359", "grouptz\t1\t1\t0\t0\t0\t0" },
+                File.ReadAllLines(terminal).Skip(1).Select(l => l.TrimEnd('\t')).ToArray());
         }
     }
 }
