@@ -101,6 +101,14 @@ namespace Attendance
             this.cmdClose.Text = "&Close";
             this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(571, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(552, 6);
+            // 
             // FrmBackup
             // 
             this.ClientSize = new System.Drawing.Size(590, 180);

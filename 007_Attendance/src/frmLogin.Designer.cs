@@ -74,6 +74,14 @@ namespace Attendance
             this.cmdCancel.TabIndex = 3;
             this.cmdCancel.Text = "&Cancel";
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(316, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(297, 6);
+            // 
             // frmLogin
             // 
             this.AcceptButton = this.cmdOk;

@@ -99,6 +99,14 @@ namespace Attendance.Settings
             this.cmdCancel.Text = "&Cancel";
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(356, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(337, 6);
+            // 
             // frmChangedPassword
             // 
             this.ClientSize = new System.Drawing.Size(375, 205);

@@ -123,6 +123,14 @@ namespace Attendance.Forms.Security
             this.cmdCancel.Text = "&Cancel";
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(286, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(267, 6);
+            // 
             // frmFiscalYearNew
             // 
             this.ClientSize = new System.Drawing.Size(305, 240);

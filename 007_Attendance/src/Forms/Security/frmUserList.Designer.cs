@@ -74,6 +74,14 @@ namespace Attendance.Forms.Security
             this.cmdClose.Text = "&Close";
             this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(681, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(662, 6);
+            // 
             // frmUserList
             // 
             this.ClientSize = new System.Drawing.Size(700, 420);

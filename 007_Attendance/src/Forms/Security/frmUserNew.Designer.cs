@@ -131,6 +131,14 @@ namespace Attendance.Forms.Security
             this.cmdCancel.Text = "&Cancel";
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(366, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(347, 6);
+            // 
             // frmUserNew
             // 
             this.ClientSize = new System.Drawing.Size(385, 270);

@@ -517,6 +517,14 @@ namespace Attendance.Forms.Settings
             this.cmdCancel.Text = "&Cancel";
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(801, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(782, 6);
+            // 
             // frmCompanyInfo
             // 
             this.ClientSize = new System.Drawing.Size(820, 562);
