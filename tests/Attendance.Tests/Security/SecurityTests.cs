@@ -19,7 +19,8 @@ namespace Attendance.Tests.Security
 {
     /// <summary>
     /// Login, users, password, company setup, fiscal years and backup through their forms, on a
-    /// database made by ChangeDBStructure in a temp dir. The forms run on the runner's thread.
+    /// database made by ChangeDBStructure in a temp dir. The forms run on the runner's thread, before
+    /// the WinForms tests start their UI thread (see ClassesByName).
     /// </summary>
     public class SecurityTests : IDisposable
     {
