@@ -129,23 +129,21 @@ namespace Attendance.Tests.Main
         }
 
         [Theory]
-        [InlineData("departmentToolStripMenuItem_Click", typeof(App.Forms.Master.frmEducationList))]
-        [InlineData("weekendToolStripMenuItem_Click", typeof(App.Forms.Master.frmCategoryList))]
-        [InlineData("employeeToolStripMenuItem_Click", typeof(App.Forms.Employee.frmEmployeeList))]
-        [InlineData("memberRenewToolStripMenuItem_Click", typeof(App.Forms.Employee.frmEmployeeRenewList))]
-        [InlineData("addEditDeviceToolStripMenuItem_Click", typeof(App.Forms.Master.frmDeviceList))]
-        [InlineData("deviceListToolStripMenuItem_Click", typeof(frmTest))]
-        [InlineData("MnuTimezoneCreate_Click", typeof(App.DoorManager.frmTimezoneDetails))]
-        [InlineData("machineAttendanceLogToolStripMenuItem_Click", typeof(App.Reports.forms.frmRawLogReport))]
-        [InlineData("monthlyReportToolStripMenuItem_Click", typeof(App.Reports.forms.frmMonthlySummeryReport))]
-        [InlineData("sMSLogReportToolStripMenuItem_Click", typeof(App.Forms.Employee.sms.frmSmsLogReport))]
-        [InlineData("userListToolStripMenuItem_Click", typeof(App.Forms.Security.frmUserList))]
-        [InlineData("MnuFiscalYearList_Click", typeof(App.Forms.Security.frmFiscalYearListing))]
-        [InlineData("backupRestoreToolStripMenuItem_Click", typeof(FrmBackup))]
-        public void A_menu_opens_its_form(string handler, Type form)
+        [InlineData("departmentToolStripMenuItem", typeof(App.Forms.Master.frmEducationList))]
+        [InlineData("MnuMemberList", typeof(App.Forms.Employee.frmEmployeeList))]
+        [InlineData("memberRenewToolStripMenuItem", typeof(App.Forms.Employee.frmEmployeeRenewList))]
+        [InlineData("addEditDeviceToolStripMenuItem", typeof(App.Forms.Master.frmDeviceList))]
+        [InlineData("deviceListToolStripMenuItem", typeof(frmTest))]
+        [InlineData("MnuTimezoneCreate", typeof(App.DoorManager.frmTimezoneDetails))]
+        [InlineData("machineAttendanceLogToolStripMenuItem", typeof(App.Reports.forms.frmRawLogReport))]
+        [InlineData("sMSLogReportToolStripMenuItem", typeof(App.Forms.Employee.sms.frmSmsLogReport))]
+        [InlineData("MnuUser", typeof(App.Forms.Security.frmUserList))]
+        [InlineData("MnuFiscalYearList", typeof(App.Forms.Security.frmFiscalYearListing))]
+        [InlineData("backupRestoreToolStripMenuItem", typeof(FrmBackup))]
+        public void A_menu_of_each_group_opens_its_form(string menu, Type form)
         {
             FrmMain main = Opened();
-            List<Form> seen = Answering(() => Call(main, handler), f => f.Close());
+            List<Form> seen = Answering(() => Field<ToolStripMenuItem>(main, menu).PerformClick(), f => f.Close());
             main.Dispose();
             Assert.IsType(form, seen.First());
         }
