@@ -49,7 +49,10 @@ namespace Attendance.Forms.Employee
             _Present.AddColumn(used);
             _Present.AddColumn(remaining);
 
-            _Present.AddWhere(new WhereClause("d.date_to_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate));
+            WhereClause byDate = new WhereClause("d.date_to_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate);
+            // The dates filter only while the Date box is checked.
+            byDate.Comparision = ComparisionTypes.CheckBox_Between;
+            _Present.AddWhere(byDate);
             _Present.AddWhere(new WhereClause("m.member_name", DataTypes.None, ComparisionTypes.Like, txtMemberName));
             _Present.AddWhere(new WhereClause("m.EnrollNo", DataTypes.Int, ComparisionTypes.Equals, txtEnrollNo));
             _Present.AddOrderBy(new OrderByClause("d.date_to_ad", SortTypes.Asc, td));

@@ -161,6 +161,13 @@ namespace Attendance.Forms.Employee
         /// </summary>
         private void cmdSave_Click(object sender, EventArgs e)
         {
+            // The terminals know a member by the enroll number: it can not be blank.
+            if (txtEnrollNo.Text.Trim().Length == 0)
+            {
+                MsgBox.Show("Enroll No. can not be blank", MessageBoxButtons.OK);
+                txtEnrollNo.Focus();
+                return;
+            }
             if (!_Entry.Save(false))
                 return;
             // A new member's key is the identity just made; the list reads it from the form.

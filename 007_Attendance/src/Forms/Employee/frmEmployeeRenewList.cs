@@ -52,7 +52,10 @@ namespace Attendance.Forms.Employee
             _Present.AddColumn(new GridColumn("Amount", 90, "r.amount", DataTypes.Int, true));
             _Present.AddColumn(new GridColumn("Remarks", 250, "r.remarks", DataTypes.None, true));
 
-            _Present.AddWhere(new WhereClause("r.renew_date_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate));
+            WhereClause byDate = new WhereClause("r.renew_date_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate);
+            // The dates filter only while the Date box is checked.
+            byDate.Comparision = ComparisionTypes.CheckBox_Between;
+            _Present.AddWhere(byDate);
             _Present.AddWhere(new WhereClause("m.member_name", DataTypes.None, ComparisionTypes.Like, txtMemberName));
             _Present.AddWhere(new WhereClause("m.EnrollNo", DataTypes.Int, ComparisionTypes.Equals, txtEnrollNo));
             _Present.AddOrderBy(new OrderByClause("r.ID", SortTypes.Desc, tr));

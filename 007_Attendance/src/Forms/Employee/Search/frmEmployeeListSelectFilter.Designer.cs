@@ -153,7 +153,7 @@ namespace Attendance.Forms.Employee.Search
             this.Controls.Add(this.btnCancel);
             this.Name = "frmEmployeeListSelectFilter";
             this.Text = "Member Search";
-            this.Load += new System.EventHandler(this.frmEmployeeListSelectFilter_Load);
+            this.Shown += new System.EventHandler(this.frmEmployeeListSelectFilter_Shown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

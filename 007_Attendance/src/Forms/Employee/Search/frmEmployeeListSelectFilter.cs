@@ -63,7 +63,7 @@ namespace Attendance.Forms.Employee.Search
             e.Cancel = e.QueryType == QueryTypes.Delete;
         }
 
-        private void frmEmployeeListSelectFilter_Load(object sender, EventArgs e)
+        private void frmEmployeeListSelectFilter_Shown(object sender, EventArgs e)
         {
             chkAll.Visible = _selectMode;
             btnOk.Visible = isSelect_Return;

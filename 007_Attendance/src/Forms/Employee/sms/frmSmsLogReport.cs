@@ -39,7 +39,10 @@ namespace Attendance.Forms.Employee.sms
             _Present.AddColumn(new GridColumn("Type", 60, "l.message_type", DataTypes.None, true));
             _Present.AddColumn(new GridColumn("Days", 45, "l.days", DataTypes.Int, true));
 
-            _Present.AddWhere(new WhereClause("l.date_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate));
+            WhereClause byDate = new WhereClause("l.date_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate);
+            // The dates filter only while the Date box is checked.
+            byDate.Comparision = ComparisionTypes.CheckBox_Between;
+            _Present.AddWhere(byDate);
             _Present.AddWhere(new WhereClause("m.member_name", DataTypes.None, ComparisionTypes.Like, txtMemberName));
             _Present.AddWhere(new WhereClause("l.mobile_no", DataTypes.None, ComparisionTypes.Like, txtMobileNo));
             _Present.AddOrderBy(new OrderByClause("l.ID", SortTypes.Desc, tl));
