@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Attendance.BLL;
 using Attendance.Forms.Employee;
-using ElvaRio.Data.OleDb;
+using Attendance.Tests.Device;
 using ElvaRio.Language;
 using ElvaRio.WinForms.Views;
 using Xunit;
@@ -26,17 +26,14 @@ namespace Attendance.Tests.Members
         {
             Directory.CreateDirectory(_dir);
             File.WriteAllLines(_terminal, new[] { "option\t~ZKFPVersion\t10", "user\t1\tRam\t\t\t0\t1" });
-            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(_dir, "myDB.mdb");
-            GlobalResources.ConnectionString = cs;
-            GlobalResources.Connection = new OleDbDBConnection(cs);
-            ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), cs);
-            new ChangeDBStructure().UpdateStructure();
+            DeviceTests.NewDatabase(_dir);
             string language = Path.Combine(_dir, "EN.ini");
             File.WriteAllText(language, "[Common]\n[Error]\ninvalid_not_unique={0} {1} is already there\ndata_save_fail=Not saved\n");
             ElvaRio.WinForms.Globals.LangResource = new LangResource(language);
             ElvaRio.WinForms.Globals.LangResource.Load();
             GlobalResources.Role_Name = "Administrator";
             GlobalResources.IsAdministrator = true;
+            DbAppSetting.DateFormat_english = true;
             Sql("INSERT INTO gyam_category (category_name, fee_amount) VALUES ('Cardio', 500)");
             Sql("INSERT INTO member (EnrollNo, member_name, mobile_no, status) VALUES (1, 'Ram', '9800000001', True)");
             Sql("INSERT INTO member (EnrollNo, member_name, mobile_no, status) VALUES (2, 'Sita', '9800000002', False)");
@@ -63,16 +60,15 @@ namespace Attendance.Tests.Members
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        static ToolStripItem Tool(Control form, string name)
+        {
+            return form.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items[name];
+        }
+
+        /// <summary>Presses a button later, so that a dialog it opens does not run inside the timer's tick.</summary>
         static void Click(Control form, string name)
         {
-            Control[] found = form.Controls.Find(name, true);
-            ToolStripItem item = found.Length > 0 ? null
-                : form.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items[name];
-            // Later, so that a dialog it opens does not run inside the timer's tick.
-            form.BeginInvoke((MethodInvoker)delegate
-            {
-                if (item != null) item.PerformClick(); else ((Button)found[0]).PerformClick();
-            });
+            form.BeginInvoke((MethodInvoker)Find<Button>(form, name).PerformClick);
         }
 
         static T Shown<T>() where T : Form
@@ -133,10 +129,89 @@ namespace Attendance.Tests.Members
             return grid.Rows == rows && grid.Cell(rows - 1, 3).Text.Length > 0;
         }
 
+        /// <summary>True once the device sync dialog has sent to the terminal; it is then closed.</summary>
+        static bool Synced()
+        {
+            Attendance.Forms.frmDeviceSync sync = Shown<Attendance.Forms.frmDeviceSync>();
+            if (sync == null || !Find<RichTextBox>(sync, "txtResult").Text.Contains("Data Sync complete successfully! 127.0.0.1"))
+                return false;
+            sync.Close();
+            return true;
+        }
+
+        static string[] Names(FlexCell.Grid grid)
+        {
+            return Enumerable.Range(1, grid.Rows - 1).Select(r => grid.Cell(r, 4).Text).ToArray();
+        }
+
+        [Fact]
+        public void A_member_entered_from_the_member_list_is_listed_and_sent_to_the_terminal()
+        {
+            frmEmployeeList list = new frmEmployeeList();
+            list.Show();
+            Find<Button>(list, "btnShow").PerformClick();
+            Steps(() => Tool(list, "NewToolStripButton").PerformClick(), () =>
+            {
+                frmEmployeeNew entry = Shown<frmEmployeeNew>();
+                if (entry == null)
+                    return false;
+                Find<TextBox>(entry, "txtEnrollNo").Text = "7";
+                Find<TextBox>(entry, "txtMemberName").Text = "Gita";
+                Find<ComboBox>(entry, "cboGender").SelectedIndex = 1;
+                Find<TextBox>(entry, "txtCardNo").Text = "4455";
+                Find<TextBox>(entry, "txtPassword").Text = "12";
+                Find<ComboBox>(entry, "cboStatus").SelectedIndex = 0;
+                // Only the second category, at its own amount.
+                DataGridView categories = Find<DataGridView>(entry, "Grid");
+                categories.Rows[0].Cells["colSelect"].Value = false;
+                categories.Rows[1].Cells["colAmount"].Value = "450";
+                Click(entry, "cmdSave");
+                return true;
+            }, () => Answer(box => box.btnYes) != null, Synced);
+
+            Assert.Contains("Gita", Names(Find<FlexCell.Grid>(list, "grid1")));
+            Assert.Equal("Female|2|450", string.Join("|", Select("SELECT m.Gender, c.category_id, c.Amount FROM member m, employee_category c " +
+                "WHERE c.member_id = m.member_id AND m.EnrollNo = 7").Rows.Cast<DataRow>().Single().ItemArray));
+            Assert.Contains(File.ReadAllLines(_terminal), l => l.StartsWith("user\t7\tGita\t12\t4455\t0\t1\t"));
+            list.Close();
+        }
+
+        [Fact]
+        public void A_renewal_adds_its_period_and_category_rows_totals_them_and_sends_the_validity_to_the_terminal()
+        {
+            frmEmployeeRenewList list = new frmEmployeeRenewList(false, false);
+            list.Show();
+            Steps(() => Tool(list, "NewToolStripButton").PerformClick(), () =>
+            {
+                frmEmployeeRenewNew renew = Shown<frmEmployeeRenewNew>();
+                if (renew == null)
+                    return false;
+                renew.Controls.Find("cboMember", true).Cast<CrudeMultiColumnCombo>().Single().CrudeValue = "1";
+                Find<DateTimePicker>(renew, "dtFrom").Value = new DateTime(2024, 1, 1);
+                Find<TextBox>(renew, "txtDays").Text = "30";
+                DataGridView categories = Find<DataGridView>(renew, "Grid");
+                categories.Rows[0].Cells["colSelect"].Value = true;
+                categories.Rows[0].Cells["colAmount"].Value = "1000";
+                categories.Rows[1].Cells["colSelect"].Value = true;
+                Click(renew, "cmdSave");
+                return true;
+            }, () => Answer(box => box.btnYes) != null, Synced);
+
+            Assert.Equal("Total Amount : 1500.00", Find<Label>(list, "lblTotal").Text);
+            Assert.Equal("1|30|2024-01-01|2024-01-31|1500", string.Join("|", Select("SELECT member_id, days, date_from_ad, date_to_ad, amount FROM member_renew")
+                .Rows.Cast<DataRow>().Single().ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : v)));
+            Assert.Equal(new[] { "1|1000|30", "2|500|30" }, Select("SELECT category_id, Amount, days FROM member_renew_details ORDER BY category_id")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+            Assert.Equal(new[] { "1|1000", "2|500" }, Select("SELECT category_id, Amount FROM member_renew_category ORDER BY category_id")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+            Assert.EndsWith("\t2024-1-1 00:00:00\t2024-1-31 23:59:59", File.ReadAllLines(_terminal).Single(l => l.StartsWith("user\t1\t")));
+            list.Close();
+        }
+
         [Fact]
         public void The_picker_returns_the_checked_members_of_those_listed()
         {
-            Forms.Employee.Search.frmEmployeeListSelectFilter picker = new Forms.Employee.Search.frmEmployeeListSelectFilter(true, false);
+            Attendance.Forms.Employee.Search.frmEmployeeListSelectFilter picker = new Attendance.Forms.Employee.Search.frmEmployeeListSelectFilter(true, false);
             picker.isSelect_Return = true;
             FlexCell.Grid grid = Find<FlexCell.Grid>(picker, "grid1");
             string listed = null;
@@ -155,7 +230,7 @@ namespace Attendance.Tests.Members
             Assert.Equal(DialogResult.OK, picker.DialogResult);
             Assert.Equal("1,3", picker._member_ids);
 
-            picker = new Forms.Employee.Search.frmEmployeeListSelectFilter(false, true);
+            picker = new Attendance.Forms.Employee.Search.frmEmployeeListSelectFilter(false, true);
             picker.Show();
             grid = Find<FlexCell.Grid>(picker, "grid1");
             Assert.Equal(4, grid.Rows);
@@ -212,7 +287,7 @@ namespace Attendance.Tests.Members
         {
             Sql("INSERT INTO member_sms_log (member_id, days, date_bs, date_ad, mobile_no, sms_message, message_type) VALUES (1, 3, '2081/01/01', #2024-04-13#, '9800000001', 'Renew soon', 'sms')");
             Sql("INSERT INTO member_sms_log (member_id, days, date_bs, date_ad, mobile_no, sms_message, message_type) VALUES (3, 0, '2081/01/02', #2024-04-14#, '9800000003', 'Closed on Friday', 'custom')");
-            Forms.Employee.sms.frmSmsLogReport report = new Forms.Employee.sms.frmSmsLogReport();
+            Attendance.Forms.Employee.sms.frmSmsLogReport report = new Attendance.Forms.Employee.sms.frmSmsLogReport();
             report.Show();
             Find<TextBox>(report, "txtMobileNo").Text = "03";
             Find<Button>(report, "btnShow").PerformClick();

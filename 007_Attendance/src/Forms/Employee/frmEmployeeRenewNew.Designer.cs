@@ -142,7 +142,6 @@ namespace Attendance.Forms.Employee
             this.dtTo.Name = "dtTo";
             this.dtTo.Size = new System.Drawing.Size(150, 21);
             this.dtTo.TabIndex = 7;
-            this.dtTo.Enabled = false;
             this.dtTo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // npTo
@@ -151,7 +150,6 @@ namespace Attendance.Forms.Employee
             this.npTo.Name = "npTo";
             this.npTo.Size = new System.Drawing.Size(150, 21);
             this.npTo.TabIndex = 8;
-            this.npTo.Enabled = false;
             // 
             // lblAmount
             // 
