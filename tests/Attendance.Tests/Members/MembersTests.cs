@@ -147,6 +147,8 @@ namespace Attendance.Tests.Members
         [Fact]
         public void A_member_entered_from_the_member_list_is_listed_and_sent_to_the_terminal()
         {
+            // Dates in BS: the AD date follows the BS one.
+            DbAppSetting.DateFormat_english = false;
             frmEmployeeList list = new frmEmployeeList();
             list.Show();
             Find<Button>(list, "btnShow").PerformClick();
@@ -158,6 +160,7 @@ namespace Attendance.Tests.Members
                 Find<TextBox>(entry, "txtEnrollNo").Text = "7";
                 Find<TextBox>(entry, "txtMemberName").Text = "Gita";
                 Find<ComboBox>(entry, "cboGender").SelectedIndex = 1;
+                entry.Controls.Find("npJoinDate", true).Cast<CrudeNepaliDatePicker>().Single().CrudeValue = "2080/01/01";
                 Find<TextBox>(entry, "txtCardNo").Text = "4455";
                 Find<TextBox>(entry, "txtPassword").Text = "12";
                 Find<ComboBox>(entry, "cboStatus").SelectedIndex = 0;
@@ -170,9 +173,38 @@ namespace Attendance.Tests.Members
             }, () => Answer(box => box.btnYes) != null, Synced);
 
             Assert.Contains("Gita", Names(Find<FlexCell.Grid>(list, "grid1")));
-            Assert.Equal("Female|2|450", string.Join("|", Select("SELECT m.Gender, c.category_id, c.Amount FROM member m, employee_category c " +
-                "WHERE c.member_id = m.member_id AND m.EnrollNo = 7").Rows.Cast<DataRow>().Single().ItemArray));
+            Assert.Equal("Female|2080/01/01|2023-04-14|2|450", string.Join("|", Select("SELECT m.Gender, m.join_date_bs, m.join_date_ad, c.category_id, c.Amount FROM member m, employee_category c " +
+                "WHERE c.member_id = m.member_id AND m.EnrollNo = 7").Rows.Cast<DataRow>().Single().ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : v)));
             Assert.Contains(File.ReadAllLines(_terminal), l => l.StartsWith("user\t7\tGita\t12\t4455\t0\t1\t"));
+            list.Close();
+        }
+
+        [Fact]
+        public void Editing_a_member_shows_its_categories_and_saves_them_anew()
+        {
+            Sql("INSERT INTO employee_category (member_id, category_id, Amount) VALUES (1, 2, 300)");
+            frmEmployeeList list = new frmEmployeeList();
+            list.Show();
+            Find<Button>(list, "btnShow").PerformClick();
+            string shown = null;
+            Steps(() => Tool(list, "EditToolStripButton").PerformClick(), () =>
+            {
+                frmEmployeeNew entry = Shown<frmEmployeeNew>();
+                if (entry == null || Find<TextBox>(entry, "txtMemberName").Text.Length == 0)
+                    return false;
+                DataGridView categories = Find<DataGridView>(entry, "Grid");
+                shown = string.Join(" ", categories.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSelect"].Value + ":" + r.Cells["colAmount"].Value));
+                Find<TextBox>(entry, "txtMemberName").Text = "Ram K";
+                categories.Rows[0].Cells["colSelect"].Value = true;
+                Click(entry, "cmdSave");
+                return true;
+            }, () => Answer(box => box.btnYes) != null, Synced);
+
+            Assert.Equal("False:0 True:300", shown);
+            Assert.Equal("Ram K", Find<FlexCell.Grid>(list, "grid1").Cell(1, 4).Text);
+            Assert.Equal(new[] { "1|0", "2|300" }, Select("SELECT category_id, Amount FROM employee_category WHERE member_id = 1 ORDER BY category_id")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+            Assert.Contains(File.ReadAllLines(_terminal), l => l.StartsWith("user\t1\tRam K\t"));
             list.Close();
         }
 
