@@ -163,7 +163,6 @@ namespace Attendance.Tests.Members
                 entry.Controls.Find("npJoinDate", true).Cast<CrudeNepaliDatePicker>().Single().CrudeValue = "2080/01/01";
                 Find<TextBox>(entry, "txtCardNo").Text = "4455";
                 Find<TextBox>(entry, "txtPassword").Text = "12";
-                Find<ComboBox>(entry, "cboStatus").SelectedIndex = 0;
                 // Only the second category, at its own amount.
                 DataGridView categories = Find<DataGridView>(entry, "Grid");
                 categories.Rows[0].Cells["colSelect"].Value = false;
@@ -237,6 +236,24 @@ namespace Attendance.Tests.Members
             Assert.Equal(new[] { "1|1000", "2|500" }, Select("SELECT category_id, Amount FROM member_renew_category ORDER BY category_id")
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
             Assert.EndsWith("\t2024-1-1 00:00:00\t2024-1-31 23:59:59", File.ReadAllLines(_terminal).Single(l => l.StartsWith("user\t1\t")));
+            list.Close();
+        }
+
+        [Fact]
+        public void Deleting_a_renewal_deletes_its_category_rows_too()
+        {
+            Sql("INSERT INTO member_renew (member_id, days, amount) VALUES (3, 30, 500)");
+            Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount) VALUES (1, 3, 2, 500)");
+            Sql("INSERT INTO member_renew_category (member_renew_id, member_id, category_id, Amount) VALUES (1, 3, 2, 500)");
+            frmEmployeeRenewList list = new frmEmployeeRenewList(false, false);
+            list.Show();
+            Find<Button>(list, "btnShow").PerformClick();
+            string asked = null;
+            Steps(() => Tool(list, "DeleteToolStripButton").PerformClick(), () => (asked = Answer(box => box.btnYes)) != null);
+            Assert.Equal("Do you want to delete the selected renewal ?", asked);
+            foreach (string table in new[] { "member_renew", "member_renew_details", "member_renew_category" })
+                Assert.Empty(Select("SELECT * FROM " + table).Rows);
+            Assert.Equal("Total Amount : 0.00", Find<Label>(list, "lblTotal").Text);
             list.Close();
         }
 

@@ -201,6 +201,14 @@ namespace Attendance.Forms.Employee
             this.lblTitle.Visible = false;
             this.lblTitle.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(981, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(962, 6);
+            // 
             // frmEmployeeLeaveCarryOverList
             // 
             this.ClientSize = new System.Drawing.Size(1000, 560);

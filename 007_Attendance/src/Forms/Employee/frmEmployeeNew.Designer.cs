@@ -136,6 +136,7 @@ namespace Attendance.Forms.Employee
             this.dtJoinDate.Name = "dtJoinDate";
             this.dtJoinDate.Size = new System.Drawing.Size(220, 21);
             this.dtJoinDate.TabIndex = 4;
+            this.dtJoinDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // lblBirthDate
             // 
@@ -150,6 +151,7 @@ namespace Attendance.Forms.Employee
             this.dtBirthDate.Name = "dtBirthDate";
             this.dtBirthDate.Size = new System.Drawing.Size(220, 21);
             this.dtBirthDate.TabIndex = 5;
+            this.dtBirthDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // lblEducation
             // 
@@ -350,6 +352,7 @@ namespace Attendance.Forms.Employee
             this.cboStatus.Size = new System.Drawing.Size(220, 21);
             this.cboStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboStatus.TabIndex = 27;
+            this.cboStatus.ValueResetType = ElvaRio.WinForms.Views.ValueResetTypes.SelectFirst;
             // 
             // lblPhotoPath
             // 
@@ -456,6 +459,14 @@ namespace Attendance.Forms.Employee
             this.cmdCancel.Image = global::Attendance.Properties.Resources.cancel1;
             this.cmdCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
+            // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(716, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(697, 6);
             // 
             // frmEmployeeNew
             // 

@@ -35,6 +35,8 @@ namespace Attendance.Forms.Employee
             cboPrivilege.Items.Add(new ComboItem("14", "Administrator", DataTypes.Int));
             cboStatus.Items.Add(new ComboItem("True", "Active", DataTypes.Boolean));
             cboStatus.Items.Add(new ComboItem("False", "Inactive", DataTypes.Boolean));
+            // A new member is active (the terminals get active members only).
+            cboStatus.SelectedIndex = 0;
 
             new DateConversion().FxIsEnglishDateVisable(dtJoinDate, npJoinDate);
             new DateConversion().FxIsEnglishDateVisable(dtBirthDate, npBirthDate);
@@ -174,19 +176,20 @@ namespace Attendance.Forms.Employee
             if (_Entry.QueryType == QueryTypes.Insert)
                 _Entry.PrimaryKeyValue = _Entry.AutoNumber;
 
-            GlobalResources.Connection.Connection.Execute(" DELETE FROM employee_category Where member_id = @member_id ", new { member_id = _Entry.PrimaryKeyValue });
-            foreach (DataGridViewRow row in Grid.Rows)
+            using (IDbConnection con = GlobalResources.Connection.Connection)
             {
-                if (!Conversion.ToBoolean(row.Cells["colSelect"].Value))
-                    continue;
-                GlobalResources.Connection.Connection.Execute(
-                    " Insert into employee_category (member_id, category_id, Amount) values (@member_id, @category_id, @Amount) ",
-                    new
+                con.Execute(" DELETE FROM employee_category Where member_id = @member_id ", new { member_id = _Entry.PrimaryKeyValue });
+                foreach (DataGridViewRow row in Grid.Rows)
+                {
+                    if (!Conversion.ToBoolean(row.Cells["colSelect"].Value))
+                        continue;
+                    con.Execute(" Insert into employee_category (member_id, category_id, Amount) values (@member_id, @category_id, @Amount) ", new
                     {
                         member_id = _Entry.PrimaryKeyValue,
                         category_id = Conversion.ToInt32(row.Cells["colID"].Value.ToString()),
                         Amount = Conversion.ToDecimal(Convert.ToString(row.Cells["colAmount"].Value))
                     });
+                }
             }
 
             frmDeviceSync sync = new frmDeviceSync(_Entry.PrimaryKeyValue.ToString(), true);

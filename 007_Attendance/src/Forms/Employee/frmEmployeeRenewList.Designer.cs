@@ -220,6 +220,14 @@ namespace Attendance.Forms.Employee
             this.lblTotal.Text = "Total Amount : 0.00";
             this.lblTotal.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(981, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(962, 6);
+            // 
             // frmEmployeeRenewList
             // 
             this.ClientSize = new System.Drawing.Size(1000, 560);

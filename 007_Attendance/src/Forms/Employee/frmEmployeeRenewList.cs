@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Attendance.BLL;
@@ -19,13 +20,15 @@ namespace Attendance.Forms.Employee
     {
         private ListPresenter _Present = null;
         private bool _reportMode = false;
-        private bool _officeVisit = false;
 
+        /// <summary>
+        /// officeVisit is the office-visit menu's flag; renewals have no office visits, so it
+        /// changes nothing here.
+        /// </summary>
         public frmEmployeeRenewList(bool reportMode, bool officeVisit)
         {
             InitializeComponent();
             _reportMode = reportMode;
-            _officeVisit = officeVisit;
             NewToolStripButton.Visible = !reportMode;
             EditToolStripButton.Visible = !reportMode;
             DeleteToolStripButton.Visible = !reportMode;
@@ -64,7 +67,7 @@ namespace Attendance.Forms.Employee
         private void _Present_BeforeOpeningChildForm(object sender, BeforeOpeningChildFormEventArg e)
         {
             e.Cancel = _reportMode;
-            e.ChildForm = new frmEmployeeRenewNew(_officeVisit, "");
+            e.ChildForm = new frmEmployeeRenewNew(false, "");
         }
 
         /// <summary>The grid's Delete key deletes as the toolbar does, with the category rows.</summary>
@@ -116,9 +119,12 @@ namespace Attendance.Forms.Employee
             if (MsgBox.Show("Do you want to delete the selected renewal ?", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             var id = new { id = Conversion.ToInt32(grid1.Cell(grid1.ActiveCell.Row, 1).Text) };
-            GlobalResources.Connection.Connection.Execute(" DELETE FROM member_renew_category Where member_renew_id = @id ", id);
-            GlobalResources.Connection.Connection.Execute(" DELETE FROM member_renew_details Where member_renew_id = @id ", id);
-            GlobalResources.Connection.Connection.Execute(" DELETE FROM member_renew Where ID = @id ", id);
+            using (IDbConnection con = GlobalResources.Connection.Connection)
+            {
+                con.Execute(" DELETE FROM member_renew_category Where member_renew_id = @id ", id);
+                con.Execute(" DELETE FROM member_renew_details Where member_renew_id = @id ", id);
+                con.Execute(" DELETE FROM member_renew Where ID = @id ", id);
+            }
             _Present.LoadData();
         }
 

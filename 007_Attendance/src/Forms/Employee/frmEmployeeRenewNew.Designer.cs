@@ -243,6 +243,14 @@ namespace Attendance.Forms.Employee
             this.cmdCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(456, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(437, 6);
+            // 
             // frmEmployeeRenewNew
             // 
             this.ClientSize = new System.Drawing.Size(475, 380);

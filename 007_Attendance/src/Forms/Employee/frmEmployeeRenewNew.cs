@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Attendance.BLL;
 using Dapper;
@@ -21,6 +22,10 @@ namespace Attendance.Forms.Employee
     {
         public EntryPresenter _Entry = null;
 
+        /// <summary>
+        /// A new renewal starts for member_id when one is given ("" for none). officeVisit, as the
+        /// renewal list's flag, changes nothing.
+        /// </summary>
         public frmEmployeeRenewNew(bool officeVisit, string member_id)
         {
             InitializeComponent();
@@ -104,12 +109,17 @@ namespace Attendance.Forms.Employee
         /// </summary>
         private void cmdSave_Click(object sender, EventArgs e)
         {
+            // The period is kept per category: a renewal without one would renew nothing.
+            if (!Grid.Rows.Cast<DataGridViewRow>().Any(r => Conversion.ToBoolean(r.Cells["colSelect"].Value)))
+            {
+                MsgBox.Show("Please select the category(s) to renew", MessageBoxButtons.OK);
+                return;
+            }
             if (!_Entry.Save(false))
                 return;
             bool isNew = _Entry.QueryType == QueryTypes.Insert;
             if (isNew)
                 _Entry.PrimaryKeyValue = _Entry.AutoNumber;
-            IDbConnection con = GlobalResources.Connection.Connection;
             var renew = new
             {
                 id = _Entry.PrimaryKeyValue,
@@ -123,21 +133,24 @@ namespace Attendance.Forms.Employee
                 from_ad = dtFrom.Value.Date,
                 to_ad = dtTo.Value.Date
             };
-            con.Execute(isNew
-                ? " UPDATE member_renew SET FiscalYearID = @fiscal, add_user_id = @user, add_date = @today WHERE ID = @id "
-                : " UPDATE member_renew SET edit_user_id = @user, edit_date = @today WHERE ID = @id ", renew);
-            con.Execute(" DELETE FROM member_renew_category WHERE member_renew_id = @id ", renew);
-            con.Execute(" DELETE FROM member_renew_details WHERE member_renew_id = @id ", renew);
-            foreach (DataGridViewRow row in Grid.Rows)
+            using (IDbConnection con = GlobalResources.Connection.Connection)
             {
-                if (!Conversion.ToBoolean(row.Cells["colSelect"].Value))
-                    continue;
-                DynamicParameters p = new DynamicParameters(renew);
-                p.Add("category_id", Conversion.ToInt32(row.Cells["colID"].Value.ToString()));
-                p.Add("amount", Conversion.ToDecimal(Convert.ToString(row.Cells["colAmount"].Value)));
-                con.Execute(" INSERT INTO member_renew_category (member_renew_id, member_id, category_id, Amount) VALUES (@id, @member_id, @category_id, @amount) ", p);
-                con.Execute(@" INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, days, date_from_bs, date_to_bs, date_from_ad, date_to_ad)
-                    VALUES (@id, @member_id, @category_id, @amount, @days, @from_bs, @to_bs, @from_ad, @to_ad) ", p);
+                con.Execute(isNew
+                    ? " UPDATE member_renew SET FiscalYearID = @fiscal, add_user_id = @user, add_date = @today WHERE ID = @id "
+                    : " UPDATE member_renew SET edit_user_id = @user, edit_date = @today WHERE ID = @id ", renew);
+                con.Execute(" DELETE FROM member_renew_category WHERE member_renew_id = @id ", renew);
+                con.Execute(" DELETE FROM member_renew_details WHERE member_renew_id = @id ", renew);
+                foreach (DataGridViewRow row in Grid.Rows)
+                {
+                    if (!Conversion.ToBoolean(row.Cells["colSelect"].Value))
+                        continue;
+                    DynamicParameters p = new DynamicParameters(renew);
+                    p.Add("category_id", Conversion.ToInt32(row.Cells["colID"].Value.ToString()));
+                    p.Add("amount", Conversion.ToDecimal(Convert.ToString(row.Cells["colAmount"].Value)));
+                    con.Execute(" INSERT INTO member_renew_category (member_renew_id, member_id, category_id, Amount) VALUES (@id, @member_id, @category_id, @amount) ", p);
+                    con.Execute(@" INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, days, date_from_bs, date_to_bs, date_from_ad, date_to_ad)
+                        VALUES (@id, @member_id, @category_id, @amount, @days, @from_bs, @to_bs, @from_ad, @to_ad) ", p);
+                }
             }
 
             frmDeviceSync sync = new frmDeviceSync(renew.member_id.ToString(), true, true);

@@ -143,6 +143,14 @@ namespace Attendance.Forms.Employee.Search
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(801, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(782, 6);
+            // 
             // frmEmployeeListSelectFilter
             // 
             this.ClientSize = new System.Drawing.Size(820, 500);

@@ -15,7 +15,7 @@ namespace Attendance.Forms.Employee.Search
     /// </summary>
     public partial class frmEmployeeListSelectFilter : FormBase
     {
-        protected ListPresenter _Present = null;
+        private ListPresenter _Present = null;
         public bool isSelect_Return = false;
         /// <summary>The checked members' ids, comma-separated, e.g. "3,7,12".</summary>
         public string _member_ids = "";

@@ -2,7 +2,6 @@ namespace Attendance.Forms.Employee.sms
 {
     partial class frmEmployeeListSelectFilter
     {
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()

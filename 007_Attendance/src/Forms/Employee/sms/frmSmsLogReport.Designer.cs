@@ -181,6 +181,14 @@ namespace Attendance.Forms.Employee.sms
             this.grid1.Rows = 2;
             this.grid1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(981, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(962, 6);
+            // 
             // frmSmsLogReport
             // 
             this.ClientSize = new System.Drawing.Size(1000, 560);
