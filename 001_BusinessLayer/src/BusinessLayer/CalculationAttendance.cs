@@ -29,10 +29,13 @@ namespace BusinessLayer
         public CalculationAttendance()
         {
            
-            // The holiday list is loaded once, so holidays added later are not seen by this
-            // instance.
+            // The holiday, duty time, leave, allowance and weekend lists are loaded once, so rows
+            // added later are not seen by this instance.
             holiday_List = getHoliday(null, null);
-
+            DutyTimeHistory = getDutyTimeHistory();
+            LeaveMst_List = getLeaveMaster();
+            Allowance_List = getEmployeeAllowance();
+            Weekend_List = Globals.Connection.Connection.Query<WeekendModel>(" SELECT * FROM Weekend ");
             
             DbAppSetting.loadData();
         }

@@ -10,6 +10,8 @@ namespace BusinessLayer
     public class EmployeeModels
     {
         public int employeeId { get; set; }
+        /// <summary>The member table's name for employeeId, so a member row read by Dapper fills it.</summary>
+        public int member_id { get { return employeeId; } set { employeeId = value; } }
         public string EnrollNo { get; set; }
         public string member_Name { get; set; }
         public string Gender { get; set; }

@@ -815,6 +815,34 @@ namespace Attendance.BLL
 
                 int UpdateAffectedRows = Globals.Connection.ExecuteNonQuery(Sb.ToString());
             }
+
+            // What the monthly attendance calculation (CalculationAttendance) reads and writes.
+            // Its employee is the member: Employee is member under that name, employeeId its
+            // member_id; a member's duty times are start_time and end_time.
+            if (!_dbStruct.DoesColumnExists("member", "start_time"))
+                _dbStruct.AddColumn("member", "start_time", "datetime", 0, 0, 0);
+            if (!_dbStruct.DoesColumnExists("member", "end_time"))
+                _dbStruct.AddColumn("member", "end_time", "datetime", 0, 0, 0);
+            if (!_dbStruct.DoesColumnExists("AttendanceReport", "employeeId"))
+                _dbStruct.AddColumn("AttendanceReport", "employeeId", "int", 0, 0, 0);
+            if (!_dbStruct.DoesTableExists("Employee"))
+                Globals.Connection.ExecuteNonQuery(" CREATE VIEW Employee AS SELECT member_id AS employeeId, EnrollNo, status FROM member ");
+            if (!_dbStruct.DoesTableExists("duty_history"))
+                Globals.Connection.ExecuteNonQuery(@" CREATE TABLE duty_history ( id AUTOINCREMENT PRIMARY KEY NOT NULL, employeeId int,
+                    start_time datetime, end_time datetime, joindate_bs varchar(15), joindate_ad date,
+                    exc_start_time datetime, exc_end_time datetime, exc_day varchar(15) ) ");
+            if (!_dbStruct.DoesTableExists("Leave"))
+                Globals.Connection.ExecuteNonQuery(" CREATE TABLE Leave ( id AUTOINCREMENT PRIMARY KEY NOT NULL, LeaveName varchar(100), Symbol varchar(10), Active bit DEFAULT 1 ) ");
+            if (!_dbStruct.DoesTableExists("EmployeeLeave"))
+                Globals.Connection.ExecuteNonQuery(@" CREATE TABLE EmployeeLeave ( id AUTOINCREMENT PRIMARY KEY NOT NULL, employeeId int, leaveId int,
+                    date_from_ad date, date_to_ad date, remarks varchar(255) ) ");
+            if (!_dbStruct.DoesTableExists("EmployeeAllowance"))
+                Globals.Connection.ExecuteNonQuery(" CREATE TABLE EmployeeAllowance ( id AUTOINCREMENT PRIMARY KEY NOT NULL, employeeId int, AllowanceID int, Amount FLOAT ) ");
+            if (!_dbStruct.DoesTableExists("EmployeeAllowanceReport"))
+                Globals.Connection.ExecuteNonQuery(@" CREATE TABLE EmployeeAllowanceReport ( id AUTOINCREMENT PRIMARY KEY NOT NULL, employeeId int, FiscalYearID int,
+                    DateFrom date, DateTo date, AllowanceID int, AllowanceAmount FLOAT ) ");
+            if (!_dbStruct.DoesTableExists("Weekend"))
+                Globals.Connection.ExecuteNonQuery(" CREATE TABLE Weekend ( id AUTOINCREMENT PRIMARY KEY NOT NULL, employeeId int, Weekend_name varchar(15), changed_date_ad date ) ");
         }
     }
 

@@ -37,8 +37,13 @@ namespace Attendance.Tests.Device
         {
             Directory.CreateDirectory(_dir);
             File.WriteAllLines(_terminal, Terminal);
+            NewDatabase(_dir);
+        }
 
-            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(_dir, "myDB.mdb");
+        /// <summary>A database file in dir, opened and built as the program's start does.</summary>
+        internal static void NewDatabase(string dir)
+        {
+            string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(dir, "myDB.mdb");
             GlobalResources.ConnectionString = cs;
             GlobalResources.Connection = new OleDbDBConnection(cs);
             ElvaRio.WinForms.Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), cs);
@@ -55,7 +60,7 @@ namespace Attendance.Tests.Device
             return GlobalResources.Connection.ExecuteDataTable(sql);
         }
 
-        static CDevice Connected()
+        internal static CDevice Connected()
         {
             CDevice device = new CDevice();
             Assert.True(device.ConnectDevice(Ip, Port, Key, true, ""));
@@ -75,7 +80,7 @@ namespace Attendance.Tests.Device
         }
 
         /// <summary>Runs action, closing each message box it shows; gives how many it showed.</summary>
-        static int Dismissing(Action action)
+        internal static int Dismissing(Action action)
         {
             int shown = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
