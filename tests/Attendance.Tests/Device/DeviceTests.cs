@@ -40,7 +40,7 @@ namespace Attendance.Tests.Device
             NewDatabase(_dir);
         }
 
-        /// <summary>A database file in dir, opened and built as the program's start does.</summary>
+        /// <summary>A fresh database file in dir, opened and built as the program's start does.</summary>
         internal static void NewDatabase(string dir)
         {
             string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(dir, "myDB.mdb");
