@@ -47,15 +47,15 @@ namespace Attendance.DoorManager
                     new
                     {
                         id = Conversion.ToInt32(row.Cells[0].Value.ToString()), remarks = Convert.ToString(row.Cells[1].Value),
-                        group1 = GroupId(row.Cells[2].Value), group2 = GroupId(row.Cells[3].Value), group3 = GroupId(row.Cells[4].Value),
-                        group4 = GroupId(row.Cells[5].Value), group5 = GroupId(row.Cells[6].Value)
+                        group1 = Id(row.Cells[2].Value), group2 = Id(row.Cells[3].Value), group3 = Id(row.Cells[4].Value),
+                        group4 = Id(row.Cells[5].Value), group5 = Id(row.Cells[6].Value)
                     });
             }
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }
 
-        private static int? GroupId(object value)
+        private static int? Id(object value)
         {
             if (value == null || value is DBNull)
                 return null;

@@ -35,8 +35,7 @@ namespace Attendance.DoorManager
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 int id = Conversion.ToInt32(row.Cells[0].Value.ToString());
-                object value = row.Cells[3].Value;
-                int? group = value == null || value is DBNull ? (int?)null : Conversion.ToInt32(value.ToString());
+                int? group = Id(row.Cells[3].Value);
                 Globals.Connection.Connection.Execute(" UPDATE member SET time_zone_group_id = @group WHERE member_id = @id ", new { group, id });
                 Globals.Connection.Connection.Execute(" DELETE FROM tbl_Ac_privilege WHERE member_id = @id ", new { id });
                 if (group != null)
@@ -44,6 +43,13 @@ namespace Attendance.DoorManager
             }
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
+        }
+
+        private static int? Id(object value)
+        {
+            if (value == null || value is DBNull)
+                return null;
+            return Conversion.ToInt32(value.ToString());
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -1,11 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Attendance.BLL;
+using Attendance.DoorManager;
+using Attendance.Forms.Employee;
+using Attendance.Reports.forms;
 using Attendance.Tests.Device;
 using BusinessLayer;
+using ElvaRio.WinForms.Views;
+using FlexCell;
 using Xunit;
 
 namespace Attendance.Tests.Reports
@@ -17,6 +24,8 @@ namespace Attendance.Tests.Reports
     public class ReportsTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "attendance-reports-" + Guid.NewGuid().ToString("N"));
+        readonly string _terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["TerminalFile"]);
+        readonly List<Form> _forms = new List<Form>();
 
         public ReportsTests()
         {
@@ -31,7 +40,47 @@ namespace Attendance.Tests.Reports
 
         public void Dispose()
         {
+            foreach (Form form in _forms)
+                form.Dispose();
             Directory.Delete(_dir, true);
+        }
+
+        T Shown<T>(T form) where T : Form
+        {
+            _forms.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static void Click(Control form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>The data rows of a report grid, the given columns of each joined by "|".</summary>
+        static string[] Cells(Grid grid, params int[] cols)
+        {
+            return Enumerable.Range(1, grid.Rows - 1).Select(r => string.Join("|", cols.Select(c => grid.Cell(r, c).Text))).ToArray();
+        }
+
+        /// <summary>Runs action, handing every modal form it shows to answer, tick by tick, until it ends.</summary>
+        static void Answering(Action action, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                    answer(form);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
         }
 
         static void Sql(string sql)
@@ -87,6 +136,160 @@ namespace Attendance.Tests.Reports
             // Once more for one member: his rows are replaced, the other's stay.
             Assert.Equal(1, DeviceTests.Dismissing(() => new CalculationAttendance().Calculate("January", new DateTime(2024, 1, 1), new DateTime(2024, 1, 7), null, "101", null)));
             Assert.Equal(14, Select("SELECT * FROM AttendanceReport").Rows.Count);
+        }
+
+        [Fact]
+        public void Generate_fills_the_chosen_month_for_the_chosen_member()
+        {
+            int year = DateTime.Today.Year - 1;
+            Punch(102, year + "-02-05 10:00:00");
+            frmGenerateReports form = Shown(new frmGenerateReports());
+            Find<ComboBox>(form, "cboYear").SelectedItem = year.ToString();
+            Find<ComboBox>(form, "cboMonth").SelectedValue = "2";
+            Find<CrudeMultiColumnCombo>(form, "cboEmpName").selectedKeyItem = "102";
+            Assert.Equal(1, DeviceTests.Dismissing(() => Click(form, "btnGenerate")));
+
+            Assert.Equal(new[] { DateTime.DaysInMonth(year, 2) + "|2|" + year + "-02-01|" + year + "-02-" + DateTime.DaysInMonth(year, 2) },
+                Select("SELECT count(*) & '|' & max(employeeId) & '|' & min(duty_day_ad) & '|' & max(duty_day_ad) FROM AttendanceReport").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("Present", Select("SELECT Status FROM AttendanceReport WHERE duty_day_ad = '" + year + "-02-05'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Raw_log_lists_the_punches_in_range_by_verify_mode_and_adjusts_the_active_punchs_member()
+        {
+            Punch(101, "2024-01-04 09:00:00"); Punch(101, "2024-01-05 09:01:00"); Punch(102, "2024-01-05 09:30:00", 2);
+            Punch(101, "2024-01-06 17:00:00"); Punch(102, "2024-01-07 09:00:00");
+            frmRawLogReport report = Shown(new frmRawLogReport { isAttendance_Adjust = true });
+            Grid grid = Find<Grid>(report, "grid1");
+            Find<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Find<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(report, "btnShow");
+            Assert.Equal(new[] { "Ram|09:01:00|2024-01-05", "Sita|09:30:00|2024-01-05", "Ram|17:00:00|2024-01-06" }, Cells(grid, 3, 6, 7));
+
+            Find<CheckBox>(report, "chkAll").Checked = false;
+            Find<CheckBox>(report, "chkCard").Checked = true;
+            Click(report, "btnShow");
+            Assert.Equal(new[] { "Sita|09:30:00|2024-01-05" }, Cells(grid, 3, 6, 7));
+
+            // The adjustment opens on the active punch: Sita's day, to which it adds a punch.
+            Find<CheckBox>(report, "chkAll").Checked = true;
+            Answering(() => Click(report, "btnAdjust"), form =>
+            {
+                if (!(form is frmAttendanceJustMentNew))
+                    form.Close();
+                else if (Find<CrudeMultiColumnCombo>(form, "cboEmpName").SelectedIndex >= 0)
+                {
+                    Find<DateTimePicker>(form, "dtTo").Value = Find<DateTimePicker>(form, "dtFrom").Value;
+                    Find<DateTimePicker>(form, "dtTime").Value = new DateTime(2024, 1, 5, 18, 0, 0);
+                    Click(form, "cmdSave");
+                }
+            });
+            Assert.Equal(new[] { "Ram|09:01:00|2024-01-05", "Sita|09:30:00|2024-01-05", "Sita|18:00:00|2024-01-05", "Ram|17:00:00|2024-01-06" }, Cells(grid, 3, 6, 7));
+        }
+
+        [Fact]
+        public void Daily_attendance_in_verify_mode_saves_the_approved_overtime()
+        {
+            Punch(101, "2024-01-01 09:00:00"); Punch(101, "2024-01-01 19:00:00");
+            DeviceTests.Dismissing(() => new CalculationAttendance().Calculate("January", new DateTime(2024, 1, 1), new DateTime(2024, 1, 2), null, "101", null));
+            frmDailyAttendanceReport report = Shown(new frmDailyAttendanceReport(true));
+            Grid grid = Find<Grid>(report, "grid1");
+            Find<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 1);
+            Find<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 2);
+            Click(report, "btnShow");
+            Assert.Equal(new[] { "101|Ram|2024-01-01|09:00:00|19:00:00|Present|180", "101|Ram|2024-01-02|||Absent|0" }, Cells(grid, 2, 3, 4, 9, 10, 11, 15));
+
+            grid.Cell(1, 16).Text = "120";
+            Assert.Equal(1, DeviceTests.Dismissing(() => Click(report, "btnApprove")));
+            Assert.Equal(new[] { 120.0, 0 }, Select("SELECT Approved_Minutes FROM AttendanceReport ORDER BY duty_day_ad").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
+        }
+
+        [Fact]
+        public void Collection_totals_the_fees_renewed_in_range_and_expiry_counts_the_days_left()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Func<int, string> day = days => DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+            Sql("INSERT INTO gyam_category (ID, category_name, fee_amount) VALUES (2, 'Yoga', 500)");
+            Sql("INSERT INTO member_renew (member_id, renew_date_ad) VALUES (1, #2024-01-05#)");
+            Sql("INSERT INTO member_renew (member_id, renew_date_ad) VALUES (2, #2024-01-06#)");
+            Sql("INSERT INTO member_renew (member_id, renew_date_ad) VALUES (2, #2024-02-01#)");
+            Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (1, 1, 1, 1000, #2024-01-05#, #" + day(10) + "#)");
+            Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (1, 1, 2, 500.5, #2024-01-05#, #" + day(-3) + "#)");
+            Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (2, 2, 1, 1200, #2024-01-06#, #" + day(40) + "#)");
+            Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (3, 2, 1, 800, #2024-02-01#, #" + day(70) + "#)");
+
+            Reports.Collection.frmDailyCollectionReport collection = Shown(new Reports.Collection.frmDailyCollectionReport());
+            Find<DateTimePicker>(collection, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Find<DateTimePicker>(collection, "dtTo").Value = new DateTime(2024, 1, 6);
+            Click(collection, "btnShow");
+            Assert.Equal(new[] { "2024-01-05|Ram|Fitness|1000", "2024-01-05|Ram|Yoga|500.5", "2024-01-06|Sita|Fitness|1200", "Total|3 Renewals||2700.50" },
+                Cells(Find<Grid>(collection, "grid1"), 1, 4, 5, 8));
+
+            Reports.Expire.frmDailyCollectionReport expire = Shown(new Reports.Expire.frmDailyCollectionReport());
+            Click(expire, "btnShow");
+            Assert.Equal(new[] { "Ram|Yoga|" + day(-3) + "|-3", "Ram|Fitness|" + day(10) + "|10", "Sita|Fitness|" + day(70) + "|70", "Total|3 Member Categories, 1 Expired||" },
+                Cells(Find<Grid>(expire, "grid1"), 2, 4, 5, 7));
+        }
+
+        [Fact]
+        public void A_time_zone_saved_from_the_time_zone_list_is_sent_to_the_terminal()
+        {
+            File.WriteAllLines(_terminal, new[] { "option\tCommKey\t5" });
+            frmTimezoneDetails list = Shown(new frmTimezoneDetails());
+            Grid grid = Find<Grid>(list, "grid1");
+            Assert.Equal(new[] { "1|Default – 24 hours" }, Cells(grid, 1, 2));
+
+            bool saved = false;
+            Answering(() => Click(list, "btnNew"), form =>
+            {
+                frmTimezoneNew zone = form as frmTimezoneNew;
+                if (zone == null)
+                    form.Close();
+                else if (!saved)
+                {
+                    saved = true;
+                    zone.cboTimeZoneId.SelectedIndex = 1;
+                    Find<TextBox>(zone, "txtDescription").Text = "Morning";
+                    Find<DateTimePicker>(zone, "dt3").Value = DateTime.Today.AddHours(6);
+                    Find<DateTimePicker>(zone, "dt4").Value = DateTime.Today.AddHours(9.5);
+                    Click(zone, "btnSave");
+                }
+            });
+            Assert.Equal(new[] { "1|Default – 24 hours", "2|Morning" }, Cells(grid, 1, 2));
+
+            Assert.True(DeviceTests.Connected().SetTimgZoneInfo());
+            Assert.Contains("tz\t2\t00002359" + "06000930" + string.Concat(Enumerable.Repeat("00002359", 5)), File.ReadAllLines(_terminal));
+        }
+
+        [Fact]
+        public void Groups_time_zone_types_and_unlock_combinations_saved_on_the_door_screens_are_sent_to_the_terminal()
+        {
+            File.WriteAllLines(_terminal, new[] { "option\tCommKey\t5", "user\t101\tRam\t\t\t0\t1", "user\t102\tSita\t\t\t0\t1" });
+            Sql("INSERT INTO tbl_Group (ID, remarks, Timezone1_Id, verifystyle_id) VALUES (2, 'Staff', 1, 1)");
+
+            DoorManager.frmUserAcprivilege groups = Shown(new DoorManager.frmUserAcprivilege());
+            DataGridView rows = Find<DataGridView>(groups, "dataGridView1");
+            Assert.Equal(new[] { "101|Ram", "102|Sita" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[2].Value));
+            rows.Rows[1].Cells[3].Value = 2;
+            Assert.Equal(1, DeviceTests.Dismissing(() => Click(groups, "btnSave")));
+            Assert.Equal("2|2", Select("SELECT time_zone_group_id & '|' & (SELECT Group_ID FROM tbl_Ac_privilege WHERE member_id = 2) FROM member WHERE member_id = 2").Rows[0][0]);
+
+            DoorManager.ZoneType.frmUserAcprivilege types = Shown(new DoorManager.ZoneType.frmUserAcprivilege());
+            rows = Find<DataGridView>(types, "dataGridView1");
+            rows.Rows[0].Cells[3].Value = 2;
+            rows.Rows[0].Cells[4].Value = 1;
+            Assert.Equal(1, DeviceTests.Dismissing(() => Click(types, "btnSave")));
+
+            frmUnlockCombination unlock = Shown(new frmUnlockCombination());
+            Find<DataGridView>(unlock, "dataGridView1").Rows.Add(3, "Both", 1, 2, DBNull.Value, DBNull.Value, DBNull.Value);
+            Assert.Equal(1, DeviceTests.Dismissing(() => Click(unlock, "btnSave")));
+
+            BusinessLayer.DeviceManagement.CDevice device = DeviceTests.Connected();
+            Assert.True(device.SetUserGroup() && device.SetUserTimeZone() && device.Set_Unlock_Group());
+            string[] terminal = File.ReadAllLines(_terminal);
+            Assert.Contains("user\t101\tRam\t\t\t0\t1\t\t1:0:0:1", terminal);
+            Assert.Contains("user\t102\tSita\t\t\t0\t1\t2\t0:0:0:0", terminal);
+            Assert.Contains("unlock\t3\t1\t2\t0\t0\t0", terminal);
         }
 
         static string Time(object value)

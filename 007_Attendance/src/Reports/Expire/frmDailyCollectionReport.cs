@@ -15,7 +15,7 @@ namespace Attendance.Reports.Expire
 {
     /// <summary>
     /// The days each active member has left in each category: the last valid-to date of the
-    /// member's renewals of it, soonest first, then how many members and how many have expired.
+    /// member's renewals of it, soonest first, then how many there are and how many have expired.
     /// </summary>
     public partial class frmDailyCollectionReport : FormBase
     {
@@ -51,7 +51,7 @@ namespace Attendance.Reports.Expire
             grid1.Rows = grid1.Rows + 1;
             int total = grid1.Rows - 1;
             grid1.Cell(total, 1).Text = "Total";
-            grid1.Cell(total, 2).Text = dt.Rows.Count + " Members, " + dt.Rows.Cast<DataRow>().Count(r => Conversion.ToInt32(r["days"].ToString()) < 0) + " Expired";
+            grid1.Cell(total, 2).Text = dt.Rows.Count + " Member Categories, " + dt.Rows.Cast<DataRow>().Count(r => Conversion.ToInt32(r["days"].ToString()) < 0) + " Expired";
             grid1.Range(total, 1, total, grid1.Cols - 1).FontBold = true;
         }
 
