@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using ElvaRio.Core.Models;
 using ElvaRio.WinForms.Models;
 using ElvaRio.WinForms.Presenters;
@@ -23,7 +22,7 @@ namespace Attendance.DoorManager
             _Present.AddColumn(new GridColumn("Description", 160, "remarks"));
             string[] days = { "Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat" };
             for (int i = 0; i < 14; i++)
-                _Present.AddColumn(new GridColumn(days[i / 2] + (i % 2 == 0 ? " From" : " To"), 55, "dt" + (i + 1), DataTypes.String));
+                _Present.AddColumn(new GridColumn(days[i / 2] + (i % 2 == 0 ? " From" : " To"), 60, "dt" + (i + 1), DataTypes.Time));
             _Present.AddOrderBy(new OrderByClause("t.id", SortTypes.Ascending, null));
         }
 

@@ -14,6 +14,8 @@ using BusinessLayer;
 using ElvaRio.WinForms.Views;
 using FlexCell;
 using Xunit;
+using Collection = Attendance.Reports.Collection;
+using Expire = Attendance.Reports.Expire;
 
 namespace Attendance.Tests.Reports
 {
@@ -69,7 +71,10 @@ namespace Attendance.Tests.Reports
             return Enumerable.Range(1, grid.Rows - 1).Select(r => string.Join("|", cols.Select(c => grid.Cell(r, c).Text))).ToArray();
         }
 
-        /// <summary>Runs action, handing every modal form it shows to answer, tick by tick, until it ends.</summary>
+        /// <summary>
+        /// Runs action, handing every modal form it shows to answer, tick by tick, until it ends. An
+        /// answer that opens another dialog (a button's message box) posts its click, so the ticks go on.
+        /// </summary>
         static void Answering(Action action, Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 50 };
@@ -173,15 +178,17 @@ namespace Attendance.Tests.Reports
 
             // The adjustment opens on the active punch: Sita's day, to which it adds a punch.
             Find<CheckBox>(report, "chkAll").Checked = true;
+            bool saved = false;
             Answering(() => Click(report, "btnAdjust"), form =>
             {
                 if (!(form is frmAttendanceJustMentNew))
                     form.Close();
-                else if (Find<CrudeMultiColumnCombo>(form, "cboEmpName").SelectedIndex >= 0)
+                else if (!saved && Find<CrudeMultiColumnCombo>(form, "cboEmpName").SelectedIndex >= 0)
                 {
+                    saved = true;
                     Find<DateTimePicker>(form, "dtTo").Value = Find<DateTimePicker>(form, "dtFrom").Value;
                     Find<DateTimePicker>(form, "dtTime").Value = new DateTime(2024, 1, 5, 18, 0, 0);
-                    Click(form, "cmdSave");
+                    form.BeginInvoke((MethodInvoker)(() => Click(form, "cmdSave")));
                 }
             });
             Assert.Equal(new[] { "Ram|09:01:00|2024-01-05", "Sita|09:30:00|2024-01-05", "Sita|18:00:00|2024-01-05", "Ram|17:00:00|2024-01-06" }, Cells(grid, 3, 6, 7));
@@ -218,16 +225,16 @@ namespace Attendance.Tests.Reports
             Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (2, 2, 1, 1200, #2024-01-06#, #" + day(40) + "#)");
             Sql("INSERT INTO member_renew_details (member_renew_id, member_id, category_id, Amount, date_from_ad, date_to_ad) VALUES (3, 2, 1, 800, #2024-02-01#, #" + day(70) + "#)");
 
-            Reports.Collection.frmDailyCollectionReport collection = Shown(new Reports.Collection.frmDailyCollectionReport());
+            Collection.frmDailyCollectionReport collection = Shown(new Collection.frmDailyCollectionReport());
             Find<DateTimePicker>(collection, "dtFrom").Value = new DateTime(2024, 1, 5);
             Find<DateTimePicker>(collection, "dtTo").Value = new DateTime(2024, 1, 6);
             Click(collection, "btnShow");
             Assert.Equal(new[] { "2024-01-05|Ram|Fitness|1000", "2024-01-05|Ram|Yoga|500.5", "2024-01-06|Sita|Fitness|1200", "Total|3 Renewals||2700.50" },
                 Cells(Find<Grid>(collection, "grid1"), 1, 4, 5, 8));
 
-            Reports.Expire.frmDailyCollectionReport expire = Shown(new Reports.Expire.frmDailyCollectionReport());
+            Expire.frmDailyCollectionReport expire = Shown(new Expire.frmDailyCollectionReport());
             Click(expire, "btnShow");
-            Assert.Equal(new[] { "Ram|Yoga|" + day(-3) + "|-3", "Ram|Fitness|" + day(10) + "|10", "Sita|Fitness|" + day(70) + "|70", "Total|3 Member Categories, 1 Expired||" },
+            Assert.Equal(new[] { "Ram|Yoga|" + day(-3) + "|-3", "Ram|Fitness|" + day(10) + "|10", "Sita|Fitness|" + day(70) + "|70", "3 Member Categories, 1 Expired|||" },
                 Cells(Find<Grid>(expire, "grid1"), 2, 4, 5, 7));
         }
 
@@ -252,10 +259,10 @@ namespace Attendance.Tests.Reports
                     Find<TextBox>(zone, "txtDescription").Text = "Morning";
                     Find<DateTimePicker>(zone, "dt3").Value = DateTime.Today.AddHours(6);
                     Find<DateTimePicker>(zone, "dt4").Value = DateTime.Today.AddHours(9.5);
-                    Click(zone, "btnSave");
+                    zone.BeginInvoke((MethodInvoker)(() => Click(zone, "btnSave")));
                 }
             });
-            Assert.Equal(new[] { "1|Default – 24 hours", "2|Morning" }, Cells(grid, 1, 2));
+            Assert.Equal(new[] { "1|Default – 24 hours|00:00:00|23:59:00", "2|Morning|06:00:00|09:30:00" }, Cells(grid, 1, 2, 5, 6));
 
             Assert.True(DeviceTests.Connected().SetTimgZoneInfo());
             Assert.Contains("tz\t2\t00002359" + "06000930" + string.Concat(Enumerable.Repeat("00002359", 5)), File.ReadAllLines(_terminal));

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Attendance.BLL;
 using BusinessLayer;
 using ElvaRio.Common;
