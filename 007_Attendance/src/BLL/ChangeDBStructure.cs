@@ -817,8 +817,9 @@ namespace Attendance.BLL
             }
 
             // What the monthly attendance calculation (CalculationAttendance) reads and writes.
-            // Its employee is the member: Employee is member under that name, employeeId its
-            // member_id; a member's duty times are start_time and end_time.
+            // Its employee is the member: Employee (which frmAttendanceJustMentNew's manual punches
+            // also read) is member under that name, employeeId its member_id; a member's duty
+            // times are start_time and end_time.
             if (!_dbStruct.DoesColumnExists("member", "start_time"))
                 _dbStruct.AddColumn("member", "start_time", "datetime", 0, 0, 0);
             if (!_dbStruct.DoesColumnExists("member", "end_time"))

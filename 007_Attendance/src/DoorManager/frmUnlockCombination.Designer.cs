@@ -104,6 +104,14 @@ namespace Attendance.DoorManager
             this.colGroup5.Name = "colGroup5";
             this.colGroup5.Width = 105;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(881, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(862, 6);
+            // 
             // frmUnlockCombination
             // 
             this.ClientSize = new System.Drawing.Size(900, 500);

@@ -84,6 +84,14 @@ namespace Attendance.DoorManager
             this.colGroup.Name = "colGroup";
             this.colGroup.Width = 200;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(681, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(662, 6);
+            // 
             // frmUserAcprivilege
             // 
             this.ClientSize = new System.Drawing.Size(700, 500);

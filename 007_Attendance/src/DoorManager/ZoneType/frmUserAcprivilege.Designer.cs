@@ -108,6 +108,14 @@ namespace Attendance.DoorManager.ZoneType
             this.colZone3.Name = "colZone3";
             this.colZone3.Width = 120;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(881, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(862, 6);
+            // 
             // frmUserAcprivilege
             // 
             this.ClientSize = new System.Drawing.Size(900, 500);

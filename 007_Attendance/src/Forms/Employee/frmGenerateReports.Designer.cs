@@ -93,6 +93,14 @@ namespace Attendance.Forms.Employee
             this.crudeProgressBar1.Size = new System.Drawing.Size(330, 131);
             this.crudeProgressBar1.Visible = false;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(431, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(412, 6);
+            // 
             // frmGenerateReports
             // 
             this.ClientSize = new System.Drawing.Size(450, 225);

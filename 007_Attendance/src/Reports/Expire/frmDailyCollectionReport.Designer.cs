@@ -64,6 +64,14 @@ namespace Attendance.Reports.Expire
             this.grid1.Size = new System.Drawing.Size(880, 510);
             this.grid1.TabIndex = 4;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(881, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(862, 6);
+            // 
             // frmDailyCollectionReport
             // 
             this.ClientSize = new System.Drawing.Size(900, 600);

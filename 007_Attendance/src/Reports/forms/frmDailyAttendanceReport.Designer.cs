@@ -125,6 +125,14 @@ namespace Attendance.Reports.forms
             this.grid1.Size = new System.Drawing.Size(980, 475);
             this.grid1.TabIndex = 8;
             // 
+            // _closeButton
+            // 
+            this._closeButton.Location = new System.Drawing.Point(981, 6);
+            // 
+            // _minimizeButton
+            // 
+            this._minimizeButton.Location = new System.Drawing.Point(962, 6);
+            // 
             // frmDailyAttendanceReport
             // 
             this.ClientSize = new System.Drawing.Size(1000, 600);
