@@ -38,19 +38,20 @@ namespace Attendance.DoorManager
         private void btnSave_Click(object sender, EventArgs e)
         {
             Globals.Connection.ExecuteNonQuery(" DELETE FROM tbl_Unlock_combination ");
-            foreach (DataGridViewRow row in dataGridView1.Rows)
-            {
-                if (row.IsNewRow || row.Cells[0].Value == null)
-                    continue;
-                Globals.Connection.Connection.Execute(@" INSERT INTO tbl_Unlock_combination (ID, remarks, Group_Id1, Group_Id2, Group_Id3, Group_Id4, Group_Id5)
-                    VALUES (@id, @remarks, @group1, @group2, @group3, @group4, @group5) ",
-                    new
-                    {
-                        id = Conversion.ToInt32(row.Cells[0].Value.ToString()), remarks = Convert.ToString(row.Cells[1].Value),
-                        group1 = Id(row.Cells[2].Value), group2 = Id(row.Cells[3].Value), group3 = Id(row.Cells[4].Value),
-                        group4 = Id(row.Cells[5].Value), group5 = Id(row.Cells[6].Value)
-                    });
-            }
+            using (IDbConnection con = Globals.Connection.Connection)
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    if (row.IsNewRow || row.Cells[0].Value == null)
+                        continue;
+                    con.Execute(@" INSERT INTO tbl_Unlock_combination (ID, remarks, Group_Id1, Group_Id2, Group_Id3, Group_Id4, Group_Id5)
+                        VALUES (@id, @remarks, @group1, @group2, @group3, @group4, @group5) ",
+                        new
+                        {
+                            id = Conversion.ToInt32(row.Cells[0].Value.ToString()), remarks = Convert.ToString(row.Cells[1].Value),
+                            group1 = Id(row.Cells[2].Value), group2 = Id(row.Cells[3].Value), group3 = Id(row.Cells[4].Value),
+                            group4 = Id(row.Cells[5].Value), group5 = Id(row.Cells[6].Value)
+                        });
+                }
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }

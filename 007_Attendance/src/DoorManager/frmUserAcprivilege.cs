@@ -32,15 +32,16 @@ namespace Attendance.DoorManager
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in dataGridView1.Rows)
-            {
-                int id = Conversion.ToInt32(row.Cells[0].Value.ToString());
-                int? group = Id(row.Cells[3].Value);
-                Globals.Connection.Connection.Execute(" UPDATE member SET time_zone_group_id = @group WHERE member_id = @id ", new { group, id });
-                Globals.Connection.Connection.Execute(" DELETE FROM tbl_Ac_privilege WHERE member_id = @id ", new { id });
-                if (group != null)
-                    Globals.Connection.Connection.Execute(" INSERT INTO tbl_Ac_privilege (member_id, Group_ID) VALUES (@id, @group) ", new { id, group });
-            }
+            using (IDbConnection con = Globals.Connection.Connection)
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    int id = Conversion.ToInt32(row.Cells[0].Value.ToString());
+                    int? group = Id(row.Cells[3].Value);
+                    con.Execute(" UPDATE member SET time_zone_group_id = @group WHERE member_id = @id ", new { group, id });
+                    con.Execute(" DELETE FROM tbl_Ac_privilege WHERE member_id = @id ", new { id });
+                    if (group != null)
+                        con.Execute(" INSERT INTO tbl_Ac_privilege (member_id, Group_ID) VALUES (@id, @group) ", new { id, group });
+                }
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }

@@ -44,14 +44,15 @@ namespace Attendance.DoorManager.ZoneType
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in dataGridView1.Rows)
-                Globals.Connection.Connection.Execute(@" UPDATE member SET time_zone_user_type_id = @type, time_zone_user_id = @zone1,
-                    time_zone_user_id_one = @zone2, time_zone_user_id_two = @zone3 WHERE member_id = @id ",
-                    new
-                    {
-                        type = Id(row.Cells[3].Value), zone1 = Id(row.Cells[4].Value), zone2 = Id(row.Cells[5].Value),
-                        zone3 = Id(row.Cells[6].Value), id = Conversion.ToInt32(row.Cells[0].Value.ToString())
-                    });
+            using (IDbConnection con = Globals.Connection.Connection)
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                    con.Execute(@" UPDATE member SET time_zone_user_type_id = @type, time_zone_user_id = @zone1,
+                        time_zone_user_id_one = @zone2, time_zone_user_id_two = @zone3 WHERE member_id = @id ",
+                        new
+                        {
+                            type = Id(row.Cells[3].Value), zone1 = Id(row.Cells[4].Value), zone2 = Id(row.Cells[5].Value),
+                            zone3 = Id(row.Cells[6].Value), id = Conversion.ToInt32(row.Cells[0].Value.ToString())
+                        });
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }

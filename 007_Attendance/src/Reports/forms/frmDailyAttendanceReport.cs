@@ -82,9 +82,10 @@ namespace Attendance.Reports.forms
 
         private void btnApprove_Click(object sender, EventArgs e)
         {
-            for (int row = 1; row < grid1.Rows; row++)
-                Globals.Connection.Connection.Execute(" UPDATE AttendanceReport SET Approved_Minutes = @minutes WHERE ID = @id ",
-                    new { minutes = Conversion.ToDouble(grid1.Cell(row, ApprovedColumn).Text), id = grid1.Cell(row, 1).IntegerValue });
+            using (IDbConnection con = Globals.Connection.Connection)
+                for (int row = 1; row < grid1.Rows; row++)
+                    con.Execute(" UPDATE AttendanceReport SET Approved_Minutes = @minutes WHERE ID = @id ",
+                        new { minutes = Conversion.ToDouble(grid1.Cell(row, ApprovedColumn).Text), id = grid1.Cell(row, 1).IntegerValue });
             MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
