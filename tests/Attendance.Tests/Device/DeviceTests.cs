@@ -60,7 +60,7 @@ namespace Attendance.Tests.Device
             return GlobalResources.Connection.ExecuteDataTable(sql);
         }
 
-        static CDevice Connected()
+        internal static CDevice Connected()
         {
             CDevice device = new CDevice();
             Assert.True(device.ConnectDevice(Ip, Port, Key, true, ""));

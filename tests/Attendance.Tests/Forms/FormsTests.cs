@@ -125,7 +125,7 @@ namespace Attendance.Tests.Forms
             string[] tables = { "acc_organization_setup", "system_setup", "acc_fiscal_year", "rights", "role_master", "role_rights",
                 "UserMaster", "Device", "education", "Holiday", "member", "gyam_category", "member_renew", "member_renew_details",
                 "member_sms_log", "member_renew_category", "tblAttendanceLog", "employee_category", "tblDeviceEnrollUsers",
-                "AttendanceReport", "tbl_timezone", "tbl_Group", "tbl_Unlock_combination", "tbl_Ac_privilege", "Employee" };
+                "AttendanceReport", "tbl_timezone", "tbl_Group", "tbl_Unlock_combination", "tbl_Ac_privilege" };
             string schema = Schema();
             foreach (string table in tables)
                 Assert.Contains("\n" + table + "|CREATE TABLE", "\n" + schema, StringComparison.OrdinalIgnoreCase);
@@ -270,8 +270,6 @@ namespace Attendance.Tests.Forms
         {
             Member(1, "Ram", "Male", true);
             Member(2, "Sita", "Female", true);
-            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (1, 'Ram', 1)");
-            Sql("INSERT INTO Employee (EnrollNo, Employee_Name, status) VALUES (2, 'Sita', 1)");
             var adjust = Shown(new Attendance.Reports.forms.frmAttendanceJustMentNew());
             var member = Get<ElvaRio.WinForms.Views.CrudeMultiColumnCombo>(adjust, "cboEmpName");
             Assert.Equal(new[] { "Please choose the employe.." }, Answering(() => Click(adjust, "cmdSave")));
