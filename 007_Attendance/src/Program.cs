@@ -9,8 +9,8 @@ namespace Attendance
     {
         /// <summary>
         /// The start in the order the code implies: the Access database named by msAccess_db, its
-        /// structure, the server clock and the settings. The login and the main window follow
-        /// when they come into the build.
+        /// structure, the server clock and the settings, then the login and the main window. Log
+        /// off (Application.Restart) starts the program again through here.
         /// </summary>
         [STAThread]
         static void Main()
@@ -24,6 +24,11 @@ namespace Attendance
             GlobalResources.GetServerDateTime.GetDateTime();
             GlobalResources.DbAppSetting = new DbAppSetting();
             GlobalResources.DbAppSetting.loadData();
+            // Windows always has this key, which the trial check and the USB import open to write;
+            // Mono's registry starts empty.
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
+            if (new frmLogin().ShowDialog() == DialogResult.OK)
+                Application.Run(new FrmMain());
         }
     }
 }
