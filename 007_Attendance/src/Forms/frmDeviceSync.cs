@@ -96,7 +96,7 @@ namespace Attendance.Forms
 
             // Zero-width columns stay in the query and in the grid cells but are not visible. The
             // cell indexes read in Connect_DisconnectDeviceMethod follow this AddColumn order.
-            _Present.AddColumn(new GridColumn("id", 0, "deviceId", DataTypes.Int));
+            _Present.AddColumn(new GridColumn("id", 0, "deviceId", DataTypes.Int, true, true, true));
             _Present.AddColumn(new GridColumn("Device Name", 140, "u.name"));
             _Present.AddColumn(new GridColumn("IPAddress", 105, "ipAddress"));
             _Present.AddColumn(new GridColumn("Port", 50, "Port"));

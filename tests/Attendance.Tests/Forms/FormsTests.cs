@@ -382,6 +382,10 @@ namespace Attendance.Tests.Forms
             }
             Assert.Equal("Connected", grid.Cell(1, 7).Text);
             Assert.Contains("Data Sync complete successfully! 127.0.0.1", Get<RichTextBox>(sync, "txtResult").Text);
+            // Editing a device from this grid (its child form, frmDeviceNew) takes the row's key.
+            ElvaRio.WinForms.Presenters.ListPresenter present = Get<ElvaRio.WinForms.Presenters.ListPresenter>(sync, "_Present");
+            Assert.True(present.SetPrimaryKeyValue());
+            Assert.Equal(1, present.PrimaryKeyValue);
             // The chosen member with card, password and group; the time zones and group table too.
             Assert.Equal(new[] { "user\t9\tOld\t\t\t0\t1", "user\t2\tSita\t12\t4455\t0\t1\t1\t0:0:0:0",
                 "tz\t1\t00002359000023590000235900002359000023590000235900002359", "grouptz\t1\t1\t0\t0\t0\t0" },
