@@ -310,8 +310,7 @@ namespace ExcelExportLib
             else
                 Utils.WriteExcelAttribute(writer, "Type", dataType);
 
-            // use , as decimal separator
-            // set the number stored for office  2010 compatibility
+            // numbers use . as decimal separator, whatever the culture
             switch (type)
             {
                 case eCellType.Formula:
@@ -326,12 +325,11 @@ namespace ExcelExportLib
 
                 case eCellType.Number:
                     // For example, "1.234,5" on a culture with "." as group separator and "," as
-                    // decimal separator becomes "1234,5". A culture with "," as its decimal
-                    // separator goes through unchanged.
+                    // decimal separator becomes "1234.5".
                     writer.WriteString(
                         text.Replace(numberGS, string.Empty)
                         .Replace(numberDS, 
-                        ","));
+                        "."));
                     break;
 
                 default:

@@ -82,19 +82,20 @@ namespace ExcelExportLib
         /// <param name="writer">Current output xml stream</param>
         public void WriteXml(XmlWriter writer)
         {
-            writer.WriteStartElement("ShowAlways");
-            // The comment body uses the HTML namespace so that b, i, u and br inside it are read
+            writer.WriteAttributeString("ss", "ShowAlways", null, "1");
+            writer.WriteStartElement("ss", "Data", "urn:schemas-microsoft-com:office:spreadsheet");
+            // The comment body uses the HTML namespace so that b, i and u inside it are read
             // as formatting.
             writer.WriteAttributeString("xmlns", null, null, "http://www.w3.org/TR/REC-html40");
             for (int iter = 0; iter < lines.Count; iter++)
             {
-                // Lines are written raw, so the inline formatting tags pass through unescaped.
-                // This means text containing markup characters is not escaped either.
+                // Lines are written raw, so the inline formatting tags pass through; their text
+                // is escaped by the elements.
                 writer.WriteRaw(lines[iter].ToString());
-                // A br is placed only between lines, never after the last one.
+                // A line break is placed only between lines, never after the last one.
                 if ((iter + 1) != lines.Count)
                 {
-                    writer.WriteRaw("<br>");
+                    writer.WriteRaw("&#10;");
                 }
             }
             writer.WriteEndElement();
@@ -271,7 +272,7 @@ namespace ExcelExportLib
         {
             // The tags nest in a fixed order with bold innermost. For example, text with all three
             // flags set becomes <i><u><b>text</b></u></i>.
-            string cclElementText = text;
+            string cclElementText = System.Security.SecurityElement.Escape(text);
 
             if (Bold)
                 cclElementText = "<b>" + cclElementText + "</b>";

@@ -93,12 +93,12 @@ namespace ExcelExportLib
 	{
 
 		/// <summary>
-		/// Output is fixed as day/month/year with 24-hour time, e.g. 2 March 2024 14:05 gives
-		/// "02/03/2024 14:05:00".
+		/// Output is the ISO form the format takes, e.g. 2 March 2024 14:05 gives
+		/// "2024-03-02T14:05:00".
 		/// </summary>
 		public static string GetExcelDate(this DateTime date)
 		{
-			string str = String.Format("{0:dd/MM/yyyy HH:mm:ss}", date);
+			string str = date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 			return str;
 		}
 

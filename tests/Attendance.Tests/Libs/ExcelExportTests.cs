@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using ExcelExportLib;
@@ -29,10 +30,17 @@ namespace Attendance.Tests.Libs
             ExcelCell total = row.AddCell(42L);
             total.cellName = "Total";
             table.AddRow().AddCell("go", table, total);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            ExcelRow values = table.AddRow();
+            values.AddCell(1234.5).comment = new ExcelCellComment("Paid & checked");
+            values.cells[0].comment.AddLine("by Ram");
+            values.AddCell(eDateType.DateTime, new System.DateTime(2024, 3, 2, 14, 5, 0));
 
             string file = Path.GetTempFileName();
             doc.xml_encoding = System.Text.Encoding.UTF8;
             doc.Save(file);
+            CultureInfo.CurrentCulture = culture;
             XmlDocument xml = new XmlDocument();
             xml.Load(file);
             File.Delete(file);
@@ -48,6 +56,12 @@ namespace Attendance.Tests.Libs
             XmlNode cells = sheet.SelectSingleNode("ss:Table/ss:Row[@ss:Index='3']", ns);
             Assert.Equal("Ram", cells.SelectSingleNode("ss:Cell[@ss:Index='1']/ss:Data[@ss:Type='String']", ns).InnerText);
             Assert.Equal("42", cells.SelectSingleNode("ss:Cell[@ss:Index='2']/ss:Data[@ss:Type='Number']", ns).InnerText);
+
+            // Numbers and dates in the format's own forms; a two-line comment with & in its text.
+            XmlNode written = sheet.SelectSingleNode("ss:Table/ss:Row[@ss:Index='5']", ns);
+            Assert.Equal("1234.5", written.SelectSingleNode("ss:Cell[1]/ss:Data[@ss:Type='Number']", ns).InnerText);
+            Assert.Equal("2024-03-02T14:05:00", written.SelectSingleNode("ss:Cell[2]/ss:Data[@ss:Type='DateTime']", ns).InnerText);
+            Assert.Equal("Paid & checked\nby Ram", written.SelectSingleNode("ss:Cell[1]/ss:Comment/ss:Data", ns).InnerText);
 
             XmlNode font = xml.SelectSingleNode("//ss:Style[@ss:ID='TestHeader']/ss:Font", ns);
             Assert.Equal("1", font.Attributes["Bold", ns.LookupNamespace("ss")].Value);
