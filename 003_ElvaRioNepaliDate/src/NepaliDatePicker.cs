@@ -8,7 +8,8 @@ namespace ElvaRio.NepaliDate
     /// <summary>
     /// A box that shows a Bikram Sambat date ("yyyy/MM/dd") and a button that opens Form2 to
     /// pick a day. A date may also be typed; text that is no BS date in the table is put back.
-    /// IsEmpty_Date shows an empty box; picking or typing a date clears it.
+    /// IsEmpty_Date shows an empty box; picking or typing a date clears it. ValueChanged is raised
+    /// whenever the box is shown again (a date set, picked or typed, or the box emptied).
     /// </summary>
     public class NepaliDatePicker : UserControl
     {
@@ -16,6 +17,8 @@ namespace ElvaRio.NepaliDate
         private readonly Button btnPick = new Button();
         private NepaliDate _value = new NepaliDate();
         private bool _isEmpty;
+
+        public event EventHandler ValueChanged;
 
         public NepaliDatePicker()
         {
@@ -54,6 +57,8 @@ namespace ElvaRio.NepaliDate
         private void ShowValue()
         {
             this.txtDate.Text = _isEmpty || _value == null ? "" : _value.ToString();
+            if (this.ValueChanged != null)
+                this.ValueChanged(this, EventArgs.Empty);
         }
 
         private void txtDate_Validating(object sender, CancelEventArgs e)

@@ -366,6 +366,22 @@ namespace Attendance.Tests.Forms
         }
 
         [Fact]
+        public void In_out_summary_in_Nepali_mode_covers_the_BS_days_picked()
+        {
+            DbAppSetting.DateFormat_english = false;
+            Member(1, "Ram", "Male", true);
+            Punch(1, "2024-01-04 09:00:00", 0);
+            Punch(1, "2024-01-04 10:00:00", 1);
+            Punch(1, "2024-01-05 09:00:00", 0);
+            Punch(1, "2024-01-05 17:30:00", 1);
+            var report = Shown(new Attendance.Reports.forms.frmInOutSummaryReport(false, false));
+            Get<ElvaRio.WinForms.Views.CrudeNepaliDatePicker>(report, "npFrom").Value = new ElvaRio.NepaliDate.NepaliDate("2080/09/20");
+            Get<ElvaRio.WinForms.Views.CrudeNepaliDatePicker>(report, "npTo").Value = new ElvaRio.NepaliDate.NepaliDate("2080/09/21");
+            Click(report, "btnShow");
+            Assert.Equal("08:30", Get<TextBox>(report, "textBox1").Text);
+        }
+
+        [Fact]
         public void Device_sync_sends_the_members_to_the_terminal()
         {
             string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["TerminalFile"]);

@@ -195,6 +195,33 @@ namespace Attendance.Tests.Reports
         }
 
         [Fact]
+        public void In_Nepali_mode_the_adjustment_of_the_active_punch_adds_an_adjusted_punch_for_each_BS_day_picked()
+        {
+            DbAppSetting.DateFormat_english = false;
+            Punch(102, "2024-01-05 09:30:00");
+            frmRawLogReport report = Shown(new frmRawLogReport { isAttendance_Adjust = true });
+            Find<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 5);
+            Find<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 1, 7);
+            Click(report, "btnShow");
+            bool saved = false;
+            Answering(() => Click(report, "btnAdjust"), form =>
+            {
+                if (!(form is frmAttendanceJustMentNew))
+                    form.Close();
+                else if (!saved && Find<CrudeMultiColumnCombo>(form, "cboEmpName").SelectedIndex >= 0)
+                {
+                    saved = true;
+                    Find<CrudeNepaliDatePicker>(form, "npFrom").Value = new ElvaRio.NepaliDate.NepaliDate("2080/09/21");
+                    Find<CrudeNepaliDatePicker>(form, "npTo").Value = new ElvaRio.NepaliDate.NepaliDate("2080/09/22");
+                    Find<DateTimePicker>(form, "dtTime").Value = new DateTime(2024, 1, 5, 18, 0, 0);
+                    form.BeginInvoke((MethodInvoker)(() => Click(form, "cmdSave")));
+                }
+            });
+            Assert.Equal(new[] { "Sita|09:30:00|2024-01-05||", "Sita|18:00:00|2024-01-06|2080/09/21|True", "Sita|18:00:00|2024-01-07|2080/09/22|True" },
+                Cells(Find<Grid>(report, "grid1"), 3, 6, 7, 8, 11));
+        }
+
+        [Fact]
         public void Daily_attendance_in_verify_mode_saves_the_approved_overtime()
         {
             Punch(101, "2024-01-01 09:00:00"); Punch(101, "2024-01-01 19:00:00");

@@ -56,7 +56,6 @@ namespace Attendance.Reports.forms
             _Entry.AddColumn(new ControlColumn("EnrollDate", DataTypes.Date, dtFrom));
             _Entry.AddColumn(new ControlColumn("EnrollDate_bs", DataTypes.NepaliDate, npFrom));
             _Entry.AddColumn(new ControlColumn("Remarks", DataTypes.String, txtRemarks));
-            _Entry.AddColumn(new ControlColumn("isAdjust", DataTypes.String, txtAdjust));
         }
         void _Entry_QueryCreated(object sender, ElvaRio.Core.Models.QueryCreatedEventArgs e)
         {
@@ -120,8 +119,8 @@ namespace Attendance.Reports.forms
             {
                 try
                 {
-                    // The Nepali date is derived from each Gregorian day. The loop reads only
-                    // dtFrom and dtTo, never npFrom or npTo.
+                    // The Nepali date is derived from each Gregorian day; dtFrom and dtTo follow
+                    // npFrom and npTo (DateConversion joins each pair).
                     bs = ElvaRio.NepaliDate.DateConvertor.GetNepaliDate(from) + "";
                     string EnrollTime = from.ToString("yyyy-MM-dd") + " " + dtTime.Value.ToString("HH:mm:ss");
                     // Clears the builder so each day's statement starts empty.
