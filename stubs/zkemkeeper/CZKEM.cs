@@ -4,7 +4,9 @@
 // terminal.txt beside the program). One record a line, fields split by tabs, the first field the kind;
 // lines of other kinds (e.g. "# comments") are kept as they are:
 //   option   NAME VALUE          GetSysOption's values, e.g. ~ZKFPVersion 10, FaceFunOn 1, and
-//                                ~SerialNumber, ~ProductCode, CommKey (the key Connect_Net wants)
+//                                ~SerialNumber, ~ProductCode, CommKey (the key Connect_Net wants);
+//                                without a line, ~ZKFPVersion and FaceFunOn answer 10 and 0, as a
+//                                fingerprint terminal does
 //   user     ENROLL NAME PASSWORD CARD PRIVILEGE ENABLED(1/0) GROUP TIMEZONES VALIDFROM VALIDTO
 //   finger   ENROLL INDEX TEMPLATE
 //   face     ENROLL INDEX LENGTH TEMPLATE
@@ -184,12 +186,15 @@ namespace zkemkeeper
             return DateTime.TryParse(row[4], CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
         }
 
-        // An option's value: null when not connected, "" when the file has none.
+        // What a fingerprint terminal reports for options the file does not set.
+        static readonly Dictionary<string, string> Defaults = new Dictionary<string, string> { { "~ZKFPVersion", "10" }, { "FaceFunOn", "0" } };
+
+        // An option's value: null when not connected, "" when neither the file nor Defaults has one.
         string Option(string name)
         {
             if (!Open())
                 return null;
-            string[] row = Find("option", name);
+            string[] row = Find("option", name) ?? (Defaults.ContainsKey(name) ? Pad("option", name, Defaults[name]) : null);
             Done(row != null);
             return row == null ? "" : row[2];
         }

@@ -147,8 +147,9 @@ namespace Attendance.Tests.Members
         [Fact]
         public void A_member_entered_from_the_member_list_is_listed_and_sent_to_the_terminal()
         {
-            // Dates in BS: the AD date follows the BS one.
+            // Dates in BS: the AD date follows the BS one. A fresh start: no terminal file yet.
             DbAppSetting.DateFormat_english = false;
+            File.Delete(_terminal);
             frmEmployeeList list = new frmEmployeeList();
             list.Show();
             Find<Button>(list, "btnShow").PerformClick();

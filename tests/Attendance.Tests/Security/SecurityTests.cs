@@ -171,6 +171,23 @@ namespace Attendance.Tests.Security
         }
 
         [Fact]
+        public void A_user_without_a_name_is_refused_by_the_form()
+        {
+            using (frmUserList list = new frmUserList())
+            {
+                list.Show();
+                List<string> messages = Run(() => Click(list, "cmdNew"), form =>
+                {
+                    Set(form, "txtUserGroup", "Staff");
+                    Find<CrudeComboBox>(form, "cboRole").CrudeValue = "1";
+                    form.BeginInvoke((MethodInvoker)(() => { Click(form, "cmdSave"); form.Close(); }));
+                });
+                Assert.Equal(new[] { "UserName " }, messages);
+                Assert.Equal(1, Select("SELECT * FROM UserMaster").Rows.Count);
+            }
+        }
+
+        [Fact]
         public void A_changed_password_needs_the_old_one_and_its_confirmation_then_replaces_it()
         {
             Assert.Null(Login("Admin", ""));

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Text;
 using Attendance.BLL;
 using ElvaRio.Common;
+using ElvaRio.NepaliDate;
 using System.Data;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
@@ -308,7 +309,7 @@ values(
 '{1}', 
 '{2}', 
 '{3}', 
-'{4}',
+{4},
  '{5}',
 '{6}',
 '{7}',
@@ -318,7 +319,7 @@ values(
 '{11}',
 '{12}',
 '{13}', 
-'{14}',
+{14},
 '{15}', 
 '{16}',
 '{17}',
@@ -331,7 +332,7 @@ values(
                            , data.member_Name.Replace("'", "''")
                            , data.Gender
                            , data.join_date_bs
-                           , data.join_date_ad.Value.ToString("yyyy-MM-dd")
+                           , data.join_date_ad == null ? "NULL" : "'" + data.join_date_ad.Value.ToString("yyyy-MM-dd") + "'"
                            , data.Privilege_id
                            , data.cardno.Replace("'", "''")
                            , data.pwd.Replace("'", "''")
@@ -341,7 +342,7 @@ values(
                            , data.mobile_no.Replace("'", "''")
                            , data.email.Replace("'", "''")
                            , data.birth_date_bs
-                           , data.birth_date_ad.Value.ToString("yyyy-MM-dd")
+                           , data.birth_date_ad == null ? "NULL" : "'" + data.birth_date_ad.Value.ToString("yyyy-MM-dd") + "'"
                            , education_name
                            , data.designation.Replace("'", "''")
                            , data.office_name.Replace("'", "''")
@@ -499,7 +500,7 @@ values(
                                 if (dt.Rows[j]["JoinDate"] != null)
                                 {
                                     data.join_date_bs = dt.Rows[j]["JoinDate"].ToString().Replace("'", "''");
-                                    data.join_date_ad = new DateTime();
+                                    data.join_date_ad = data.join_date_bs.Length == 0 ? (DateTime?)null : DateConvertor.GetEnglishDate(data.join_date_bs);
                                 }
 
                                 if (dt.Rows[j]["Card No"] != null)
@@ -519,7 +520,7 @@ values(
                                 if (dt.Rows[j]["Birth Date"] != null)
                                 {
                                     data.birth_date_bs = dt.Rows[j]["Birth Date"].ToString().Replace("'", "''");
-                                    data.birth_date_ad = new DateTime();
+                                    data.birth_date_ad = data.birth_date_bs.Length == 0 ? (DateTime?)null : DateConvertor.GetEnglishDate(data.birth_date_bs);
                                 }
                                 if (dt.Rows[j]["Education Name"] != null)
                                     data.education_name = dt.Rows[j]["Education Name"].ToString().Replace("'", "''");

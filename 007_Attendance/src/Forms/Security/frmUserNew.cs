@@ -23,7 +23,7 @@ namespace Attendance.Forms.Security
             _Entry = new EntryPresenter(this, null);
             _Entry.AddTable(new Table("UserMaster", true));
             _Entry.AddColumn(new ControlColumn("USERID", DataTypes.Int, this.txtid, ColumnKeyTypes.PK, NewIDSources.Identity));
-            _Entry.AddColumn(new ControlColumn("UserName", DataTypes.Text, this.txtUserName, ColumnKeyTypes.Unique, "User Name"));
+            _Entry.AddColumn(new ControlColumn("UserName", DataTypes.Text, this.txtUserName, ColumnKeyTypes.UniqueRequired, "User Name"));
             _Entry.AddColumn(new ControlColumn("FullName", DataTypes.Text, this.txtFullName));
             _Entry.AddColumn(new ControlColumn("UserGroup", DataTypes.Text, this.txtUserGroup, ColumnKeyTypes.Required, "User Group"));
             _Entry.AddColumn(new ControlColumn("role_id", DataTypes.Int, this.cboRole, ColumnKeyTypes.Required, "Role"));
