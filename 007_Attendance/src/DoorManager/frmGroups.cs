@@ -65,8 +65,8 @@ namespace Attendance.DoorManager
             VerifyStyle.Rows.Add(new object[] { 1, "FP/PW/RF" });
             VerifyStyle.Rows.Add(new object[] { 2, "FP" });
             VerifyStyle.Rows.Add(new object[] { 3, "PIN" });
-            VerifyStyle.Rows.Add(new object[] { 3, "PW" });
-            VerifyStyle.Rows.Add(new object[] { 4, "RF" });
+            VerifyStyle.Rows.Add(new object[] { 4, "PW" });
+            VerifyStyle.Rows.Add(new object[] { 5, "RF" });
             VerifyStyle.Rows.Add(new object[] { 6, "FP/PW" });
             VerifyStyle.Rows.Add(new object[] { 7, "FP/RF" });
             VerifyStyle.Rows.Add(new object[] { 8, "PW/RF" });
@@ -81,6 +81,7 @@ namespace Attendance.DoorManager
             colVerifyStyle.ValueMember = "id";
             colVerifyStyle.DisplayMember = "name";
             colVerifyStyle.DataSource = VerifyStyle;
+            ComboCell.Use(dataGridView1);
 
             Load_Data();
             

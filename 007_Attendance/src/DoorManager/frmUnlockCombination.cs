@@ -31,6 +31,7 @@ namespace Attendance.DoorManager
                 column.DisplayMember = "remarks";
                 column.DataSource = groups;
             }
+            ComboCell.Use(dataGridView1);
             foreach (DataRow row in Globals.Connection.ExecuteDataTable(" SELECT * FROM tbl_Unlock_combination ORDER BY ID ").Rows)
                 dataGridView1.Rows.Add(row["ID"], row["remarks"], row["Group_Id1"], row["Group_Id2"], row["Group_Id3"], row["Group_Id4"], row["Group_Id5"]);
         }

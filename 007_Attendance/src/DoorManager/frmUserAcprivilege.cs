@@ -26,6 +26,7 @@ namespace Attendance.DoorManager
             colGroup.ValueMember = "ID";
             colGroup.DisplayMember = "remarks";
             colGroup.DataSource = groups;
+            ComboCell.Use(dataGridView1);
             foreach (DataRow row in Globals.Connection.ExecuteDataTable(" SELECT member_id, EnrollNo, member_name, time_zone_group_id FROM member WHERE status = True ORDER BY EnrollNo ").Rows)
                 dataGridView1.Rows.Add(row["member_id"], row["EnrollNo"], row["member_name"], row["time_zone_group_id"]);
         }

@@ -236,7 +236,7 @@ namespace Attendance.Tests.Forms
         }
 
         [Fact]
-        public void Time_zone_and_groups_are_saved_and_reloaded()
+        public void Time_zone_is_saved_and_reloaded()
         {
             var zone = Shown(new Attendance.DoorManager.frmTimezoneNew());
             Assert.Equal(new[] { "Duplicate timezone id not allowed" }, Answering(() => Click(zone, "btnSave")));
@@ -250,19 +250,6 @@ namespace Attendance.Tests.Forms
             Assert.Equal(new[] { "2", "Day's shift", "06:30", "18:00", "00:00", "23:59" },
                 new[] { zone.cboTimeZoneId.Text, Get<TextBox>(zone, "txtDescription").Text, Get<DateTimePicker>(zone, "dt1").Text,
                     Get<DateTimePicker>(zone, "dt2").Text, Get<DateTimePicker>(zone, "dt3").Text, Get<DateTimePicker>(zone, "dt14").Text });
-
-            var groups = Shown(new Attendance.DoorManager.frmGroups());
-            DataGridViewRowCollection rows = groups.dataGridView1.Rows;
-            Assert.Equal("– Group 1", rows[0].Cells["colDescription"].Value);
-            groups.btnAddrow.PerformClick();
-            rows[1].Cells["colDescription"].Value = "Night";
-            rows[1].Cells["colTime1"].Value = 2;
-            rows[1].Cells["colTime2"].Value = 1;
-            Assert.Equal(new[] { "Save successfully !" }, Answering(() => groups.btnSave.PerformClick()));
-            Assert.Equal(new[] { "1|– Group 1|1|||1|0", "2|Night|2|1||1|0" }, Rows("SELECT * FROM tbl_Group ORDER BY ID"));
-            rows = Shown(new Attendance.DoorManager.frmGroups()).dataGridView1.Rows;
-            Assert.Equal(new[] { "1 – Group 1 1", "2 Night 2" }, rows.Cast<DataGridViewRow>().Select(r =>
-                string.Join(" ", r.Cells["colGroupID"].Value, r.Cells["colDescription"].Value, r.Cells["colTime1"].Value)).ToArray());
         }
 
         [Fact]

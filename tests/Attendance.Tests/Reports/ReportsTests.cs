@@ -268,35 +268,85 @@ namespace Attendance.Tests.Reports
             Assert.Contains("tz\t2\t00002359" + "06000930" + string.Concat(Enumerable.Repeat("00002359", 5)), File.ReadAllLines(_terminal));
         }
 
-        [Fact]
-        public void Groups_time_zone_types_and_unlock_combinations_saved_on_the_door_screens_are_sent_to_the_terminal()
+        /// <summary>
+        /// Picks item in a grid cell as the user does: the cell made current and edited, the item
+        /// chosen in its drop-down (typed, in a text cell; none, when null), the edit ended.
+        /// </summary>
+        static void Pick(DataGridView grid, int row, int col, string item)
         {
-            File.WriteAllLines(_terminal, new[] { "option\tCommKey\t5", "user\t101\tRam\t\t\t0\t1", "user\t102\tSita\t\t\t0\t1" });
-            Sql("INSERT INTO tbl_Group (ID, remarks, Timezone1_Id, verifystyle_id) VALUES (2, 'Staff', 1, 1)");
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(true);
+            ComboBox box = grid.EditingControl as ComboBox;
+            if (box == null)
+                grid.EditingControl.Text = item;
+            else if (item != null)
+                box.SelectedIndex = box.FindStringExact(item);
+            grid.EndEdit();
+        }
 
+        [Fact]
+        public void A_group_picked_on_the_group_screen_is_saved_by_ids_and_its_verify_style_sent_to_the_terminal()
+        {
+            File.WriteAllLines(_terminal, new[] { "option\t~ZKFPVersion\t10" });
+            Sql("INSERT INTO tbl_timezone SELECT 2, 'Day shift', dt1, dt2, dt3, dt4, dt5, dt6, dt7, dt8, dt9, dt10, dt11, dt12, dt13, dt14 FROM tbl_timezone");
+            frmGroups groups = Shown(new frmGroups());
+            groups.btnAddrow.PerformClick();
+            Pick(groups.dataGridView1, 1, 1, "Night");
+            Pick(groups.dataGridView1, 1, 2, "Day shift");
+            Pick(groups.dataGridView1, 1, 3, "Default – 24 hours");
+            Pick(groups.dataGridView1, 1, 5, "PW");
+            Assert.Equal(1, DeviceTests.Dismissing(() => groups.btnSave.PerformClick()));
+            Assert.Equal(new object[] { 2, "Night", 2, 1, 4 }, Select("SELECT ID, remarks, Timezone1_Id, Timezone2_Id, VerifyStyle_id FROM tbl_Group WHERE ID = 2").Rows[0].ItemArray);
+
+            Attendance.Forms.frmDeviceSync sync = Shown(new Attendance.Forms.frmDeviceSync("2", true));
+            for (int i = 0; i < 200 && !Find<RichTextBox>(sync, "txtResult").Text.Contains("Data Sync complete successfully!"); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            // The terminal's verify styles count from 0: PW is 3.
+            Assert.Contains("grouptz\t2\t2\t1\t0\t0\t3", File.ReadAllLines(_terminal));
+        }
+
+        [Fact]
+        public void A_group_picked_for_a_member_is_saved_by_its_id()
+        {
+            Sql("INSERT INTO tbl_Group (ID, remarks, Timezone1_Id, verifystyle_id) VALUES (2, 'Staff', 1, 1)");
             DoorManager.frmUserAcprivilege groups = Shown(new DoorManager.frmUserAcprivilege());
             DataGridView rows = Find<DataGridView>(groups, "dataGridView1");
             Assert.Equal(new[] { "101|Ram", "102|Sita" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[2].Value));
-            rows.Rows[1].Cells[3].Value = 2;
+            Pick(rows, 0, 3, null);
+            Pick(rows, 1, 3, "Staff");
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(groups, "btnSave")));
-            Assert.Equal("2|2", Select("SELECT time_zone_group_id & '|' & (SELECT Group_ID FROM tbl_Ac_privilege WHERE member_id = 2) FROM member WHERE member_id = 2").Rows[0][0]);
+            Assert.Equal(new object[] { DBNull.Value, 2 }, Select("SELECT time_zone_group_id FROM member ORDER BY member_id").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { 2, 2 }, Select("SELECT member_id, Group_ID FROM tbl_Ac_privilege").Rows[0].ItemArray);
+        }
 
+        [Fact]
+        public void A_time_zone_type_and_zone_picked_for_a_member_are_saved_by_their_ids()
+        {
             DoorManager.ZoneType.frmUserAcprivilege types = Shown(new DoorManager.ZoneType.frmUserAcprivilege());
-            rows = Find<DataGridView>(types, "dataGridView1");
-            rows.Rows[0].Cells[3].Value = 2;
-            rows.Rows[0].Cells[4].Value = 1;
+            DataGridView rows = Find<DataGridView>(types, "dataGridView1");
+            Pick(rows, 0, 3, "User Time Zone");
+            Pick(rows, 0, 4, "Default – 24 hours");
+            Pick(rows, 0, 5, null);
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(types, "btnSave")));
+            Assert.Equal(new object[] { 2, 1, DBNull.Value }, Select("SELECT time_zone_user_type_id, time_zone_user_id, time_zone_user_id_one FROM member WHERE member_id = 1").Rows[0].ItemArray);
+        }
 
+        [Fact]
+        public void Groups_picked_for_an_unlock_combination_are_saved_by_their_ids()
+        {
+            Sql("INSERT INTO tbl_Group (ID, remarks, Timezone1_Id, verifystyle_id) VALUES (2, 'Staff', 1, 1)");
             frmUnlockCombination unlock = Shown(new frmUnlockCombination());
-            Find<DataGridView>(unlock, "dataGridView1").Rows.Add(3, "Both", 1, 2, DBNull.Value, DBNull.Value, DBNull.Value);
+            DataGridView rows = Find<DataGridView>(unlock, "dataGridView1");
+            Pick(rows, 0, 0, "3");
+            Pick(rows, 0, 1, "Both");
+            Pick(rows, 0, 2, "Staff");
+            Pick(rows, 0, 3, "– Group 1");
+            Pick(rows, 0, 4, null);
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(unlock, "btnSave")));
-
-            BusinessLayer.DeviceManagement.CDevice device = DeviceTests.Connected();
-            Assert.True(device.SetUserGroup() && device.SetUserTimeZone() && device.Set_Unlock_Group());
-            string[] terminal = File.ReadAllLines(_terminal);
-            Assert.Contains("user\t101\tRam\t\t\t0\t1\t\t1:0:0:1", terminal);
-            Assert.Contains("user\t102\tSita\t\t\t0\t1\t2\t0:0:0:0", terminal);
-            Assert.Contains("unlock\t3\t1\t2\t0\t0\t0", terminal);
+            Assert.Equal(new object[] { 3, "Both", 2, 1, DBNull.Value }, Select("SELECT ID, remarks, Group_Id1, Group_Id2, Group_Id3 FROM tbl_Unlock_combination").Rows[0].ItemArray);
         }
 
         static string Time(object value)

@@ -37,6 +37,7 @@ namespace Attendance.DoorManager.ZoneType
                 column.DisplayMember = "remarks";
                 column.DataSource = zones;
             }
+            ComboCell.Use(dataGridView1);
             foreach (DataRow row in Globals.Connection.ExecuteDataTable(@" SELECT member_id, EnrollNo, member_name, time_zone_user_type_id,
                     time_zone_user_id, time_zone_user_id_one, time_zone_user_id_two FROM member WHERE status = True ORDER BY EnrollNo ").Rows)
                 dataGridView1.Rows.Add(row.ItemArray);
