@@ -780,8 +780,6 @@ namespace Attendance
                             MachineId = Convert.ToInt32(str[3]);
                             VerifyMode = Convert.ToInt32(str[4]);
 
-                            totalInsertedRow++;
-
                             Sql.Length = 0;
                             // The duplicate check is one query per line against rows already in
                             // the table.
@@ -792,6 +790,7 @@ namespace Attendance
                                 continue;
                             }
                             InsertRowCount++;
+                            totalInsertedRow++;
 
                             //Insert Attendance data to Tables
                             Sql.Length = 0;

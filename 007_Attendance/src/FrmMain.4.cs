@@ -506,13 +506,13 @@ namespace Attendance
 
                 }
 
-                this.Sql_sms.Length = 0;
+                StringBuilder Sql_sms = new StringBuilder();
                 // Jet/Access-style SQL, using "&" for concatenation and DateDiff("d", now(),
                 // date_to_ad) for whole days until expiry. Only rows still in the future (days >
                 // 0) whose count is one of the configured days are returned. Example: an expiry 3
                 // days away with list "7,3,1" matches, one 5 days away does not. Every renewal row
                 // is scanned, not just the latest per member.
-                this.Sql_sms.AppendFormat(@"
+                Sql_sms.AppendFormat(@"
         select * from (
             select  DateDiff(""d"", now(), date_to_ad) as days,
                   member_renew_details.member_id, date_from_bs, date_to_bs, date_from_ad, date_to_ad,
@@ -524,7 +524,7 @@ namespace Attendance
         where 1 = 1 order by date_to_ad desc
          ) tab where 1 = 1 and days > 0  and days in ({0}) ", days_conditon);
 
-                DataTable dt_check = ElvaRio.Core.Globals.Connection.ExecuteDataTable(this.Sql_sms.ToString());
+                DataTable dt_check = ElvaRio.Core.Globals.Connection.ExecuteDataTable(Sql_sms.ToString());
 
                 // These are reused on every row and reassigned before use.
                 string member_id = "", member_name = "", mobile_no = "", email = "", message_text = "", category_name = "";
@@ -664,12 +664,11 @@ namespace Attendance
         }
 
         /// <summary>
-        /// Builds its query in the shared Sql field. Setting Length to 0 first discards anything
-        /// left there by an earlier call.
+        /// Builds its query in its own builder, as the SMS and e-mail reminder threads run it at once.
         /// </summary>
         private bool isAlreadySms(string member_id, int days, string mobile_no, string date_bs, string message_type)
         {
-            Sql.Length = 0;
+            StringBuilder Sql = new StringBuilder();
             Sql.AppendFormat(@" select 1 from member_sms_log where 1=1 ");
             Sql.Append(string.Format(@" and member_id = {0} and days = {1} and mobile_no = '{2}' and date_bs = '{3}'and message_type = '{4}'  ",
                 member_id, days, (mobile_no ?? "").Replace("'", "''"), date_bs, message_type));

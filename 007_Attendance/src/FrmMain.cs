@@ -211,7 +211,6 @@ namespace Attendance
 
         StringBuilder Sql = new StringBuilder();
         bool isFirst = true;
-        StringBuilder Sql_sms = new StringBuilder();
 
         private System.ComponentModel.IContainer components = null;
        

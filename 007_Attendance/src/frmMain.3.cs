@@ -682,9 +682,12 @@ namespace Attendance
             else
             {
                 // Saving persists the flag to user settings, so the registration mail is not sent
-                // again on the next start.
-                Attendance.Properties.Settings.Default.isRegister = "True";
-                Attendance.Properties.Settings.Default.Save();
+                // again on the next start. Mails completing at once save in turn.
+                lock (Attendance.Properties.Settings.Default)
+                {
+                    Attendance.Properties.Settings.Default.isRegister = "True";
+                    Attendance.Properties.Settings.Default.Save();
+                }
             }
 
         }

@@ -77,7 +77,7 @@ namespace Attendance.Tests.Forms
         /// button named by the next answer ("OK" when none is left), a file dialog by typing the
         /// next answer as its file name. Gives the messages shown.
         /// </summary>
-        static List<string> Answering(Action action, params string[] answers)
+        internal static List<string> Answering(Action action, params string[] answers)
         {
             List<string> shown = new List<string>();
             Queue<string> next = new Queue<string>(answers);

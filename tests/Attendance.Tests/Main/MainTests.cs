@@ -179,12 +179,14 @@ namespace Attendance.Tests.Main
         }
 
         [Fact]
-        public void The_expiry_reminder_sends_one_SMS_and_one_email_to_the_stand_ins_and_not_twice()
+        public void With_both_expiry_notices_on_the_first_activation_sends_each_member_one_SMS_and_one_email_and_not_twice_a_day()
         {
             FrmMain main = Opened();
-            Sql("INSERT INTO acc_organization_setup (organization_name, sms_url, sms_token_key, sms_client_code, sms_days_parms) VALUES ('Gym', 'http://127.0.0.1:" + SmsPort + "/', 'tok', 'Gym', '3,7')");
+            Sql("INSERT INTO acc_organization_setup (organization_name, sms_url, sms_token_key, sms_client_code, sms_days_parms, expire_sms_notify, expire_email) VALUES ('Gym', 'http://127.0.0.1:" + SmsPort + "/', 'tok', 'Gym', '3,7', true, true)");
             Sql("INSERT INTO member (member_name, EnrollNo, mobile_no, email, status) VALUES ('Ram', 12, '9800000001', 'ram@example.com', true)");
+            Sql("INSERT INTO member (member_name, EnrollNo, mobile_no, email, status) VALUES ('Sita', 13, '9800000002', 'sita@example.com', true)");
             Sql("INSERT INTO member_renew_details (member_id, category_id, date_from_ad, date_to_ad) VALUES (1, 1, #2024-01-01#, #" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd") + "#)");
+            Sql("INSERT INTO member_renew_details (member_id, category_id, date_from_ad, date_to_ad) VALUES (2, 1, #2024-01-01#, #" + DateTime.Today.AddDays(7).ToString("yyyy-MM-dd") + "#)");
             GlobalResources.DbAppSetting.loadData();
             // The stand-in runs as its own process, as at the start (System.Web in this one would take over its configuration).
             string log = Path.Combine(_dir, "messages.log");
@@ -195,21 +197,51 @@ namespace Attendance.Tests.Main
             try
             {
                 Thread.Sleep(1000);
-                foreach (message_type type in new[] { message_type.sms, message_type.email, message_type.sms, message_type.email })
-                    Call(main, "smsAutoSend", new sms_email_type { Message_type = type, is_Auto_Message = true });
-                for (int i = 0; i < 50 && received().Length < 2; i++)
+                // The first activation loads the device list, runs the licence check (each of its dialogs closed once the list
+                // has loaded; with no key and no trial it ends the program) and starts one reminder thread per notice.
+                typeof(FrmMain).GetField("isFirst", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                Answering(() => Call(main, "FrmMain_Activated"), f => { for (int i = 0; i < 10; i++) { Thread.Sleep(100); Application.DoEvents(); } f.Close(); });
+                for (int i = 0; i < 100 && GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count < 4; i++)
                     Thread.Sleep(100);
-                Thread.Sleep(500);
+                Assert.Equal(4, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count);
+                foreach (message_type type in new[] { message_type.sms, message_type.email })
+                    Call(main, "smsAutoSend", new sms_email_type { Message_type = type, is_Auto_Message = true });
+                Thread.Sleep(1000);
             }
             finally
             {
                 server.Kill();
                 main.Dispose();
             }
-            Assert.Equal(2, received().Length);
+            Assert.Equal(4, received().Length);
             Assert.Contains(received(), m => m.StartsWith("SMS POST") && m.Contains("to=9800000001") && m.Contains("text=Dear Ram[12] Your Fitness Service within 3"));
+            Assert.Contains(received(), m => m.StartsWith("SMS POST") && m.Contains("to=9800000002") && m.Contains("text=Dear Sita[13] Your Fitness Service within 7"));
             Assert.Contains(received(), m => m.StartsWith("MAIL") && m.Contains("RCPT TO:<ram@example.com>"));
-            Assert.Equal(2, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count);
+            Assert.Contains(received(), m => m.StartsWith("MAIL") && m.Contains("RCPT TO:<sita@example.com>"));
+            Assert.Equal(4, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count);
+        }
+
+        [Fact]
+        public void Toolbar_Log_Off_and_Exit_do_what_the_Home_menu_items_do()
+        {
+            FrmMain main = Opened();
+            // Answered No: Home > Log Off asks once; Home > Exit asks only as the window closes, and No keeps it open.
+            Assert.Equal(new[] { "Do you want to log off ?" }, Forms.FormsTests.Answering(() => Field<ToolStripMenuItem>(main, "toolStripMenuItem35").PerformClick(), "No"));
+            Assert.Equal(new[] { "Do you want to close the Attendance application..." }, Forms.FormsTests.Answering(() => Field<ToolStripMenuItem>(main, "toolStripMenuItem37").PerformClick(), "No"));
+            Assert.True(main.Visible);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void A_second_USB_import_of_the_same_file_reports_no_new_records()
+        {
+            FrmMain main = Opened();
+            string file = Path.Combine(_dir, "1_attlog.dat");
+            File.WriteAllLines(file, new[] { "5\t2024-02-01 08:00:00\t0\t1\t1", "6\t2024-02-01 09:00:00\t0\t1\t1" });
+            Func<string> import = () => Forms.FormsTests.Answering(() => Field<ToolStripMenuItem>(main, "importAttendanceFromUSBToolStripMenuItem").PerformClick(), file).Last();
+            Assert.StartsWith("2 new records", import());
+            Assert.StartsWith("0 new records", import());
+            main.Dispose();
         }
     }
 }
