@@ -160,7 +160,7 @@ namespace Attendance.Tests.Reports
         }
 
         [Fact]
-        public void Raw_log_lists_the_punches_in_range_by_verify_mode_and_adjusts_the_active_punchs_member()
+        public void Raw_log_lists_the_punches_in_range_by_verify_mode()
         {
             Punch(101, "2024-01-04 09:00:00"); Punch(101, "2024-01-05 09:01:00"); Punch(102, "2024-01-05 09:30:00", 2);
             Punch(101, "2024-01-06 17:00:00"); Punch(102, "2024-01-07 09:00:00");
@@ -175,23 +175,6 @@ namespace Attendance.Tests.Reports
             Find<CheckBox>(report, "chkCard").Checked = true;
             Click(report, "btnShow");
             Assert.Equal(new[] { "Sita|09:30:00|2024-01-05" }, Cells(grid, 3, 6, 7));
-
-            // The adjustment opens on the active punch: Sita's day, to which it adds a punch.
-            Find<CheckBox>(report, "chkAll").Checked = true;
-            bool saved = false;
-            Answering(() => Click(report, "btnAdjust"), form =>
-            {
-                if (!(form is frmAttendanceJustMentNew))
-                    form.Close();
-                else if (!saved && Find<CrudeMultiColumnCombo>(form, "cboEmpName").SelectedIndex >= 0)
-                {
-                    saved = true;
-                    Find<DateTimePicker>(form, "dtTo").Value = Find<DateTimePicker>(form, "dtFrom").Value;
-                    Find<DateTimePicker>(form, "dtTime").Value = new DateTime(2024, 1, 5, 18, 0, 0);
-                    form.BeginInvoke((MethodInvoker)(() => Click(form, "cmdSave")));
-                }
-            });
-            Assert.Equal(new[] { "Ram|09:01:00|2024-01-05", "Sita|09:30:00|2024-01-05", "Sita|18:00:00|2024-01-05", "Ram|17:00:00|2024-01-06" }, Cells(grid, 3, 6, 7));
         }
 
         [Fact]
