@@ -297,7 +297,6 @@ namespace Attendance.Tests.Reports
         [Fact]
         public void A_group_picked_on_the_group_screen_is_saved_by_ids_and_its_verify_style_sent_to_the_terminal()
         {
-            File.WriteAllLines(_terminal, new[] { "option\t~ZKFPVersion\t10" });
             Sql("INSERT INTO tbl_timezone SELECT 2, 'Day shift', dt1, dt2, dt3, dt4, dt5, dt6, dt7, dt8, dt9, dt10, dt11, dt12, dt13, dt14 FROM tbl_timezone");
             frmGroups groups = Shown(new frmGroups());
             groups.btnAddrow.PerformClick();
@@ -308,14 +307,21 @@ namespace Attendance.Tests.Reports
             Assert.Equal(1, DeviceTests.Dismissing(() => groups.btnSave.PerformClick()));
             Assert.Equal(new object[] { 2, "Night", 2, 1, 4 }, Select("SELECT ID, remarks, Timezone1_Id, Timezone2_Id, VerifyStyle_id FROM tbl_Group WHERE ID = 2").Rows[0].ItemArray);
 
-            Attendance.Forms.frmDeviceSync sync = Shown(new Attendance.Forms.frmDeviceSync("2", true));
+            // The terminal's verify styles count from 0: PW is 3.
+            Assert.Contains("grouptz\t2\t2\t1\t0\t0\t3", Synced("2"));
+        }
+
+        /// <summary>The terminal's lines after the member sync of these members, as member entry runs it.</summary>
+        string[] Synced(string member_ids)
+        {
+            File.Delete(_terminal);
+            Attendance.Forms.frmDeviceSync sync = Shown(new Attendance.Forms.frmDeviceSync(member_ids, true));
             for (int i = 0; i < 200 && !Find<RichTextBox>(sync, "txtResult").Text.Contains("Data Sync complete successfully!"); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            // The terminal's verify styles count from 0: PW is 3.
-            Assert.Contains("grouptz\t2\t2\t1\t0\t0\t3", File.ReadAllLines(_terminal));
+            return File.ReadAllLines(_terminal);
         }
 
         [Fact]
@@ -330,6 +336,7 @@ namespace Attendance.Tests.Reports
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(groups, "btnSave")));
             Assert.Equal(new object[] { DBNull.Value, 2 }, Select("SELECT time_zone_group_id FROM member ORDER BY member_id").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal(new object[] { 2, 2 }, Select("SELECT member_id, Group_ID FROM tbl_Ac_privilege").Rows[0].ItemArray);
+            Assert.Contains("user\t102\tSita\t\t\t0\t1\t2\t0:0:0:0", Synced("1,2"));
         }
 
         [Fact]
@@ -342,6 +349,7 @@ namespace Attendance.Tests.Reports
             Pick(rows, 0, 5, null);
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(types, "btnSave")));
             Assert.Equal(new object[] { 2, 1, DBNull.Value }, Select("SELECT time_zone_user_type_id, time_zone_user_id, time_zone_user_id_one FROM member WHERE member_id = 1").Rows[0].ItemArray);
+            Assert.Contains("user\t101\tRam\t\t\t0\t1\t\t1:0:0:1", Synced("1"));
         }
 
         [Fact]
@@ -357,6 +365,7 @@ namespace Attendance.Tests.Reports
             Pick(rows, 0, 4, null);
             Assert.Equal(1, DeviceTests.Dismissing(() => Click(unlock, "btnSave")));
             Assert.Equal(new object[] { 3, "Both", 2, 1, DBNull.Value }, Select("SELECT ID, remarks, Group_Id1, Group_Id2, Group_Id3 FROM tbl_Unlock_combination").Rows[0].ItemArray);
+            Assert.Contains("unlock\t3\t2\t1\t0\t0\t0", Synced("1"));
         }
 
         static string Time(object value)
