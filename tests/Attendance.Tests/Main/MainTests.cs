@@ -18,8 +18,10 @@ namespace Attendance.Tests.Main
 {
     /// <summary>
     /// The start (Program.Main) and the main window on the database, terminal and message stand-ins.
-    /// Forms run on the runner's thread; modal dialogs are answered by a timer on it. Tests other than
-    /// the start chain open FrmMain behind the licence check: its first activation is taken as done.
+    /// Forms run on the runner's thread; modal dialogs are answered by a timer on it. The start chain and
+    /// the reminders run FrmMain's first activation in its own loop (Application.Run), as the program does, so the
+    /// licence check's ExitThread ends only that loop; the other tests open FrmMain behind the check, its first
+    /// activation taken as done.
     /// </summary>
     public class MainTests : IDisposable
     {
@@ -82,21 +84,39 @@ namespace Attendance.Tests.Main
             return seen;
         }
 
-        /// <summary>The start's database, clock and settings, an administrator logged in, and FrmMain shown with its device list loaded.</summary>
-        FrmMain Opened()
+        /// <summary>The start's database, registry key, clock and settings, and an administrator logged in: the main window as Program.Main runs it.</summary>
+        FrmMain LoggedIn()
         {
             DeviceTests.NewDatabase(_dir);
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
             GlobalResources.GetServerDateTime = new GetServerDateTime();
             GlobalResources.GetServerDateTime.GetDateTime();
             GlobalResources.DbAppSetting = new DbAppSetting();
             GlobalResources.DbAppSetting.loadData();
             GlobalResources.IsAdministrator = true;
             GlobalResources.Role_Name = "Administrator";
-            FrmMain main = new FrmMain();
+            return new FrmMain();
+        }
+
+        /// <summary>The main window shown behind the licence check (its first activation taken as done), with its device list loaded.</summary>
+        FrmMain Opened()
+        {
+            FrmMain main = LoggedIn();
             typeof(FrmMain).GetField("isFirst", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
             main.Show();
             Call(main, "refreshDeviceListToolStripMenuItem_Click");
             return main;
+        }
+
+        /// <summary>
+        /// The first device row (name|address|status) once the first activation's background load has filled it (it fills
+        /// through the UI thread, so this pumps it): as a user sees the list before answering the licence check.
+        /// </summary>
+        static string DeviceRow(FrmMain main)
+        {
+            Grid grid = Field<Grid>(main, "gridDevice");
+            for (int i = 0; i < 50 && (grid.Rows < 2 || grid.Cell(1, 7).Text.Length == 0); i++) { Thread.Sleep(100); Application.DoEvents(); }
+            return grid.Rows < 2 ? null : grid.Cell(1, 2).Text + "|" + grid.Cell(1, 3).Text + "|" + grid.Cell(1, 7).Text;
         }
 
         [Fact]
@@ -116,9 +136,7 @@ namespace Attendance.Tests.Main
                         return;
                     }
                     main = Application.OpenForms.OfType<FrmMain>().Single();
-                    Grid grid = Field<Grid>(main, "gridDevice");
-                    for (int i = 0; i < 50 && grid.Rows < 2; i++) { Thread.Sleep(100); Application.DoEvents(); }
-                    deviceRow = grid.Rows < 2 ? null : grid.Cell(1, 2).Text + "|" + grid.Cell(1, 3).Text + "|" + grid.Cell(1, 7).Text;
+                    deviceRow = DeviceRow(main);
                     // No organisation yet, so the licence check asks for the company details; cancelled, it ends the program.
                     form.Close();
                 });
@@ -181,7 +199,7 @@ namespace Attendance.Tests.Main
         [Fact]
         public void With_both_expiry_notices_on_the_first_activation_sends_each_member_one_SMS_and_one_email_and_not_twice_a_day()
         {
-            FrmMain main = Opened();
+            FrmMain main = LoggedIn();
             Sql("INSERT INTO acc_organization_setup (organization_name, sms_url, sms_token_key, sms_client_code, sms_days_parms, expire_sms_notify, expire_email) VALUES ('Gym', 'http://127.0.0.1:" + SmsPort + "/', 'tok', 'Gym', '3,7', true, true)");
             Sql("INSERT INTO member (member_name, EnrollNo, mobile_no, email, status) VALUES ('Ram', 12, '9800000001', 'ram@example.com', true)");
             Sql("INSERT INTO member (member_name, EnrollNo, mobile_no, email, status) VALUES ('Sita', 13, '9800000002', 'sita@example.com', true)");
@@ -197,10 +215,11 @@ namespace Attendance.Tests.Main
             try
             {
                 Thread.Sleep(1000);
-                // The first activation loads the device list, runs the licence check (each of its dialogs closed once the list
-                // has loaded; with no key and no trial it ends the program) and starts one reminder thread per notice.
-                typeof(FrmMain).GetField("isFirst", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-                Answering(() => Call(main, "FrmMain_Activated"), f => { for (int i = 0; i < 10; i++) { Thread.Sleep(100); Application.DoEvents(); } f.Close(); });
+                // Run as Program.Main runs it: the first activation loads the device list, runs the licence check (each of its
+                // dialogs closed once the list has loaded; with no key and no trial it ends this loop) and starts one reminder
+                // thread per notice.
+                List<Form> seen = Answering(() => Application.Run(main), f => { DeviceRow(main); f.Close(); });
+                Assert.Contains(seen, f => f is App.Forms.Settings.frmCompanyInfo);
                 for (int i = 0; i < 100 && GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count < 4; i++)
                     Thread.Sleep(100);
                 Assert.Equal(4, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM member_sms_log").Rows.Count);
