@@ -476,7 +476,7 @@ namespace Attendance.BLL
 
                         renew_date_bs varchar(15),
                         renew_date_ad date,
-                        amount int,
+                        amount FLOAT,
                         remarks varchar(255),
                     add_user_id int,
                     add_date date,

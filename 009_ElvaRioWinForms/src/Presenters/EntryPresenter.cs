@@ -238,7 +238,7 @@ namespace ElvaRio.WinForms.Presenters
 
             foreach (ControlColumn controlColumn in this.SelectedColumns)
             {
-                if (controlColumn.ColumnKeyType == ColumnKeyTypes.Primary || controlColumn.ColumnKeyType == ColumnKeyTypes.Unique)
+                if (controlColumn.ColumnKeyType == ColumnKeyTypes.Primary || controlColumn.ColumnKeyType == ColumnKeyTypes.Unique || controlColumn.ColumnKeyType == ColumnKeyTypes.UniqueRequired)
                 {
                     string strSQL = string.Empty;
                     strSQL = string.Format(@"SELECT 1 

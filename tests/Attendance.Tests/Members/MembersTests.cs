@@ -211,6 +211,7 @@ namespace Attendance.Tests.Members
         [Fact]
         public void A_renewal_adds_its_period_and_category_rows_totals_them_and_sends_the_validity_to_the_terminal()
         {
+            Sql("UPDATE gyam_category SET fee_amount = 500.75 WHERE category_name = 'Cardio'");
             frmEmployeeRenewList list = new frmEmployeeRenewList(false, false);
             list.Show();
             Steps(() => Tool(list, "NewToolStripButton").PerformClick(), () =>
@@ -229,12 +230,12 @@ namespace Attendance.Tests.Members
                 return true;
             }, () => Answer(box => box.btnYes) != null, Synced);
 
-            Assert.Equal("Total Amount : 1500.00", Find<Label>(list, "lblTotal").Text);
-            Assert.Equal("1|30|2024-01-01|2024-01-31|1500", string.Join("|", Select("SELECT member_id, days, date_from_ad, date_to_ad, amount FROM member_renew")
+            Assert.Equal("1500.75|Total Amount : 1500.75", Find<FlexCell.Grid>(list, "grid1").Cell(1, 8).Text + "|" + Find<Label>(list, "lblTotal").Text);
+            Assert.Equal("1|30|2024-01-01|2024-01-31|1500.75", string.Join("|", Select("SELECT member_id, days, date_from_ad, date_to_ad, amount FROM member_renew")
                 .Rows.Cast<DataRow>().Single().ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : v)));
-            Assert.Equal(new[] { "1|1000|30", "2|500|30" }, Select("SELECT category_id, Amount, days FROM member_renew_details ORDER BY category_id")
+            Assert.Equal(new[] { "1|1000|30", "2|500.75|30" }, Select("SELECT category_id, Amount, days FROM member_renew_details ORDER BY category_id")
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
-            Assert.Equal(new[] { "1|1000", "2|500" }, Select("SELECT category_id, Amount FROM member_renew_category ORDER BY category_id")
+            Assert.Equal(new[] { "1|1000", "2|500.75" }, Select("SELECT category_id, Amount FROM member_renew_category ORDER BY category_id")
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
             Assert.EndsWith("\t2024-1-1 00:00:00\t2024-1-31 23:59:59", File.ReadAllLines(_terminal).Single(l => l.StartsWith("user\t1\t")));
             list.Close();

@@ -171,19 +171,31 @@ namespace Attendance.Tests.Security
         }
 
         [Fact]
-        public void A_user_without_a_name_is_refused_by_the_form()
+        public void A_user_without_a_name_or_with_a_taken_one_is_refused_by_the_form_and_a_user_edited_under_its_own_is_saved()
         {
             using (frmUserList list = new frmUserList())
             {
                 list.Show();
-                List<string> messages = Run(() => Click(list, "cmdNew"), form =>
+                foreach (string name in new[] { "", "Admin" })
                 {
-                    Set(form, "txtUserGroup", "Staff");
-                    Find<CrudeComboBox>(form, "cboRole").CrudeValue = "1";
-                    form.BeginInvoke((MethodInvoker)(() => { Click(form, "cmdSave"); form.Close(); }));
-                });
-                Assert.Equal(new[] { "UserName " }, messages);
+                    List<string> messages = Run(() => Click(list, "cmdNew"), form =>
+                    {
+                        Set(form, "txtUserName", name);
+                        Set(form, "txtUserGroup", "Staff");
+                        Find<CrudeComboBox>(form, "cboRole").CrudeValue = "1";
+                        form.BeginInvoke((MethodInvoker)(() => { Click(form, "cmdSave"); form.Close(); }));
+                    });
+                    Assert.Equal(new[] { name == "" ? "UserName " : string.Format(ElvaRio.WinForms.Globals.LangResource.Error["invalid_not_unique"], "User Name", "Admin") }, messages);
+                }
                 Assert.Equal(1, Select("SELECT * FROM UserMaster").Rows.Count);
+
+                // The list's first row, Admin, edited with its name kept.
+                Assert.Equal(new[] { "Do you want to save the record?" }, Run(() => Click(list, "cmdEdit"), form =>
+                {
+                    Set(form, "txtFullName", "Owner");
+                    form.BeginInvoke((MethodInvoker)(() => Click(form, "cmdSave")));
+                }));
+                Assert.Equal(new object[] { "Admin", "Owner" }, Select("SELECT UserName, FullName FROM UserMaster").Rows[0].ItemArray);
             }
         }
 

@@ -52,7 +52,7 @@ namespace Attendance.Forms.Employee
             _Present.AddColumn(new GridColumn("Date From", 90, "r.date_from_bs", DataTypes.None, true));
             _Present.AddColumn(new GridColumn("Date To", 90, "r.date_to_bs", DataTypes.None, true));
             _Present.AddColumn(new GridColumn("Days", 50, "r.days", DataTypes.Int, true));
-            _Present.AddColumn(new GridColumn("Amount", 90, "r.amount", DataTypes.Int, true));
+            _Present.AddColumn(new GridColumn("Amount", 90, "r.amount", DataTypes.Amount, true));
             _Present.AddColumn(new GridColumn("Remarks", 250, "r.remarks", DataTypes.None, true));
 
             WhereClause byDate = new WhereClause("r.renew_date_ad", DataTypes.Date, ComparisionTypes.BETWEEN, dtFrom, dtTo, chkDate);
