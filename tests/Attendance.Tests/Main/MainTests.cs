@@ -65,14 +65,14 @@ namespace Attendance.Tests.Main
             return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
         }
 
-        /// <summary>Runs action while a timer hands each modal form that opens to answer (which closes it); gives the forms seen.</summary>
-        static List<Form> Answering(Action action, Action<Form> answer)
+        /// <summary>Runs action while a timer hands each modal form that opens to answer (which closes it), topmost first; gives the forms seen.</summary>
+        internal static List<Form> Answering(Action action, Action<Form> answer)
         {
             List<Form> seen = new List<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).Reverse().ToArray())
                 {
                     seen.Add(form);
                     answer(form);
