@@ -169,10 +169,9 @@ namespace Attendance.Tests.Forms
             DbAppSetting.Org_name = "Gym";
             DbAppSetting.Address = "Lalitpur";
             // Where no printer is installed, Mono's preview may add a message of its own: only the preview is checked.
-            System.Drawing.Printing.PrintDocument page = null;
-            Main.MainTests.Answering(() => Click(list, "printToolStripButton"), f => { page = f is PrintPreviewDialog ? ((PrintPreviewDialog)f).Document : page; f.Close(); });
+            PrintPreviewDialog preview = Assert.Single(Main.MainTests.Answering(() => Click(list, "printToolStripButton"), f => f.Close()).OfType<PrintPreviewDialog>());
             Assert.Equal(new[] { "Gym", "Lalitpur", list.Text }, grid.ReportTitles.Select(t => t.Text).ToArray());
-            Assert.Equal("Gym", page?.DocumentName);
+            Assert.Equal("Gym", preview.Document.DocumentName);
             Assert.True(grid.PageSetup.Landscape);
 
             grid.Cell(1, 1).Text = "1";
