@@ -190,7 +190,7 @@ namespace BusinessLayer.BLL
             }
             catch (Exception ex)
             {
-
+                ElvaRio.Common.Log.LogTrace.WriteErrorLog("DbAppSetting", "loadData", ex.ToString());
             }
         }
 
