@@ -1181,10 +1181,13 @@ SELECT  e.member_id, e.enrollno, e.time_zone_group_id as group_id
                         ,'{5}'
                         ,'{6}' 
                     ) ", DeviceId, EnrollNo, enrollTime.ToString("yyyy-MM-dd HH:mm:ss"), VerifyMode, InoutMode, enrollTime.ToString("yyyy-MM-dd"), DateConvertor.GetNepaliDate(enrollTime));
-                Globals.Connection.ExecuteNonQuery(sql.ToString());
+                if (Globals.Connection.ExecuteNonQuery(sql.ToString()) < 0)
+                    return false;
             }
-            catch
+            catch (Exception ex)
             {
+                LogTrace.WriteErrorLog("Download Log Insert :: " + ex.Message);
+                return false;
             }
             DownloadRecord += 1;
             return true;

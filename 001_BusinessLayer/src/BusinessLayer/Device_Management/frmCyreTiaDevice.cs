@@ -57,7 +57,7 @@ namespace BusinessLayer.Device_Management
         public bool DisconnectDevice()
         {
             deviceConnection.Close();
-            device = null;
+            device = new Device();
             deviceConnection = null;
             return false;
         }
@@ -196,9 +196,10 @@ namespace BusinessLayer.Device_Management
                     ) ", DeviceId, EnrollNo, Convert.ToDateTime(EnrollDuty).ToString("yyyy-MM-dd HH:mm:ss"), VerifyMode, InoutMode,Convert.ToDateTime(EnrollDuty).ToString("yyyy-MM-dd"), DateConvertor.GetNepaliDate(Convert.ToDateTime(EnrollDuty))));
                 int _rowAffected = Globals.Connection.ExecuteNonQuery(sql.ToString());
             }
-            catch
+            catch (Exception ex)
             {
-
+                LogTrace.WriteErrorLog("Download Log Insert :: " + ex.Message);
+                return false;
             }
             _DownloadRecord++;
             return true;
@@ -317,6 +318,9 @@ namespace BusinessLayer.Device_Management
             }
             catch (Exception ex)
             {
+                LogTrace.WriteErrorLog("Device Backup :: " + ex.Message);
+                Cursor = Cursors.Default;
+                return false;
             }
             finally
             {
@@ -432,8 +436,11 @@ namespace BusinessLayer.Device_Management
                     setPropertyStatus = deviceConnection.SetProperty(UserProperty.UserEnroll, deviceProperty_Param, userInfo, obj);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                LogTrace.WriteErrorLog("Device Restore :: " + ex.Message);
+                Cursor = Cursors.Default;
+                return false;
             }
             finally
             {
