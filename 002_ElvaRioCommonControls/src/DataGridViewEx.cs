@@ -44,6 +44,8 @@ namespace ElvaRio.CommonControls
         }
         public void MoveToNextCell()
         {
+            if(CurrentCell==null)
+                return;
             int column=CurrentCell.ColumnIndex;
             int row=CurrentCell.RowIndex;
             // last is the highest visible non-read-only column; it stays 0 when there is none.
