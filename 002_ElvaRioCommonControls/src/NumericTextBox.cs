@@ -180,6 +180,8 @@ namespace ElvaRio.CommonControls
         public static string GetFormattedText(string value, ThousandSeparaterTypes thousandSeparateType, int decimalPlaces)
         {
             bool isNegetive = false;
+            if (value.Trim() == "-")
+                return value;
             switch (thousandSeparateType)
             {
                 case ThousandSeparaterTypes.English:
@@ -251,8 +253,8 @@ namespace ElvaRio.CommonControls
                 if (IsValid(value, true)) 
                     base.Text = GetFormattedText(value);
 
-                // Padding runs after formatting, so with a separator style the grouped text
-                // reaches Convert.ToInt32 and can throw.
+                // Padding runs after formatting, so the grouped text is parsed back to a whole
+                // number before padding; text that is not a whole number is kept as it is.
                 if (base.Text.Length > 0 && _fixedLength > 0)
                 {
                     base.Text = GetMaskedString(base.Text, _fixedLength);
@@ -262,7 +264,10 @@ namespace ElvaRio.CommonControls
 
         private string GetMaskedString(string value, int length)
         {
-            return GetMaskedString(Convert.ToInt32(value), length);
+            decimal number;
+            if (!decimal.TryParse(value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out number) || number != decimal.Truncate(number))
+                return value;
+            return GetMaskedString(Convert.ToInt32(number), length);
         }
 
         private string GetMaskedString(int value, int length)
@@ -280,7 +285,7 @@ namespace ElvaRio.CommonControls
 		{
 			get
 			{
-				if (base.Text.Trim().Length == 0)
+				if (base.Text.Trim().Length == 0 || base.Text.Trim() == "-")
                     return string.Empty;
                 return double.Parse(base.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowLeadingSign).ToString();
 			}
