@@ -265,10 +265,6 @@ namespace ElvaRio.CommonControls
             _pressed = true;
             _hovered = false;
 
-            // The base handler runs twice; the second call sends a synthetic left-button event at
-            // 0,0 whatever button was actually pressed.
-            base.OnMouseDown(new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
-
             Invalidate();
         }
 
@@ -428,19 +424,19 @@ namespace ElvaRio.CommonControls
             pevent.Graphics.FillRegion(brush, Region);
             // State priority is disabled, pressed, focused (hover within focus), hover, then the
             // normal background.
-            if (!Enabled && (_disableImage != null || _useColorAdjustment))
+            if (!Enabled && (_disableImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "Disable";
                 pevent.Graphics.DrawImage(GetDisableImage(_disableImage), 0, 0, Width, Height);
             }
-            else if (_pressed && (_pressedImage != null || _useColorAdjustment))
+            else if (_pressed && (_pressedImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "pressed";
                 pevent.Graphics.DrawImage(GetPressedImage(_pressedImage), 0, 0, Width, Height);
             }
             else if (Focused)
             {
-                if (_hovered && (_hoverImage != null || _useColorAdjustment))
+                if (_hovered && (_hoverImage != null || (_useColorAdjustment && _backgroundImage != null)))
                 {
                     _eventName = "focused - hover";
                     pevent.Graphics.DrawImage(GetHoverImage(_hoverImage), 0, 0, Width, Height);
@@ -460,7 +456,7 @@ namespace ElvaRio.CommonControls
                 // none was drawn.
                 DrawFocusDashLine(pevent);
             }
-            else if (_hovered && (_hoverImage != null || _useColorAdjustment))
+            else if (_hovered && (_hoverImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "hover";
                 pevent.Graphics.DrawImage(GetHoverImage(_hoverImage), 0, 0, Width, Height);
