@@ -26,6 +26,7 @@ namespace ElvaRio.CommonControls {
         Color _FocusedForeColor = Color.Black;
 
         bool _pressed = false;
+        bool _mouseToggled = false;
         Font _pressedFont = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         Image _pressedImage = null;
         Color _pressedForeColor = Color.Black;
@@ -101,6 +102,7 @@ namespace ElvaRio.CommonControls {
         /// one checks it. Only the uncheck branch passes the event to the base handler.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs mEvent) {
+            _mouseToggled = Checked;
             if (Checked) {//如果是勾选的
                 Checked = false; _pressed = true; _focussed = false; _hovered = false;
                 Invalidate();
@@ -115,6 +117,7 @@ namespace ElvaRio.CommonControls {
         /// press, such as PerformClick.
         /// </summary>
         protected override void OnClick(EventArgs evntArgs) {
+            if (_mouseToggled) { _mouseToggled = false; return; }
             if (Checked) {//如果是勾选的
                 Checked = false; _pressed = true; _focussed = false; _hovered = false;
                 Invalidate();
@@ -122,6 +125,11 @@ namespace ElvaRio.CommonControls {
             }
             else
                 Checked = true;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs mevent) {
+            base.OnMouseUp(mevent);
+            _mouseToggled = false;
         }
 
         public Image FocusedImage {
