@@ -327,7 +327,7 @@ namespace ElvaRio.CommonControls {
                             path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, 0), new Point(this.Width, this.Height) });
                             break;
                         case EDirection.RightTop:
-                            path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width / 2, 0), new Point(0, this.Height) });
+                            path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, 0), new Point(0, this.Height) });
                             break;
                         case EDirection.RightMiddle:
                             path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, this.Height / 2), new Point(0, this.Height) });
@@ -336,7 +336,7 @@ namespace ElvaRio.CommonControls {
                             path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, this.Height), new Point(0, this.Height) });
                             break;
                         case EDirection.LeftTop:
-                            path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, 0), new Point(0, this.Height) });
+                            path.AddPolygon(new Point[] { new Point(0, 0), new Point(this.Width, 0), new Point(this.Width, this.Height) });
                             break;
                         case EDirection.LeftMiddle:
                             path.AddPolygon(new Point[] { new Point(0, this.Height / 2), new Point(this.Width, 0), new Point(this.Width, this.Height) });
