@@ -115,7 +115,7 @@ namespace ExcelExportLib
             defaultstyle.TimesUsed = 1;
 
             // The date styles start at 0 uses and are counted only by the date constructors of
-            // ExcelCell. Any left unused are removed by CleanUpStyles.
+            // ExcelCell. CleanUpStyles keeps them even when unused, since later documents may need them.
             ExcelCellStyle Item_Date = AddCellStyle("Item_Date");
             Item_Date.numberFormat = "Medium Date";
             styleAssociation[eCellType.Date] = "Item_Date";
@@ -216,11 +216,11 @@ namespace ExcelExportLib
             // The names are collected first and removed afterwards, because removing entries from
             // a dictionary while enumerating it throws.
             string[] styleNamesToRemove = new string[] { };
-            // The WorkSheet argument is not read; the usage counts in the static dictionary alone
-            // decide which styles are removed.
+            // The WorkSheet argument is not read; the usage counts in the static dictionary
+            // decide which styles are removed, and styles associated with a cell type are kept.
             foreach (KeyValuePair<string, ExcelCellStyle> style in styles)
             {
-                if (style.Value.TimesUsed < 1)
+                if (style.Value.TimesUsed < 1 && !styleAssociation.ContainsValue(style.Key))
                 {
                     Array.Resize(ref styleNamesToRemove, numStylesToRemove);
                     styleNamesToRemove.SetValue(style.Key, numStylesToRemove - 1);
