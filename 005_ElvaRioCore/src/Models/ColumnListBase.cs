@@ -134,7 +134,7 @@ namespace ElvaRio.Core.Models
 
         /// <summary>
         /// Stops at the first invalid column, focuses it and records its message. Any exception is
-        /// swallowed and the method returns true.
+        /// recorded in ErrorMsg and the method returns false.
         /// </summary>
         public bool AreAllFieldsValid()
         {
@@ -152,9 +152,10 @@ namespace ElvaRio.Core.Models
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                _errMsg = ex.Message;
+                return false;
             }
             return true;
         }
