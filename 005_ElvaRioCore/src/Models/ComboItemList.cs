@@ -20,11 +20,11 @@ namespace ElvaRio.Core.Models
 
         /// <summary>
         /// The argument order differs from NewComboItem, which takes (key, code, value), so here
-        /// value lands in code and code in value.
+        /// the arguments are passed on in that order.
         /// </summary>
         public void Add(string key, string value, string code, DataTypes keyType)
         {
-            base.Add(NewComboItem(key, value, code, keyType, SortColumns.None));
+            base.Add(NewComboItem(key, code, value, keyType, SortColumns.None));
         }
 
         /// <summary>
