@@ -328,8 +328,10 @@ namespace ElvaRio.Core.Models
             // read it.
             _selectedColumns.PrimaryTable = _selectedColumns.GetPrimaryTable();
 
-            _sb.AppendFormat("SELECT {0}",
-                GetColumnClause());
+            StringBuilder columnClause = GetColumnClause();
+            if (columnClause.Length > 0)
+                _sb.AppendFormat("SELECT {0}",
+                    columnClause);
 
             StringBuilder fromClause = GetFromClause();
 
@@ -608,7 +610,7 @@ namespace ElvaRio.Core.Models
                                 joinType = @"INNER JOIN";
                                 break;
                             case JoinType.OuterJoin:
-                                joinType = @"OUTER JOIN";
+                                joinType = @"FULL OUTER JOIN";
                                 break;
                             case JoinType.LeftJoin:
                                 joinType = @"LEFT JOIN";
