@@ -244,23 +244,24 @@ namespace ElvaRio.Core.Models
                             }
                             else
                                 columnValueBulder.AppendFormat("Lower({0})", this.GetTableAliasedColumn(newTableList, forCrystalReport));
+                            string displayValue = _isCaseSensetive ? this.GetDisplayValue() : this.GetDisplayValue().ToLower();
                             switch (this._comparision)
                             {
                                 case ComparisionTypes.StartsWith:
-                                    columnValueBulder.AppendFormat(" LIKE '{0}%'", this.GetDisplayValue().Replace("'", "''"));
+                                    columnValueBulder.AppendFormat(" LIKE '{0}%'", displayValue.Replace("'", "''"));
                                     break;
                                 case ComparisionTypes.EndsWith:
-                                    columnValueBulder.AppendFormat(" LIKE '%{0}'", this.GetDisplayValue().Replace("'", "''"));
+                                    columnValueBulder.AppendFormat(" LIKE '%{0}'", displayValue.Replace("'", "''"));
                                     break;
                                 case ComparisionTypes.Exists:
-                                    columnValueBulder.AppendFormat(" LIKE '%{0}%' ", this.GetDisplayValue().Replace("'", "''"));
+                                    columnValueBulder.AppendFormat(" LIKE '%{0}%' ", displayValue.Replace("'", "''"));
                                     break;
                                 case ComparisionTypes.NotExists:
-                                    columnValueBulder.AppendFormat(" NOT LIKE '%{0}%' ", this.GetDisplayValue().Replace("'", "''"));
+                                    columnValueBulder.AppendFormat(" NOT LIKE '%{0}%' ", displayValue.Replace("'", "''"));
                                     break;
                                 case ComparisionTypes.Equals:
                                 case ComparisionTypes.NotEquals:
-                                    columnValueBulder.AppendFormat(" {0} {1} ", GetOperator(_comparision), GetDBValue(this._value));
+                                    columnValueBulder.AppendFormat(" {0} {1} ", GetOperator(_comparision), GetDBValue(_isCaseSensetive ? this._value : this._value.ToString().ToLower()));
                                     break;
                                 default:
                                     throw new Exception(string.Format(Globals.LangResource.Error["invalid_comparision_type"], this._comparision.ToString(), this._dataType.ToString()));
