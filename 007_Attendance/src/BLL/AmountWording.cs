@@ -33,6 +33,7 @@ namespace Attendance.BLL
         /// </summary>
         public string ToWordEnglish(decimal Amount)
         {
+            Inword = "";
             
             // The "0.00" format pads to two places, so RightPart always has two digits: 7.5 gives
             // "50", which is worded as fifty paisa. The split expects the current culture to write
@@ -202,6 +203,7 @@ namespace Attendance.BLL
         public string ToWordNepali(decimal Amount)
         {
             Amount = Math.Abs(Amount);
+            Inword = "";
             strnumis = Amount.ToString("0.00");
             colex = strnumis.IndexOf('.');
             LeftPart = strnumis.Substring(0, colex);
@@ -221,7 +223,7 @@ namespace Attendance.BLL
             if (ln_left == 9)
             {
                 FirstLetter = LeftPart.Substring(0, 2);
-                msgis = "Ten Crore";
+                msgis = "Crore";
                 Inword = Inword + Inword_2_digit_Nepalese(FirstLetter) + msgis;
                 LeftPart = LeftPart.Substring(2, ln_left - 2);
                 ln_left = LeftPart.Length;
