@@ -36,6 +36,11 @@ namespace Attendance.BLL.GeneralClasses
                 FyStartDate = dtFY.Rows[0]["DateFrom"].ToString();
                 FyEndDate = dtFY.Rows[0]["DateTo"].ToString();
             }
+            else
+            {
+                FyStartDate = string.Empty;
+                FyEndDate = string.Empty;
+            }
 
             FiscalYear = GetFiscalyear(FyStartDate, FyEndDate);
             return FiscalYear;
@@ -54,6 +59,8 @@ namespace Attendance.BLL.GeneralClasses
             DataTable dtFY = new DataTable();
             dtFY = ElvaRio.Core.Globals.Connection.ExecuteDataTable(sqlGetFY.ToString());
 
+            if (dtFY.Rows.Count == 0)
+                return string.Empty;
             return dtFY.Rows[0]["Fiscalyear"].ToString();
         }
 
