@@ -143,8 +143,9 @@ namespace Attendance.BLL
                         photo_aray = (byte[])ds.Tables[0].Rows[rno][1];
                         //creating memorystream object with image data
                         using (MemoryStream stream = new MemoryStream(photo_aray))
+                        using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(stream))
                         {
-                            picture.Image = System.Drawing.Image.FromStream(stream);
+                            picture.Image = new System.Drawing.Bitmap(loaded);
                         }
                     }
                 }
