@@ -78,8 +78,7 @@ namespace Attendance.BLL
             {
                 foreach (DataRow drow in dtQuery.Rows)
                 {
-                    if (_userRights.ContainsKey(Convert.ToString(drow["keys"])) &&
-                        Convert.ToInt32(drow["allow"]) == 0)//if denied but already has allowed, update
+                    if (Convert.ToInt32(drow["allow"]) == 0)//if denied, record or update
                     {
                         _userRights[drow["Keys"].ToString()] = Convert.ToBoolean(drow["allow"]);
                     }
@@ -115,8 +114,7 @@ namespace Attendance.BLL
             {
                 foreach (DataRow drow in dtQuery.Rows)
                 {
-                    if (_userRights.ContainsKey(Convert.ToString(drow["keys"])) &&
-                        Convert.ToInt32(drow["allow"]) == 0)//if denied but already has allowed, update
+                    if (Convert.ToInt32(drow["allow"]) == 0)//if denied, record or update
                     {
                         _userRights[drow["Keys"].ToString()] = Convert.ToBoolean(drow["allow"]);
                     }
