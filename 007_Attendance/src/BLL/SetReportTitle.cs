@@ -23,7 +23,7 @@ namespace Attendance.BLL
 
         public void ReportTitle(string ReportTitle, string SubTitle1, string SubTitle2)
         {
-            _reportPresenter.ReportTitleReportName.Text = "Report";
+            _reportPresenter.ReportTitleReportName.Text = ReportTitle;
             _reportPresenter.ReportTitleReportName.Color = Color.Blue;
             if (SubTitle1.Trim() != "")
             {
