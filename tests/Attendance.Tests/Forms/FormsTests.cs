@@ -199,7 +199,7 @@ namespace Attendance.Tests.Forms
                     "Mobile No", "Email", "Birth Date", "Education Name", "Job Title", "Office Name", "Office Address", "Office Contact No" },
                 new[] { "0", "7", "Gita", "Female", "2080/01/01", "777", "12", "True", "Patan", "01-4", "9841", "g@x.np", "2050/02/02", "Bachelor",
                     "Coach", "Gym", "Patan", "01-5" },
-                new[] { "0", "8", "Hari", "Male", "", "778", "", "True", "", "", "", "", "", "", "", "", "", "" } };
+                new[] { "0", "8", "Hari D'Souza", "Male", "", "778", "", "True", "", "", "", "", "", "", "", "", "", "" } };
             foreach (string[] line in cells)
             {
                 ExcelExportLib.ExcelRow row = table.AddRow();
@@ -213,7 +213,7 @@ namespace Attendance.Tests.Forms
             Assert.Equal(new[] { "7|Gita|Female|2080/01/01|2023-04-14|777|12|True|Patan|9841|2050/02/02|1993-05-15|Bachelor|Coach|True|1" },
                 Rows("SELECT EnrollNo, member_name, Gender, join_date_bs, join_date_ad, cardno, pwd, Enabled, home_address, mobile_no, birth_date_bs, birth_date_ad, education_name, designation, status, " +
                     "(SELECT count(*) FROM employee_category c WHERE c.member_id = m.member_id) FROM member m LEFT JOIN education e ON e.education_id = m.education_id WHERE EnrollNo = 7"));
-            Assert.Equal(new[] { "||||" }, Rows("SELECT join_date_bs, join_date_ad, birth_date_bs, birth_date_ad, pwd FROM member WHERE EnrollNo = 8"));
+            Assert.Equal(new[] { "Hari D'Souza|||||" }, Rows("SELECT member_name, join_date_bs, join_date_ad, birth_date_bs, birth_date_ad, pwd FROM member WHERE EnrollNo = 8"));
         }
 
         [Fact]

@@ -207,6 +207,7 @@ namespace Attendance.Forms.Employee
             res = MessageBox.Show("Do you want to delete selected Member records ?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
             if (res == DialogResult.No)
                 return;
+            bool isFailed = false;
             for (int i = 1; i < grid1.Rows; i++)
             {
                 if (grid1.Cell(i, 2).Text == null)
@@ -221,26 +222,35 @@ namespace Attendance.Forms.Employee
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM member_renew_category Where member_id = {0} ", iId);
                         Int32 r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM member_renew_details Where member_id = {0} ", iId);
                         r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM member_renew Where member_id = {0} ", iId);
                         r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM employee_category Where member_id = {0} ", iId);
                         r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM tblDeviceEnrollUsers Where member_id = {0} ", iId);
                         r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                         Sql.Length = 0;
                         Sql.AppendFormat(" DELETE FROM member Where member_id = {0} ", iId);
                         r = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                        if (r < 0) isFailed = true;
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { isFailed = true; }
             }
-            MessageBox.Show("Selected Member All the Data Delete successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (isFailed)
+                MessageBox.Show("Some selected Member data could not be deleted.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            else
+                MessageBox.Show("Selected Member All the Data Delete successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             _Present.LoadData();
         }
 
@@ -492,9 +502,9 @@ values(
                                 if (dt.Rows[j]["Privilege"] != null)
                                     data.Privilege_id = Conversion.ToInteger(dt.Rows[j]["Privilege"]);
                                 if (dt.Rows[j]["Enroll No"] != null)
-                                    data.EnrollNo = dt.Rows[j]["Enroll No"].ToString().Replace("'","''");
+                                    data.EnrollNo = dt.Rows[j]["Enroll No"].ToString();
                                 if (dt.Rows[j]["Member Name"] != null)
-                                    data.member_Name = dt.Rows[j]["Member Name"].ToString().Replace("'", "''");
+                                    data.member_Name = dt.Rows[j]["Member Name"].ToString();
                                 if (dt.Rows[j]["Gender"] != null)
                                     data.Gender = dt.Rows[j]["Gender"].ToString().Replace("'", "''");
                                 if (dt.Rows[j]["JoinDate"] != null)
@@ -504,34 +514,34 @@ values(
                                 }
 
                                 if (dt.Rows[j]["Card No"] != null)
-                                    data.cardno = dt.Rows[j]["Card No"].ToString().Replace("'", "''");
+                                    data.cardno = dt.Rows[j]["Card No"].ToString();
                                 if (dt.Rows[j]["Password"] != null)
-                                    data.pwd = dt.Rows[j]["Password"].ToString().Replace("'", "''");
+                                    data.pwd = dt.Rows[j]["Password"].ToString();
                                 if (dt.Rows[j]["Enabled"] != null)
                                     data.enabled = Conversion.ToBoolean(dt.Rows[j]["Enabled"]);
                                 if (dt.Rows[j]["HomeAddress"] != null)
-                                    data.home_address = dt.Rows[j]["HomeAddress"].ToString().Replace("'", "''");
+                                    data.home_address = dt.Rows[j]["HomeAddress"].ToString();
                                 if (dt.Rows[j]["Home Contact No"] != null)
-                                    data.home_contact_no = dt.Rows[j]["Home Contact No"].ToString().Replace("'", "''");
+                                    data.home_contact_no = dt.Rows[j]["Home Contact No"].ToString();
                                 if (dt.Rows[j]["Mobile No"] != null)
-                                    data.mobile_no = dt.Rows[j]["Mobile No"].ToString().Replace("'", "''");
+                                    data.mobile_no = dt.Rows[j]["Mobile No"].ToString();
                                 if (dt.Rows[j]["Email"] != null)
-                                    data.email = dt.Rows[j]["Email"].ToString().Replace("'", "''");
+                                    data.email = dt.Rows[j]["Email"].ToString();
                                 if (dt.Rows[j]["Birth Date"] != null)
                                 {
                                     data.birth_date_bs = dt.Rows[j]["Birth Date"].ToString().Replace("'", "''");
                                     data.birth_date_ad = data.birth_date_bs.Length == 0 ? (DateTime?)null : DateConvertor.GetEnglishDate(data.birth_date_bs);
                                 }
                                 if (dt.Rows[j]["Education Name"] != null)
-                                    data.education_name = dt.Rows[j]["Education Name"].ToString().Replace("'", "''");
+                                    data.education_name = dt.Rows[j]["Education Name"].ToString();
                                 if (dt.Rows[j]["Job Title"] != null)
-                                    data.designation = dt.Rows[j]["Job Title"].ToString().Replace("'", "''");
+                                    data.designation = dt.Rows[j]["Job Title"].ToString();
                                 if (dt.Rows[j]["Office Name"] != null)
-                                    data.office_name = dt.Rows[j]["Office Name"].ToString().Replace("'", "''");
+                                    data.office_name = dt.Rows[j]["Office Name"].ToString();
                                 if (dt.Rows[j]["Office Address"] != null)
-                                    data.office_address = dt.Rows[j]["Office Address"].ToString().Replace("'", "''");
+                                    data.office_address = dt.Rows[j]["Office Address"].ToString();
                                 if (dt.Rows[j]["Office Contact No"] != null)
-                                    data.office_contact_no = dt.Rows[j]["Office Contact No"].ToString().Replace("'", "''");
+                                    data.office_contact_no = dt.Rows[j]["Office Contact No"].ToString();
 
 
                                 data.time_zone_group_id = 0;
