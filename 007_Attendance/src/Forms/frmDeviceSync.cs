@@ -159,7 +159,12 @@ namespace Attendance.Forms
 
                     progressBar1.Style = ProgressBarStyle.Blocks;
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    progressBar1.Style = ProgressBarStyle.Blocks;
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             };
             InvokeTask(dlg);
         }
@@ -204,11 +209,13 @@ namespace Attendance.Forms
                 for (int i = start_row_index; i <= end_row_index; i++)
                 {
                     output = "";
+                    isConnected = false;
+                    timezone = -1;
                     // Rows with a blank IP cell are skipped, and their status is left untouched.
                     if (gridDevice.Cell(i, 3) == null || gridDevice.Cell(i, 3).Text.Trim().Length == 0)
                         continue;
 
-                    gridDevice.Cell(i, 7).Text = "Please Wait Connecting...";
+                    gridDevice.Cell(i, 8).Text = "Please Wait Connecting...";
                     legacy_keypad = 0;
                     // int.Parse throws on an empty or non-numeric cell, which ends the whole run.
                     device_id = int.Parse(gridDevice.Cell(i, 1).Text);
@@ -248,7 +255,7 @@ namespace Attendance.Forms
                     else
                     {
 
-                        if (gridDevice.Cell(i, 7).Text.Trim().ToUpper() != "CONNECTED")
+                        if (gridDevice.Cell(i, 8).Text.Trim().ToUpper() != "CONNECTED")
                         {
 
                             // A failed ping skips ConnectDevice, so an unreachable address costs
@@ -262,7 +269,7 @@ namespace Attendance.Forms
                             }
                             else
                             {
-                                gridDevice.Cell(i, 7).Text = "Destination host unreachable..IP Address : " + ipAddress;
+                                gridDevice.Cell(i, 8).Text = "Destination host unreachable..IP Address : " + ipAddress;
                                 if (isShow_result == true)
                                     set_message(string.Format("[{0}] Destination host unreachable IP Address :=> " + ipAddress, DateTime.Now));
                             }
@@ -324,13 +331,13 @@ namespace Attendance.Forms
                     // it said while connecting.
                     if (isConnected) // If the device is connected
                     {
-                        gridDevice.Cell(i, 7).Text = "Connected";
-                        gridDevice.Cell(i, 7).ForeColor = Color.Green;
+                        gridDevice.Cell(i, 8).Text = "Connected";
+                        gridDevice.Cell(i, 8).ForeColor = Color.Green;
                     }
                     else // Disconnected
                     {
-                        gridDevice.Cell(i, 7).Text = "Disconnected";
-                        gridDevice.Cell(i, 7).ForeColor = Color.Red;
+                        gridDevice.Cell(i, 8).Text = "Disconnected";
+                        gridDevice.Cell(i, 8).ForeColor = Color.Red;
                     }
                 }
 

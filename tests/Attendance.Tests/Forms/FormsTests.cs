@@ -383,12 +383,12 @@ namespace Attendance.Tests.Forms
             Sql("UPDATE member SET cardno = '4455', pwd = '12', time_zone_group_id = 1 WHERE EnrollNo = 2");
             var sync = Shown(new Attendance.Forms.frmDeviceSync("2", true));
             FlexCell.Grid grid = Get<FlexCell.Grid>(sync, "gridDevice");
-            for (int i = 0; i < 200 && (grid.Rows < 2 || grid.Cell(1, 7).Text != "Connected"); i++)
+            for (int i = 0; i < 200 && (grid.Rows < 2 || grid.Cell(1, 8).Text != "Connected"); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            Assert.Equal("Connected", grid.Cell(1, 7).Text);
+            Assert.Equal("Connected", grid.Cell(1, 8).Text);
             Assert.Contains("Data Sync complete successfully! 127.0.0.1", Get<RichTextBox>(sync, "txtResult").Text);
             // Editing a device from this grid (its child form, frmDeviceNew) takes the row's key.
             ElvaRio.WinForms.Presenters.ListPresenter present = Get<ElvaRio.WinForms.Presenters.ListPresenter>(sync, "_Present");
