@@ -370,6 +370,7 @@ namespace Attendance
             for (int c_r = startRow; c_r <= endRow; c_r++)
             {
                 _test = "";
+                IsConnected = false;
                 if (gridDevice.Cell(c_r, 3) == null || gridDevice.Cell(c_r, 3).Text.Trim().Length == 0) { continue; }
                 gridDevice.Cell(c_r, 7).Text = "Please Wait Connecting...";
 
@@ -774,6 +775,7 @@ namespace Attendance
                             }
                             catch
                             {
+                                continue;
                             }
 
                             InOutMode = Convert.ToInt32(str[2]);                        // 0 Enter 2b-break 3b-Out

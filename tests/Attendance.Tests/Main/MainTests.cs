@@ -256,7 +256,7 @@ namespace Attendance.Tests.Main
         {
             FrmMain main = Opened();
             string file = Path.Combine(_dir, "1_attlog.dat");
-            File.WriteAllLines(file, new[] { "5\t2024-02-01 08:00:00\t0\t1\t1", "6\t2024-02-01 09:00:00\t0\t1\t1" });
+            File.WriteAllLines(file, new[] { "5\t2024-02-01 08:00:00\t0\t1\t1", "6\t2024-02-01 09:00:00\t0\t1\t1", "7\tnot a time\t0\t1\t1" });
             Func<string> import = () => Forms.FormsTests.Answering(() => Field<ToolStripMenuItem>(main, "importAttendanceFromUSBToolStripMenuItem").PerformClick(), file).Last();
             Assert.StartsWith("2 new records", import());
             Assert.StartsWith("0 new records", import());
