@@ -309,7 +309,7 @@ AL.EnrollTime as EnrollTime ,e.*
                 if (Employees.Trim().Length > 0)
                     sqlQuery.AppendFormat("\n and e.EmployeeId in ({0}) ", ToIdList(Employees));
 
-            sqlQuery.AppendFormat("\n and AL.EnrollDate BETWEEN '{0}' AND '{1}' ", StartDate.ToString("yyyy-MM-dd"), EndDate.ToString("yyyy-MM-dd"));
+            sqlQuery.AppendFormat("\n and AL.EnrollDate BETWEEN #{0}# AND #{1}# ", StartDate.ToString("yyyy-MM-dd"), EndDate.ToString("yyyy-MM-dd"));
             sqlQuery.Append("\n ORDER BY AL.EnrollTime ASC");
 
 
@@ -337,7 +337,8 @@ AL.EnrollTime as EnrollTime ,e.*
 
                 filterExpression.Length = 0;
 
-                filterExpression.AppendFormat(@"EmployeeId='{0}' AND ", Employees.ToString());
+                if (ToIdList(Employees).Length > 0)
+                    filterExpression.AppendFormat(@"EmployeeId IN ({0}) AND ", ToIdList(Employees));
 
                 filterExpression.AppendFormat(@"EnrollTime >= '{0}' AND EnrollTime <= '{1}'",
                     (varDay + " 12:00:00 AM"), (varDay + " 11:59:59 PM"));
