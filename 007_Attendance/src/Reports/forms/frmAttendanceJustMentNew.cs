@@ -143,10 +143,12 @@ and EnrollNo is not null ", EnrollTime, from.ToString("yyyy-MM-dd"), bs, txtRema
                     if (!all_emp)
                         sb.AppendFormat(" and EnrollNo = '{0}' ", Convert.ToString(cboEmpName.SelectedKey).Replace("'", "''"));
                     int ret = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(sb.ToString());
+                    if (ret < 0)
+                        return false;
                 }
                 catch (Exception)
                 {
-
+                    return false;
                 }
                 from = from.AddDays(1);
                 // Keeps the form responsive over a long date range.
