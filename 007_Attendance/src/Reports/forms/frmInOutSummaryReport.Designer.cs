@@ -266,9 +266,9 @@ namespace Attendance.Reports.forms
                             grid1.Cell(i, 4).Text = Convert.ToDateTime(dtRow["EnrollDay"].ToString()).ToString("dd-MMM-yyyy");
                         else
                             grid1.Cell(i, 4).Text = ElvaRio.NepaliDate.DateConvertor.GetNepaliDate(Convert.ToDateTime(dtRow["EnrollDay"].ToString())).ToString();
+                        grid1.Cell(i, 3).Text = Convert.ToDateTime(dtRow["EnrollDay"].ToString()).ToString("ddd");
                     }
 
-                    grid1.Cell(i, 3).Text = Convert.ToDateTime(dtRow["EnrollDay"].ToString()).ToString("ddd");
                     grid1.Cell(i, 3).WrapText = true;
 
 
@@ -488,8 +488,8 @@ namespace Attendance.Reports.forms
                         }
                     }
                 }
-                grid1.Cell(0, 9).BackColor = System.Drawing.Color.Teal;
-                grid1.Cell(0, 8).BackColor = System.Drawing.Color.Blue;
+                if (grid1.Cols > 9) grid1.Cell(0, 9).BackColor = System.Drawing.Color.Teal;
+                if (grid1.Cols > 8) grid1.Cell(0, 8).BackColor = System.Drawing.Color.Blue;
                 grid1.Cell(0, 7).BackColor = System.Drawing.Color.Blue;
                 grid1.Cell(0, 6).BackColor = System.Drawing.Color.Blue;
                 grid1.Cell(0, 5).BackColor = System.Drawing.Color.Blue;
