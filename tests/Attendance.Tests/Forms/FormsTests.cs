@@ -307,8 +307,12 @@ namespace Attendance.Tests.Forms
             Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 10);
             Get<DateTimePicker>(report, "dtTo").Value = new DateTime(2024, 3, 10);
             Click(report, "btnShow");
-            Assert.Equal(new[] { "Month|Total Collection|Fitness|Yoga", "Jan-2024|2300.00|2000.00|300.00", "Mar-2024|300.00|0.00|300.00", "Total|2600.00|2000.00|600.00" },
-                Cells(grid));
+            string[] months = { "Month|Total Collection|Fitness|Yoga", "Jan-2024|2300.00|2000.00|300.00", "Mar-2024|300.00|0.00|300.00", "Total|2600.00|2000.00|600.00" };
+            Assert.Equal(months, Cells(grid));
+            // A From day later than the To day still reaches the To month.
+            Get<DateTimePicker>(report, "dtFrom").Value = new DateTime(2024, 1, 20);
+            Click(report, "btnShow");
+            Assert.Equal(months, Cells(grid));
 
             Get<CheckBox>(report, "chkeShowNewReport").Checked = true;
             Click(report, "btnShow");

@@ -169,7 +169,7 @@ namespace Attendance.Reports.forms
                     grid1.Rows = grid1.Rows + (mon + 1);
                     crudeProgressBar1.Max = mon + 1;
                     crudeProgressBar1.Start();
-                    while (stDate.Date <= enDate.Date)
+                    while (stDate.Year * 12 + stDate.Month <= enDate.Year * 12 + enDate.Month)
                     {
                         try
                         {
@@ -189,16 +189,15 @@ namespace Attendance.Reports.forms
                         }
 
                         // First and last day of the current month, from its year and month only.
-                        // For example, Feb-2024 gives 02/01/2024 and 02/29/2024. If parsing fails,
-                        // both bounds stay at default(DateTime).
+                        // For example, Feb-2024 gives 02/01/2024 and 02/29/2024.
                         string strdate = stDate.Month.ToString("00") + "/01/" + stDate.Year.ToString();
                         string edate = stDate.Month.ToString("00") + "/" + DateTime.DaysInMonth(stDate.Year, stDate.Month).ToString() + "/" + stDate.Year.ToString();
                         DateTime stdate = new DateTime();
                         DateTime endate = new DateTime();
                         try
                         {
-                            stdate = Convert.ToDateTime(strdate);
-                            endate = Convert.ToDateTime(edate);
+                            stdate = new DateTime(stDate.Year, stDate.Month, 1);
+                            endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
                         }
                         catch
                         {
@@ -522,7 +521,7 @@ namespace Attendance.Reports.forms
                     crudeProgressBar1.Max = mon + 1;
                     crudeProgressBar1.Start();
                     int r1 = 1;
-                    while (stDate.Date <= enDate.Date)
+                    while (stDate.Year * 12 + stDate.Month <= enDate.Year * 12 + enDate.Month)
                     {
                         try
                         {
@@ -543,8 +542,8 @@ namespace Attendance.Reports.forms
                         DateTime endate = new DateTime();
                         try
                         {
-                            stdate = Convert.ToDateTime(strdate);
-                            endate = Convert.ToDateTime(edate);
+                            stdate = new DateTime(stDate.Year, stDate.Month, 1);
+                            endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
                         }
                         catch
                         {
@@ -732,7 +731,7 @@ member_renew c
 	 LEFT JOIN member_renew_details rg ON rg.member_renew_id = c.id )
   where 1=1 
 and c.renew_date_ad between #{0}# and #{1}#
-", stDate.Date.ToString("MM/dd/yyyy"), enDate.Date.ToString("MM/dd/yyyy"));
+", stDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), enDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
             // With an empty category id no category condition is added. The result is then the
             // month's total over every category, even when the Category filter has narrowed the
             // columns to one.
