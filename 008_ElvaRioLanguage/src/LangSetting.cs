@@ -236,6 +236,7 @@ namespace ElvaRio.Language
                 m_ini.AddSection(m_languagesFlag);
                 // The default maps the code zh-cn to a path relative to the settings location.
                 m_ini[m_languagesFlag, "zh-cn"] = "language/ZH_CN.ini";
+                m_languages = new string[] { "zh-cn" };
             }
             bool hasOtherSet = m_ini.Settings.ContainsKey(m_otherSetFlag);
             if (hasOtherSet)
