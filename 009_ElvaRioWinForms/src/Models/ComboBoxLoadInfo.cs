@@ -173,9 +173,9 @@ namespace ElvaRio.WinForms.Models
                 ComboBox.Items.Clear();
                 _dep.ComboLoadinfoItems.Clear();
                 // The reload info has no parent combo, so LoadData does not skip it. It always
-                // uses DataTypes.Number as key type and no sort column.
+                // keeps this info's key type and sort column.
                 _dep.ComboLoadinfoItems.Add(new ComboBoxLoadInfo(KeyColumn, DisplayColumn,
-                    CodeColumn, DataTypes.Number, TableName, IsCompulsory, condition, ComboBox));
+                    CodeColumn, KeyColumnType, TableName, IsCompulsory, condition, string.Empty, SortColumn, ComboBox, null));
 
                 _dep.LoadData();
             }
