@@ -126,7 +126,7 @@ namespace ElvaRio.WinForms.Models
                     if (!_gridColumns[col].Column_ForeColor.IsEmpty)
                     {
                         if (_flexGrid.Cell(rowNum, col+1).Text.Trim().Length > 0)
-                            _flexGrid.Cell(rowNum, col+1).BackColor = _gridColumns[col].Column_ForeColor;
+                            _flexGrid.Cell(rowNum, col+1).ForeColor = _gridColumns[col].Column_ForeColor;
                     }
                 }
                 catch (Exception)
