@@ -205,7 +205,7 @@ namespace ElvaRio.Core.Models
             else
             {
                 string result = string.Empty;
-                if (_comparision == ComparisionTypes.Between || _comparision == ComparisionTypes.CheckBox_Between)
+                if (_comparision == ComparisionTypes.Between || _comparision == ComparisionTypes.CheckBox_Between || _comparision == ComparisionTypes.NOT_BETWEEN)
                 {
                     if (GetDBValue(this._value).Trim().Length == 0 || GetDBValue(this._toValue).Trim().Length == 0)
                         return string.Empty;
@@ -292,6 +292,9 @@ namespace ElvaRio.Core.Models
                                 case ComparisionTypes.CheckBox_Between:
                                     if (this.IsCheckBox)
                                         columnValueBulder.AppendFormat(" BETWEEN {0} AND {1} ", GetDBValue(this._value, forCrystalReport), GetDBValue(this._toValue, forCrystalReport));
+                                    break;
+                                case ComparisionTypes.NOT_BETWEEN:
+                                    columnValueBulder.AppendFormat(" NOT BETWEEN {0} AND {1} ", GetDBValue(this._value, forCrystalReport), GetDBValue(this._toValue, forCrystalReport));
                                     break;
                                 case ComparisionTypes.StartsWith:
                                 case ComparisionTypes.EndsWith:

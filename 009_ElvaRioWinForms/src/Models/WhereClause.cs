@@ -107,10 +107,10 @@ namespace ElvaRio.WinForms.Models
         }
         public string GetWhereClause(TableDictionary tableList, bool forCrystalReport)
         {
-            if (_value == null && _toValue == null) return string.Empty;
+            if (_value == null && _toValue == null && _control == null && _toControl == null) return string.Empty;
             SetControlValuesToObject(forCrystalReport);
 
-            if (_comparision == ComparisionTypes.BETWEEN)
+            if (_comparision == ComparisionTypes.BETWEEN || _comparision == ComparisionTypes.NOT_BETWEEN)
             {
                 if (GetDBValue(_value).Trim().Length == 0 || GetDBValue(_toValue).Trim().Length == 0) return string.Empty;
             }
@@ -179,6 +179,9 @@ namespace ElvaRio.WinForms.Models
                         case ComparisionTypes.BETWEEN:
                             sb.AppendFormat(" BETWEEN {0} AND {1} ", GetDBValue(_value,forCrystalReport), GetDBValue(_toValue,forCrystalReport));
                             break; 
+                        case ComparisionTypes.NOT_BETWEEN:
+                            sb.AppendFormat(" NOT BETWEEN {0} AND {1} ", GetDBValue(_value,forCrystalReport), GetDBValue(_toValue,forCrystalReport));
+                            break;
                         case ComparisionTypes.STARTS_WITH:
                         case ComparisionTypes.ENDS_WITH:
                         case ComparisionTypes.CONTAINS:
