@@ -196,8 +196,8 @@ namespace ElvaRio.WinForms.Presenters
             if (e.Col <= 0)
                 return;
 
-            // Staying in the same column keeps the editor shown.
-            if (e.NewCol == e.Col)
+            // Staying in the same cell keeps the editor shown.
+            if (e.NewCol == e.Col && e.NewRow == e.Row)
                 return;
 
             if (((GridColumn)_selectedColumns[e.Col - 1]).CrudeControl != null)
@@ -216,6 +216,9 @@ namespace ElvaRio.WinForms.Presenters
         /// </summary>
         private void EnterCell(Grid.LeaveCellEventArgs e)
         {
+            if (e.NewCol <= 0)
+                return;
+
             if (((GridColumn)_selectedColumns[e.NewCol - 1]).CrudeControl != null)
             {
                 Cell newCell = _flexGrid.Cell(e.NewRow, e.NewCol);
