@@ -262,6 +262,8 @@ namespace ElvaRio.WinForms.Presenters
                             else
                                 MsgBox.Show(this._veiwForm, string.Format(Globals.LangResource.Error["invalid_not_unique"], controlColumn.InvalidFieldName, controlColumn.Value), MessageBoxButtons.OK);
                             controlColumn.Control.SetFocus();
+                            SaveCompleated = true;
+                            RaisePresenterTaskCompleted();
                             return false;
 
                         }
