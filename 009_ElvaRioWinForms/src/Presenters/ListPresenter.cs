@@ -392,7 +392,7 @@ namespace ElvaRio.WinForms.Presenters
 
 			// An active cell in a header row means no data row is selected; this returns false
 			// instead of reading a header cell.
-			if (flexCellGrid.ActiveCell.Row < flexCellGrid.FixedRows)
+			if (flexCellGrid.ActiveCell == null || flexCellGrid.ActiveCell.Row < flexCellGrid.FixedRows)
 			{
 				return false;
 			}
@@ -495,16 +495,20 @@ namespace ElvaRio.WinForms.Presenters
 							{
 								ColumnBase column = this.GetPrimaryColumn();
 
-								// The where clause on the key is added only for this refresh and
-								// removed right after, so later full loads are not filtered to one
-								// record.
-								this.AddWhere(new WhereClause(column.ColumnName, DataTypes.Integer, ComparisionTypes.Equal, this._primaryKeyValue));
+								// For a single-row refresh the where clause on the key is added only
+								// for this refresh and removed right after, so later full loads are
+								// not filtered to one record.
+								bool onlyUpdatedRow = this._autoRefreshMode == AutoRefreshTypes.OnlyUpdatedRow;
+								if (onlyUpdatedRow)
+									this.AddWhere(new WhereClause(column.ColumnName, DataTypes.Integer, ComparisionTypes.Equal, this._primaryKeyValue));
 
 								this.RefreshUpdatedValuesInGrid(this._primaryKeyValue);
 
-								this.WhereStatement.Remove(column.ColumnName);
+								if (onlyUpdatedRow)
+									this.WhereStatement.Remove(column.ColumnName);
 
-								return true;
+								if (chidForm.QueryType != QueryTypes.Insert)
+									return true;
 							}
 						}
 						// The child form may switch itself to insert mode while open; in that case

@@ -253,6 +253,38 @@ namespace Attendance.Tests.WinForms
         }
 
         [Fact]
+        public void Quick_saving_an_edit_and_adding_more_refreshes_the_edited_row_and_adds_the_new_one()
+        {
+            OnUi(() =>
+            {
+                MemberList list = new MemberList((f, g) => new ListPresenter(f, g), new GridColumn("Member Name", 120, "member_name"));
+                list.Form.Show();
+                list.Presenter.LoadData();
+                list.Grid.Press(Keys.Down);
+                MemberEntry child = new MemberEntry();
+                list.Presenter.BeforeOpeningChildForm += (s, e) => e.ChildForm = child.Form;
+                WhileShown(() => list.Presenter.OpenChildForm(QueryTypes.Edit), form =>
+                {
+                    if (form != child.Form || child.Name.Text != "Sita")
+                        return false;
+                    child.Name.Text = "Sita Devi";
+                    // Ctrl+S saves and asks whether to add more; Yes clears the form for a new record.
+                    Answer(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(child.Form, new object[] { new KeyEventArgs(Keys.Control | Keys.S) }), box => box.btnYes);
+                    child.Name.Text = "Gita";
+                    child.EnrollNo.Text = "104";
+                    child.Presenter.Save(true, false);
+                    // As the program's entry forms do, the saved record's key is handed back.
+                    child.Presenter.PrimaryKeyValue = child.Presenter.AutoNumber;
+                    return true;
+                });
+
+                Assert.Equal("Gita|Ram|Sita Devi|Hari", string.Join("|", Enumerable.Range(1, list.Grid.Rows - 1).Select(r => list.Grid.Cell(r, 2).Text)));
+                list.Form.Close();
+            });
+        }
+
+        [Fact]
         public void Entry_inserts_from_its_controls_refuses_a_taken_unique_key_and_a_missing_required_field_then_updates()
         {
             OnUi(() =>
