@@ -144,12 +144,12 @@ namespace ElvaRio.WinForms.Views
         public void ResetValue()
         {
             
-             // Empty clears the caption text, not the checked state; any other value, including
+             // Empty clears the checked state and keeps the caption text; any other value, including
              // NoChange, leaves the control untouched before the event still fires.
              switch (this._resetValueType)
              {
                 case ValueResetTypes.Empty:
-                    this.Text = string.Empty;                   
+                    this.Checked = false;                   
                     break;
                 case ValueResetTypes.NoChange:
                         break;
