@@ -141,6 +141,7 @@ namespace ElvaRio.WinForms.Views
                     break;
 
                 default:
+                    pnlOk.Visible = true;
                     btnOk.Visible = true;
                     pnlOk.TabIndex = 0;
                     btnOk.TabStop = true;
