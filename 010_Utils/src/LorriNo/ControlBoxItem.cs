@@ -757,10 +757,12 @@ namespace LorriNo
             int textWidth;
             int bwidth;
             // Reading Handle creates the window handle if it does not exist yet.
-            Graphics g = Graphics.FromHwnd(Handle);
-            // The measured width is truncated before padding is added. Example: a caption
-            // measuring 57.8 px with padding 3 and 3 gives 57 + 6 = 63.
-            textWidth = (int)g.MeasureString(Caption, Font).Width + Padding.Left + Padding.Right;
+            using (Graphics g = Graphics.FromHwnd(Handle))
+            {
+                // The measured width is truncated before padding is added. Example: a caption
+                // measuring 57.8 px with padding 3 and 3 gives 57 + 6 = 63.
+                textWidth = (int)g.MeasureString(Caption, Font).Width + Padding.Left + Padding.Right;
+            }
             // Uses the image currently shown, which depends on the last applied state and is not
             // necessarily NormalImage.
             bwidth = ((BackgroundImage == null) ? 0 : BackgroundImage.Size.Width) + Padding.Left + Padding.Right;
