@@ -61,7 +61,7 @@ namespace LorriNo
         /// <summary>
         /// 显示自定义大小的边框
         /// </summary>
-        [Browsable(true), DefaultValue(true)]
+        [Browsable(true)]
         public bool ShowCustomSizeBorder
         {
             get
@@ -184,10 +184,10 @@ namespace LorriNo
                 if (value == CustomWindowState) return;
                 if (value != FormWindowState.Minimized && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
-                    // Border styles change before the bounds do, so a maximized window has no
-                    // sizing frame or static edge. Going back to Normal restores them only when
-                    // the custom sizing border is on; minimizing leaves the styles alone.
-                    if (value == FormWindowState.Maximized)
+                    // Border styles change before the bounds do, so a maximized window with the
+                    // custom sizing border has no sizing frame or static edge. Going back to Normal
+                    // restores them only when the custom sizing border is on; minimizing leaves the styles alone.
+                    if (value == FormWindowState.Maximized && ShowCustomSizeBorder)
                     {
                         NoBorder();
                     }
