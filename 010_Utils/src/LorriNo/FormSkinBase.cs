@@ -718,7 +718,7 @@ namespace LorriNo
             // The point must first fall inside the strip spanning all visible slots before any
             // single button is tested.
             Rectangle rect = new Rectangle(0, 0, btnSize.Width * totalCount, btnSize.Height);
-            rect.Offset(new Point(this.Width - frameSize.Width - rect.Size.Width - totalCount, frameSize.Height - 1));
+            rect.Offset(new Point(this.Width - frameSize.Width - rect.Size.Width, frameSize.Height - 1));
 
             if (!rect.Contains(pt))
             {
@@ -728,6 +728,12 @@ namespace LorriNo
 
             for (int i = 0; i < ControlButtons.Count; ++i)
             {
+                if ((MaxButton != null && ControlButtons[i] == MaxButton && (!MaximizeBox || !ControlBox)) ||
+                    (MinButton != null && ControlButtons[i] == MinButton && (!MinimizeBox || !ControlBox)) ||
+                    (CloseButton != null && ControlButtons[i] == CloseButton && !ControlBox))
+                {
+                    continue;
+                }
                 // Each hit box is one pixel smaller than its slot, so a point on the line between
                 // two neighbours falls into only one of them.
                 Rectangle rectButton = new Rectangle(0, 0, btnSize.Width - 1, btnSize.Height - 1);
