@@ -163,8 +163,8 @@ namespace UserControls
                                 break;
                             case DateTimePickerFormat.Time:
                                 // Time text has no date, so the result carries today's date; text
-                                // that is not a full time makes Parse throw.
-                                dtt = DateTime.Parse(dateTimePickerIR_Mask.Text);
+                                // that is not a full time gives the current time.
+                                if (!DateTime.TryParse(dateTimePickerIR_Mask.Text, out dtt)) dtt = DateTime.Now;
                                 break;
                             case DateTimePickerFormat.Long:
                             case DateTimePickerFormat.Custom:
@@ -191,16 +191,16 @@ namespace UserControls
                 switch (format_IR)
                 {
                     case DateTimePickerFormat.Long:
-                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateTimeStr(calendarMode, value);
+                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateTimeStr(CalendarType.Type_IR, value);
                         break;
                     case DateTimePickerFormat.Short:
-                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateStr(calendarMode, value);
+                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateStr(CalendarType.Type_IR, value);
                         break;
                     case DateTimePickerFormat.Time:
                         dateTimePickerIR_Mask.Text = value.ToString(timeFormat_IR);
                         break;
                     case DateTimePickerFormat.Custom:
-                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateTimeStr(calendarMode, value);
+                        dateTimePickerIR_Mask.Text = Utils.CalendarTrans.GetDateTimeStr(CalendarType.Type_IR, value);
                         break;
                     default:
                         break;
@@ -240,15 +240,15 @@ namespace UserControls
                         switch (format_IR)
                         {
                             case DateTimePickerFormat.Short:
-                                Utils.CalendarTrans.ParseDate(CalendarType.Type_IR, dateTimePickerIR_Mask.Text, out dtt);
+                                Utils.CalendarTrans.ParseDate(CalendarType.Type_IR, value, out dtt);
                                 break;
                             case DateTimePickerFormat.Time:
-                                dtt = DateTime.Parse(dateTimePickerIR_Mask.Text);
+                                if (!DateTime.TryParse(value, out dtt)) return;
                                 break;
                             case DateTimePickerFormat.Long:
                             case DateTimePickerFormat.Custom:
                             default:
-                                Utils.CalendarTrans.ParseDateTime(CalendarType.Type_IR, dateTimePickerIR_Mask.Text, out dtt);
+                                Utils.CalendarTrans.ParseDateTime(CalendarType.Type_IR, value, out dtt);
                                 break;
                         }
                         //- Check max and min dates
