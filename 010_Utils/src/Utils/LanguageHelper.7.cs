@@ -787,6 +787,26 @@ namespace Utils
         #endregion
 
         #region 语言包字体
+        private static readonly Dictionary<LocalFont, System.Drawing.Text.PrivateFontCollection> memoryFonts = new Dictionary<LocalFont, System.Drawing.Text.PrivateFontCollection>();
+
+        private static System.Drawing.Text.PrivateFontCollection GetMemoryFontCollection(LocalFont lf, byte[] data)
+        {
+            lock (memoryFonts)
+            {
+                System.Drawing.Text.PrivateFontCollection pfc;
+                if (!memoryFonts.TryGetValue(lf, out pfc))
+                {
+                    // The font memory stays allocated for as long as the cached collection refers to it.
+                    var pFont = Marshal.AllocHGlobal(data.Length);
+                    Marshal.Copy(data, 0, pFont, data.Length);
+                    pfc = new System.Drawing.Text.PrivateFontCollection();
+                    pfc.AddMemoryFont(pFont, data.Length);
+                    memoryFonts.Add(lf, pfc);
+                }
+                return pfc;
+            }
+        }
+
         public static Font GetFont(LanguageHelper.LocalFont lf, float emSize, System.Drawing.FontStyle style, GraphicsUnit unit, byte gdiCharSet, bool gdiVerticalFont)
         {
             // The resource is looked up by the enum member's name. Anything other than a byte
@@ -795,11 +815,7 @@ namespace Utils
             if (o == null || o.GetType() != typeof(byte[]))
                 return new Font("Arial", emSize, style, unit, gdiCharSet, gdiVerticalFont);
 
-            var pFont = Marshal.AllocHGlobal((o as byte[]).Length);
-            Marshal.Copy(o as byte[], 0, pFont, (o as byte[]).Length);
-            var pfc = new System.Drawing.Text.PrivateFontCollection();
-            pfc.AddMemoryFont(pFont, (o as byte[]).Length);
-            Marshal.FreeHGlobal(pFont);
+            var pfc = GetMemoryFontCollection(lf, o as byte[]);
             // Uses the first family found in the loaded font data.
             return new Font(pfc.Families[0], emSize, style, unit, gdiCharSet, gdiVerticalFont);
         }
@@ -812,11 +828,7 @@ namespace Utils
             if (o == null || o.GetType() != typeof(byte[]))
                 return new Font("Arial", emSize);
 
-            var pFont = Marshal.AllocHGlobal((o as byte[]).Length);
-            Marshal.Copy(o as byte[], 0, pFont, (o as byte[]).Length);
-            var pfc = new System.Drawing.Text.PrivateFontCollection();
-            pfc.AddMemoryFont(pFont, (o as byte[]).Length);
-            Marshal.FreeHGlobal(pFont);
+            var pfc = GetMemoryFontCollection(lf, o as byte[]);
             return new Font(pfc.Families[0], emSize);
         }
 
@@ -829,11 +841,7 @@ namespace Utils
             if (o == null || o.GetType() != typeof(byte[]))
                 return new Font("Arial", f.Size, f.Style, f.Unit, f.GdiCharSet, f.GdiVerticalFont);
 
-            var pFont = Marshal.AllocHGlobal((o as byte[]).Length);
-            Marshal.Copy(o as byte[], 0, pFont, (o as byte[]).Length);
-            var pfc = new System.Drawing.Text.PrivateFontCollection();
-            pfc.AddMemoryFont(pFont, (o as byte[]).Length);
-            Marshal.FreeHGlobal(pFont);
+            var pfc = GetMemoryFontCollection(lf, o as byte[]);
             // Copies size, style, unit, character set and the vertical flag from f.
             return new Font(pfc.Families[0], f.Size, f.Style, f.Unit, f.GdiCharSet, f.GdiVerticalFont);
         }
