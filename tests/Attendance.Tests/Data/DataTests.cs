@@ -98,7 +98,7 @@ namespace Attendance.Tests.Data
             // A join repeats a member's key once per log row (CRawLogReport).
             Assert.Equal(3, _db.ExecuteDataTable("select e.member_id, L.ID from ( member e left join tblAttendanceLog as l on l.EnrollNo = e.EnrollNo )").Rows.Count);
 
-            // FrmMain.4 (expiry reminders): days left until date_to_ad.
+            // FrmMain.MenusAndReminders (expiry reminders): days left until date_to_ad.
             _db.ExecuteNonQuery(string.Format("INSERT INTO member_renew_details (member_id, date_to_ad) VALUES (1, '{0:yyyy-MM-dd}')", DateTime.Today.AddDays(5)));
             Assert.Equal(5L, _db.ExecuteScalar("select DateDiff(\"d\", now(), date_to_ad) as days from member_renew_details"));
 
