@@ -14,7 +14,7 @@ using Xunit;
 namespace Attendance.Tests.Members
 {
     /// <summary>
-    /// The member screens (issue 12) on the database and terminal stand-ins, each started from its
+    /// The member screens on the database and terminal stand-ins, each started from its
     /// own constructor as its caller does; their dialogs are answered by a timer on this thread.
     /// </summary>
     public class MembersTests : IDisposable

@@ -14,7 +14,7 @@ namespace Attendance.Tests.Members
 {
     /// <summary>
     /// The custom SMS form, owned by the main window whose gateway call it uses, against the SMS
-    /// gateway stand-in (stubs/MessageServer) on 127.0.0.1. Built once FrmMain is (issue 14).
+    /// gateway stand-in (stubs/MessageServer) on 127.0.0.1.
     /// </summary>
     public class SmsTests : IDisposable
     {
