@@ -189,9 +189,6 @@ namespace Attendance.Reports.forms
                         }
 
                         // First and last day of the current month, from its year and month only.
-                        // For example, Feb-2024 gives 02/01/2024 and 02/29/2024.
-                        string strdate = stDate.Month.ToString("00") + "/01/" + stDate.Year.ToString();
-                        string edate = stDate.Month.ToString("00") + "/" + DateTime.DaysInMonth(stDate.Year, stDate.Month).ToString() + "/" + stDate.Year.ToString();
                         DateTime stdate = new DateTime();
                         DateTime endate = new DateTime();
                         try
@@ -536,8 +533,6 @@ namespace Attendance.Reports.forms
                         catch
                         {
                         }
-                        string strdate = stDate.Month.ToString("00") + "/01/" + stDate.Year.ToString();
-                        string edate = stDate.Month.ToString("00") + "/" + DateTime.DaysInMonth(stDate.Year, stDate.Month).ToString() + "/" + stDate.Year.ToString();
                         DateTime stdate = new DateTime();
                         DateTime endate = new DateTime();
                         try
