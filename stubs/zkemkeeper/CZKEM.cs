@@ -113,7 +113,12 @@ namespace zkemkeeper
             {
                 if (!File.Exists(FilePath))
                     return new List<string[]>();
-                return File.ReadAllLines(FilePath).Select(line => Pad(line.Split('\t'))).ToList();
+                // Read with write sharing, so that a program writing the file meanwhile is not refused.
+                List<string> lines = new List<string>();
+                using (StreamReader reader = new StreamReader(new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                        lines.Add(line);
+                return lines.Select(line => Pad(line.Split('\t'))).ToList();
             }
         }
 
