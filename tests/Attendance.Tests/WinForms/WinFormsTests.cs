@@ -248,27 +248,13 @@ namespace Attendance.Tests.WinForms
                 Assert.Equal("True 2 Sita 102", loaded);
                 Assert.Equal("Sita Devi", list.Grid.Cell(2, 2).Text);
                 Assert.Equal("Sita Devi", Select("SELECT member_name FROM member WHERE member_id = 2").Rows[0][0]);
-                list.Form.Close();
-            });
-        }
 
-        [Fact]
-        public void Quick_saving_an_edit_and_adding_more_refreshes_the_edited_row_and_adds_the_new_one()
-        {
-            OnUi(() =>
-            {
-                MemberList list = new MemberList((f, g) => new ListPresenter(f, g), new GridColumn("Member Name", 120, "member_name"));
-                list.Form.Show();
-                list.Presenter.LoadData();
-                list.Grid.Press(Keys.Down);
-                MemberEntry child = new MemberEntry();
-                list.Presenter.BeforeOpeningChildForm += (s, e) => e.ChildForm = child.Form;
+                // Ctrl+S saves and asks whether to add more; Yes clears the child for a new record.
                 WhileShown(() => list.Presenter.OpenChildForm(QueryTypes.Edit), form =>
                 {
-                    if (form != child.Form || child.Name.Text != "Sita")
+                    if (form != child.Form || child.Name.Text != "Sita Devi")
                         return false;
-                    child.Name.Text = "Sita Devi";
-                    // Ctrl+S saves and asks whether to add more; Yes clears the form for a new record.
+                    child.Name.Text = "Sita Rani";
                     Answer(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(child.Form, new object[] { new KeyEventArgs(Keys.Control | Keys.S) }), box => box.btnYes);
                     child.Name.Text = "Gita";
@@ -278,8 +264,7 @@ namespace Attendance.Tests.WinForms
                     child.Presenter.PrimaryKeyValue = child.Presenter.AutoNumber;
                     return true;
                 });
-
-                Assert.Equal("Gita|Ram|Sita Devi|Hari", string.Join("|", Enumerable.Range(1, list.Grid.Rows - 1).Select(r => list.Grid.Cell(r, 2).Text)));
+                Assert.Equal("Gita|Ram|Sita Rani|Hari", string.Join("|", Enumerable.Range(1, list.Grid.Rows - 1).Select(r => list.Grid.Cell(r, 2).Text)));
                 list.Form.Close();
             });
         }
