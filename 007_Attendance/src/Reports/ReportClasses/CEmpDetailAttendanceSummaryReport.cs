@@ -316,6 +316,7 @@ AL.EnrollTime as EnrollTime ,e.*
             tblAttendanceLog = Globals.Connection.ExecuteDataTable(sqlQuery.ToString());
 
             StringBuilder filterExpression = new StringBuilder();
+            string employeeIds = ToIdList(Employees);
             String varDay = string.Empty;
             DateTime PreviousTime = new DateTime();
             DateTime CurrentTime = new DateTime();
@@ -337,8 +338,8 @@ AL.EnrollTime as EnrollTime ,e.*
 
                 filterExpression.Length = 0;
 
-                if (ToIdList(Employees).Length > 0)
-                    filterExpression.AppendFormat(@"EmployeeId IN ({0}) AND ", ToIdList(Employees));
+                if (employeeIds.Length > 0)
+                    filterExpression.AppendFormat(@"EmployeeId IN ({0}) AND ", employeeIds);
 
                 filterExpression.AppendFormat(@"EnrollTime >= '{0}' AND EnrollTime <= '{1}'",
                     (varDay + " 12:00:00 AM"), (varDay + " 11:59:59 PM"));

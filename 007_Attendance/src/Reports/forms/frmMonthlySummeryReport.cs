@@ -189,17 +189,8 @@ namespace Attendance.Reports.forms
                         }
 
                         // First and last day of the current month, from its year and month only.
-                        DateTime stdate = new DateTime();
-                        DateTime endate = new DateTime();
-                        try
-                        {
-                            stdate = new DateTime(stDate.Year, stDate.Month, 1);
-                            endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
-                        }
-                        catch
-                        {
-
-                        }
+                        DateTime stdate = new DateTime(stDate.Year, stDate.Month, 1);
+                        DateTime endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
                         grid1.Rows = grid1.Rows + dt.Rows.Count;
 
                         if (row >= grid1.Rows)
@@ -533,17 +524,8 @@ namespace Attendance.Reports.forms
                         catch
                         {
                         }
-                        DateTime stdate = new DateTime();
-                        DateTime endate = new DateTime();
-                        try
-                        {
-                            stdate = new DateTime(stDate.Year, stDate.Month, 1);
-                            endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
-                        }
-                        catch
-                        {
-
-                        }
+                        DateTime stdate = new DateTime(stDate.Year, stDate.Month, 1);
+                        DateTime endate = new DateTime(stDate.Year, stDate.Month, DateTime.DaysInMonth(stDate.Year, stDate.Month));
                         grid1.Cell(r1, 1).Text = stDate.ToString("MMM-yyyy");
                         // No member id is passed, so each cell sums all members, narrowed only by
                         // the form's filters.
