@@ -54,6 +54,7 @@ namespace System.Data.OleDb
         private SqliteCommand Ready()
         {
             _sqlite.Connection = ((OleDbConnection)DbConnection).Sqlite;
+            _sqlite.Transaction = (SqliteTransaction)DbTransaction;
             _sqlite.CommandText = AccessSql.ToSqlite(CommandText);
             foreach (SqliteParameter parameter in _sqlite.Parameters)
                 if (parameter.Value is DateTime)

@@ -60,7 +60,7 @@ namespace System.Data.OleDb
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            throw new NotSupportedException();
+            return _sqlite.BeginTransaction();
         }
 
         protected override DbCommand CreateDbCommand()

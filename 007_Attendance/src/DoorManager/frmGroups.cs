@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Attendance.Properties;
 using ElvaRio.Core;
+using Dapper;
 
 namespace Attendance.DoorManager
 {
@@ -167,16 +168,21 @@ namespace Attendance.DoorManager
                 MessageBox.Show("Please fill at list one  Time zone.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // The delete and the inserts run in one transaction, so a failed insert keeps the old
+            // groups.
+            IDbConnection con = Globals.Connection.Connection;
+            con.Open();
+            IDbTransaction tran = con.BeginTransaction();
             Sql.Length = 0;
             Sql.AppendLine(" DELETE FROM tbl_Group ");
 
-            int val = Globals.Connection.ExecuteNonQuery(Sql.ToString());
+            int val = con.Execute(Sql.ToString(), null, tran);
 
             int Temp = -1;
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
-                // Rows without a non-blank description are not inserted. Because the delete above
-                // has already run, such rows no longer exist in tbl_Group.
+                // Rows without a non-blank description are not inserted, so such rows no longer
+                // exist in tbl_Group.
                 if (dataGridView1.Rows[i].Cells["colGroupID"].Value == null)
                     continue;
                 if (dataGridView1.Rows[i].Cells["colDescription"].Value == null)
@@ -219,16 +225,19 @@ namespace Attendance.DoorManager
                     Sql.AppendLine("\n, 0 ");
 
                     // Temp keeps only the row count of the last insert.
-                    Temp = Globals.Connection.ExecuteNonQuery(Sql.ToString());
+                    Temp = con.Execute(Sql.ToString(), null, tran);
                 }
                 catch
                 {
+                    con.Close();
                     MessageBox.Show("Save fail !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return ;
                 }
             }
+            tran.Commit();
+            con.Close();
             // Temp is still -1 when no row was inserted. In that case the form stays open,
-            // although tbl_Group has already been emptied.
+            // although tbl_Group has been emptied.
             if (Temp > 0)
             {
                 MessageBox.Show("Save successfully !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -303,6 +312,8 @@ namespace Attendance.DoorManager
         private void btnAddrow_Click(object sender, EventArgs e)
         {
             int i = 0;
+            // The new id follows the highest id in the grid, so it never repeats one.
+            int id = dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["colGroupID"].Value)).DefaultIfEmpty().Max();
             if (dataGridView1.Rows.Count > 0)
             {
                 // The loop stops at the first row without a group id, or ends with i equal to
@@ -320,7 +331,7 @@ namespace Attendance.DoorManager
             dataGridView1.Rows.Add();
             dataGridView1.Rows[i].HeaderCell.Value = (i + 1).ToString();
 
-            dataGridView1.Rows[i].Cells["colGroupID"].Value = i + 1;
+            dataGridView1.Rows[i].Cells["colGroupID"].Value = id + 1;
             // This is a string so that it matches the string ids in the VerifyStyle table.
             dataGridView1.Rows[i].Cells["colVerifyStyle"].Value = "1";//Fing + Password + RF
         }

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Attendance.BLL;
 using Attendance.DoorManager;
@@ -309,6 +310,19 @@ namespace Attendance.Tests.Reports
 
             // The terminal's verify styles count from 0: PW is 3.
             Assert.Contains("grouptz\t2\t2\t1\t0\t0\t3", Synced("2"));
+
+            // A save whose insert fails (two rows with id 2) keeps the saved groups.
+            groups = Shown(new frmGroups());
+            Pick(groups.dataGridView1, 0, 0, "2");
+            Assert.Equal(new[] { "Save fail !" }, Forms.FormsTests.Answering(() => groups.btnSave.PerformClick()));
+            Assert.Equal("1|2", string.Join("|", Select("SELECT ID FROM tbl_Group ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0])));
+
+            // After group 1's row is deleted, a new row takes the next id, not the one still in the grid.
+            groups = Shown(new frmGroups());
+            Forms.FormsTests.Answering(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(groups.dataGridView1, new object[] { new DataGridViewCellEventArgs(6, 0) }), "Yes");
+            groups.btnAddrow.PerformClick();
+            Assert.Equal("2|3", string.Join("|", groups.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
         }
 
         /// <summary>The terminal's lines after the member sync of these members, as member entry runs it.</summary>
