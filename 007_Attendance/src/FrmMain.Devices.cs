@@ -104,8 +104,8 @@ namespace Attendance
                     }
                     else     //Connect Devide
                     {
-                        // A row already showing Connected is not reconnected. IsConnected then
-                        // stays false, so no action in ct runs on this call.
+                        // The status cell was set to "Please Wait Connecting..." above, so this
+                        // test always holds and every call connects anew.
                         if(gridDevice.Cell(c_r, 7).Text.Trim().ToUpper()!="CONNECTED"){
                             System.Net.NetworkInformation.PingReply reply = null;
 

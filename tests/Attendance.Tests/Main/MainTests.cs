@@ -174,7 +174,7 @@ namespace Attendance.Tests.Main
             Answering(() => Call(main, "MnuConnect_Click"), f => f.Close());
             Assert.Equal("Connected|SN-1|1|2", string.Join("|", grid.Cell(1, 7).Text, grid.Cell(1, 8).Text, grid.Cell(1, 11).Text, grid.Cell(1, 13).Text));
 
-            // Each device job connects anew (a row already connected runs none).
+            // Each device job connects anew.
             Call(main, "MnuDisconnect_Click");
             Assert.Single(Answering(() => Call(main, "btnDownLoad_Click"), f => f.Close()));
             Assert.Equal(2, GlobalResources.Connection.ExecuteDataTable("SELECT * FROM tblAttendanceLog WHERE EnrollNo = 1").Rows.Count);
