@@ -117,7 +117,8 @@ namespace Attendance.DoorManager
                     Sql.AppendFormat("\n\t, dt9='{0}', dt10='{1}' ", dt9.Text, dt10.Text);
                     Sql.AppendFormat("\n\t, dt11='{0}', dt12='{1}' ", dt11.Text, dt12.Text);
                     Sql.AppendFormat("\n\t, dt13='{0}', dt14='{1}' ", dt13.Text, dt14.Text);
-                    // Id is not in the SET list, so the row keeps its number.
+                    // The id picked in the combo, checked above against the other rows.
+                    Sql.AppendFormat("\n\t, id= {0} ", cboTimeZoneId.Text);
                     Sql.AppendFormat("\n Where ID = {0} ", _Edit_Id);
                 }
 

@@ -255,6 +255,11 @@ namespace Attendance.Tests.Forms
             Assert.Equal(new[] { "2", "Day's shift", "06:30", "18:00", "00:00", "23:59" },
                 new[] { zone.cboTimeZoneId.Text, Get<TextBox>(zone, "txtDescription").Text, Get<DateTimePicker>(zone, "dt1").Text,
                     Get<DateTimePicker>(zone, "dt2").Text, Get<DateTimePicker>(zone, "dt3").Text, Get<DateTimePicker>(zone, "dt14").Text });
+
+            // Editing, the user picks another free id: the zone is saved under it.
+            zone.cboTimeZoneId.Text = "3";
+            Assert.Equal(new[] { "Save successfully !" }, Answering(() => Click(zone, "btnSave")));
+            Assert.Equal(new[] { "3|Day's shift" }, Rows("SELECT id, remarks FROM tbl_timezone WHERE id > 1"));
         }
 
         [Fact]
