@@ -642,7 +642,7 @@ namespace Attendance
             Sql.Length = 0;
             Sql.AppendFormat(@" insert into member_sms_log (member_id, days, date_bs, date_ad, mobile_no, sms_message, add_user_id, add_date, message_type ) ");
 
-            // date_ad and add_date both get today's date as dd/MM/yyyy inside Jet #...# literals,
+            // date_ad and add_date both get today's date as yyyy-MM-dd inside Jet #...# literals,
             // with no time part. date_bs gets today's Nepali date string, which isAlreadySms
             // compares against.
             Sql.Append(string.Format(@" select {0}, {1}, 
@@ -652,8 +652,8 @@ namespace Attendance
                 '{5}',
                 '{6}',  
                  #{7}#, 
-                '{8}'  ", member_id, days, (ElvaRio.NepaliDate.NepaliDate.Today).ToString(), DateTime.Now.ToString("dd/MM/yyyy"), (mobile_no ?? "").Replace("'", "''"),
-                 message_text.Replace("'", "''"), GlobalResources.LoginUserID, DateTime.Now.ToString("dd/MM/yyyy"), message_type));
+                '{8}'  ", member_id, days, (ElvaRio.NepaliDate.NepaliDate.Today).ToString(), DateTime.Now.ToString("yyyy-MM-dd"), (mobile_no ?? "").Replace("'", "''"),
+                 message_text.Replace("'", "''"), GlobalResources.LoginUserID, DateTime.Now.ToString("yyyy-MM-dd"), message_type));
 
             int i = ElvaRio.Core.Globals.Connection.ExecuteNonQuery(Sql.ToString());
             // True when at least one row was inserted.

@@ -85,8 +85,8 @@ namespace Attendance.Tests.Members
             string sent = File.ReadAllText(_log);
             Assert.Contains("from=Gym\r\ntoken=token-1\r\nto=9800000001\r\ntext=Closed on Friday", sent);
             Assert.DoesNotContain("to=\r\n", sent);
-            DataTable log = GlobalResources.Connection.ExecuteDataTable("SELECT member_id, mobile_no, sms_message, message_type FROM member_sms_log");
-            Assert.Equal("1|9800000001|Closed on Friday|custom", string.Join("|", log.Rows.Cast<DataRow>().Single().ItemArray));
+            DataTable log = GlobalResources.Connection.ExecuteDataTable("SELECT member_id, mobile_no, sms_message, message_type, date_ad FROM member_sms_log");
+            Assert.Equal("1|9800000001|Closed on Friday|custom|" + DateTime.Today, string.Join("|", log.Rows.Cast<DataRow>().Single().ItemArray));
         }
     }
 }
