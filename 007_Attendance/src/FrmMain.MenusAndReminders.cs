@@ -706,7 +706,7 @@ namespace Attendance
                 // settings SmtpHost, SmtpPort, SmtpEnableSsl, by default smtp.gmail.com:587 with SSL.
                 SmtpClient client = new SmtpClient("127.0.0.1");
                 client.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
-                client.Credentials = new NetworkCredential("service.notify@mailer.example", "<smtp-app-password>");
+                client.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["SmtpUser"], ConfigurationManager.AppSettings["SmtpPassword"]);
                 client.Host = ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
                 client.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["SmtpEnableSsl"] ?? "true");
 

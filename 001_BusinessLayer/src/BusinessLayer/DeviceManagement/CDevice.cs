@@ -692,6 +692,8 @@ namespace BusinessLayer.DeviceManagement
                         cardNo = "";
                     for (int fingerIndex = 0; fingerIndex < 10; fingerIndex++)
                     {
+                        // Cleared per finger, so a finger with no template is not saved with the one before.
+                        template = "";
                         CtrlBioComm.GetUserTmpStr(MachineId, enrollNumber, fingerIndex, ref template, ref templateLength);
                         if (template != null && template.Trim().Length > 0)
                             inSertDeviceBackup(MachineId.ToString(), enrollNumber.ToString(), name, template, privilege.ToString(), password, enabled.ToString(), "Finger", cardNo, fingerIndex.ToString(), 0);
@@ -747,6 +749,7 @@ namespace BusinessLayer.DeviceManagement
                         cardNo = "";
                     for (int fingerIndex = 0; fingerIndex < 10; fingerIndex++)
                     {
+                        template = "";
                         CtrlBioComm.GetUserTmpStr(MachineId, enrollNumber, fingerIndex, ref template, ref templateLength);
                         if (template != null && template.Trim().Length > 0)
                             inSertDeviceBackup(MachineId.ToString(), enrollNumber.ToString(), name, template, privilege.ToString(), password.ToString(), enabled.ToString(), "Finger", cardNo, fingerIndex.ToString(), 0);
