@@ -371,10 +371,11 @@ namespace ElvaRio.CommonControls
         {
             Image retImage = imageProide;
             // With no supplied image, a grayed copy of the background image is built on every
-            // paint.
+            // paint, and freed once drawn.
             if (retImage == null && _useColorAdjustment)
             {
-                retImage = AdjustImage.MakeGrayscale(new Bitmap(_backgroundImage), _transparentKey);
+                using (Bitmap copy = new Bitmap(_backgroundImage))
+                    retImage = AdjustImage.MakeGrayscale(copy, _transparentKey);
             }
             return retImage;
         }
@@ -387,7 +388,8 @@ namespace ElvaRio.CommonControls
             if (retImage == null && _useColorAdjustment)
             {
                 if (_backgroundImage != null)
-                    retImage = AdjustImage.AdjustBrightness(new Bitmap(_backgroundImage), _hoverValue, _transparentKey);
+                    using (Bitmap copy = new Bitmap(_backgroundImage))
+                        retImage = AdjustImage.AdjustBrightness(copy, _hoverValue, _transparentKey);
             }
             return retImage;
         }
@@ -397,7 +399,8 @@ namespace ElvaRio.CommonControls
             Image retImage = imageProide;
             if (retImage == null && _useColorAdjustment)
             {
-                retImage = AdjustImage.AdjustBrightness(new Bitmap(_backgroundImage), _pressedValue, _transparentKey);
+                using (Bitmap copy = new Bitmap(_backgroundImage))
+                    retImage = AdjustImage.AdjustBrightness(copy, _pressedValue, _transparentKey);
             }
             return retImage;
         }
@@ -410,6 +413,14 @@ namespace ElvaRio.CommonControls
                 retImage = AdjustImage.AdjustBrightness(new Bitmap(_backgroundImage), _focusedValue, _transparentKey);
             }
             return retImage;
+        }
+
+        /// <summary>Draws image over the button, and frees it when it was built for this paint.</summary>
+        private void DrawAndRelease(PaintEventArgs pevent, Image supplied, Image image)
+        {
+            pevent.Graphics.DrawImage(image, 0, 0, Width, Height);
+            if (image != supplied)
+                image.Dispose();
         }
 
         private void DrawButtonImage(PaintEventArgs pevent)
@@ -427,19 +438,19 @@ namespace ElvaRio.CommonControls
             if (!Enabled && (_disableImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "Disable";
-                pevent.Graphics.DrawImage(GetDisableImage(_disableImage), 0, 0, Width, Height);
+                DrawAndRelease(pevent, _disableImage, GetDisableImage(_disableImage));
             }
             else if (_pressed && (_pressedImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "pressed";
-                pevent.Graphics.DrawImage(GetPressedImage(_pressedImage), 0, 0, Width, Height);
+                DrawAndRelease(pevent, _pressedImage, GetPressedImage(_pressedImage));
             }
             else if (Focused)
             {
                 if (_hovered && (_hoverImage != null || (_useColorAdjustment && _backgroundImage != null)))
                 {
                     _eventName = "focused - hover";
-                    pevent.Graphics.DrawImage(GetHoverImage(_hoverImage), 0, 0, Width, Height);
+                    DrawAndRelease(pevent, _hoverImage, GetHoverImage(_hoverImage));
                 }
                 else if (_focusImage != null)
                 {
@@ -459,7 +470,7 @@ namespace ElvaRio.CommonControls
             else if (_hovered && (_hoverImage != null || (_useColorAdjustment && _backgroundImage != null)))
             {
                 _eventName = "hover";
-                pevent.Graphics.DrawImage(GetHoverImage(_hoverImage), 0, 0, Width, Height);
+                DrawAndRelease(pevent, _hoverImage, GetHoverImage(_hoverImage));
             }
             else if (BackgroundImage != null)
             {

@@ -73,7 +73,7 @@ namespace ExcelExportLib
                 cellStyleName = value;
 
                 // update the number of times the new cell style will be used
-                if (ExcelCellStyle.styles.ContainsKey(cellStyleName))
+                if (cellStyleName != null && ExcelCellStyle.styles.ContainsKey(cellStyleName))
                 {
                     // TimesUsed feeds CleanUpStyles: a style whose count is below 1 is removed
                     // from the document.

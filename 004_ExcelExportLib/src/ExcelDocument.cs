@@ -445,8 +445,8 @@ namespace ExcelExportLib
 			txt.WriteElementString("Author", Author);
 			txt.WriteElementString("Keywords", Keywords);
 			txt.WriteStartElement("Description");
-			// Written raw, with no escaping; newlines become semicolons.
-			txt.WriteRaw(this.Description.Replace(Environment.NewLine, ";"));
+			// Escaped as XML text; newlines become semicolons.
+			txt.WriteString(this.Description.Replace(Environment.NewLine, ";"));
 			txt.WriteEndElement();
 			txt.WriteElementString("LastAuthor", this.LastAuthor);
 			// Written with GetExcelDate, so the date format is fixed.

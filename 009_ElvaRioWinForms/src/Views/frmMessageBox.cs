@@ -163,9 +163,9 @@ namespace ElvaRio.WinForms.Views
 
             Font = Globals.LangResource.Font;
             btnOk.Text = Globals.LangResource.Common["button_ok"];
-            btnNo.Text = Globals.LangResource.Common["button_ok"];
-            btnYes.Text = Globals.LangResource.Common["button_ok"];
-            cmdCancel.Text = Globals.LangResource.Common["button_ok"];
+            btnNo.Text = Globals.LangResource.Common["button_no"];
+            btnYes.Text = Globals.LangResource.Common["button_yes"];
+            cmdCancel.Text = Globals.LangResource.Common["button_cancel"];
             Text = _caption;
         }
 

@@ -82,10 +82,10 @@ namespace Utils
         private static void SetDevXtraGridGridView(FieldInfo field, dynamic form, Hashtable langtable)
         {
             GridView gridView = (GridView)field.GetValue(form);
-            gridView.GridControl.Font = GlobalVaribles.DefaultFont;
-            gridView.OptionsView.ShowGroupPanel = false; //default of load not showing this view
             if (gridView != null)
             {
+                gridView.GridControl.Font = GlobalVaribles.DefaultFont;
+                gridView.OptionsView.ShowGroupPanel = false; //default of load not showing this view
                 gridView.IndicatorWidth = 35;
 
                 if (string.IsNullOrEmpty(gridView.GroupPanelText))

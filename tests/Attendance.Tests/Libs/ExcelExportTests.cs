@@ -14,6 +14,7 @@ namespace Attendance.Tests.Libs
         {
             ExcelDocument doc = new ExcelDocument();
             doc.Title = "Report";
+            doc.Description = "Fees & dues <2024>";
             ExcelTable table = doc.AddTable("Sheet1");
             ExcelCellStyle header = ExcelCellStyle.AddCellStyle("TestHeader");
             header.Font.Bold = true;
@@ -22,6 +23,9 @@ namespace Attendance.Tests.Libs
             header.AddBorder(eBorderPosition.Bottom, eBorderStyle.Continuous, eBorderWeight.Thin, Color.Black);
 
             ExcelCell title = table.AddRow().AddCell("Org");
+            // A style taken off again (back to the type's default) and put back.
+            title.cellStyle = header.name;
+            title.cellStyle = null;
             title.cellStyle = header.name;
             title.colSpan = 1;
             table.SkipRow();
@@ -48,6 +52,8 @@ namespace Attendance.Tests.Libs
             XmlNamespaceManager ns = new XmlNamespaceManager(xml.NameTable);
             ns.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
             ns.AddNamespace("x", "urn:schemas-microsoft-com:office:excel");
+            ns.AddNamespace("o", "urn:schemas-microsoft-com:office:office");
+            Assert.Equal("Fees & dues <2024>", xml.SelectSingleNode("//o:DocumentProperties/o:Description", ns).InnerText);
             XmlNode sheet = xml.SelectSingleNode("//ss:Worksheet[@ss:Name='Sheet1']", ns);
             Assert.NotNull(sheet);
             XmlNode merged = sheet.SelectSingleNode("ss:Table/ss:Row[@ss:Index='1']/ss:Cell[@ss:MergeAcross='1']", ns);

@@ -34,7 +34,7 @@ namespace Attendance.Tests.WinForms
             Globals.Connection = new OleDbDBConnection(connectionString);
             Globals.DbStrcuture = new OleDbStructure(new OleDbKeywords(), connectionString);
             string language = Path.Combine(_dir, "EN.ini");
-            File.WriteAllText(language, "[Common]\nconfirm_add_more=Add more?\nbutton_ok=OK\n[Error]\n" +
+            File.WriteAllText(language, "[Common]\nconfirm_add_more=Add more?\nbutton_ok=OK\nbutton_yes=Yes\nbutton_no=No\nbutton_cancel=Cancel\n[Error]\n" +
                 "invalid_not_unique={0} {1} is already there\nno_row_selected_for_edit=No row\ndata_save_fail=Not saved\n" +
                 "sql_generation_failed=No SQL\ninvalid_data_type=Invalid type {0}\n");
             Globals.LangResource = new LangResource(language);
@@ -425,6 +425,14 @@ namespace Attendance.Tests.WinForms
                 Assert.Equal(DialogResult.No, result);
                 Answer(() => result = MsgBox.Show("Title", "Done", MessageBoxButtons.OK), box => box.btnOk);
                 Assert.Equal(DialogResult.OK, result);
+
+                // With a Message.ini in the working folder, each button takes its own caption from the language file.
+                string folder = Directory.GetCurrentDirectory(), captions = null;
+                File.WriteAllText(Path.Combine(_dir, "Message.ini"), "");
+                Directory.SetCurrentDirectory(_dir);
+                try { Answer(() => MsgBox.Show("Save changes?", MessageBoxButtons.YesNoCancel), box => { captions = string.Join("|", box.btnYes.Text, box.btnNo.Text, box.cmdCancel.Text); return box.btnNo; }); }
+                finally { Directory.SetCurrentDirectory(folder); }
+                Assert.Equal("Yes|No|Cancel", captions);
             });
         }
     }
