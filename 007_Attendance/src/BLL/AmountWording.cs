@@ -29,10 +29,11 @@ namespace Attendance.BLL
         /// <summary>
         /// Example: 1234567890.00 splits as 1 | 23 | 45 | 67 | 8 | 90, followed by Arba, Karod,
         /// Lakh, Thousand and Hundred in turn. Grouping covers integer parts of up to ten digits.
-        /// The sign is not removed here, unlike in ToWordNepali.
+        /// The sign is removed, as in ToWordNepali.
         /// </summary>
         public string ToWordEnglish(decimal Amount)
         {
+            Amount = Math.Abs(Amount);
             Inword = "";
             
             // The "0.00" format pads to two places, so RightPart always has two digits: 7.5 gives

@@ -81,7 +81,7 @@ namespace Attendance.BLL
         ///     Creating method to insert image on database
         /// </summary>
         /// <param name="pictureBox"></param>
-        public void InsertImage(PictureBox pictureBox,string TableName,string columnName) {
+        public bool InsertImage(PictureBox pictureBox,string TableName,string columnName) {
             // Executing sql command for insert image
 
             try
@@ -91,18 +91,19 @@ namespace Attendance.BLL
                 // conv_photo must come after it.
                 cmd = new SqlCommand("insert into " + TableName + "([" + columnName + "]) values (@photo)", con);
                 conv_photo(pictureBox);
-                // Failures are only logged, never rethrown, so callers get no signal that the save
-                // failed.
+                // Failures are logged and answered with false, as is an insert of no row.
                 int x = cmd.ExecuteNonQuery();
                 if (x > 0)
                 {
                     LogTrace.WriteInfoLog("Picture Inserted!");
                 }
+                return x > 0;
             }
             catch (Exception ex)
             {
                 LogTrace.WriteErrorLog(GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.ToString());
                 ex.ToString();
+                return false;
             }
          
 
